@@ -1,0 +1,9 @@
+namespace CampaignClicker.GameWindow.Characters
+{
+	internal class CharacterFlags
+	{
+		public CharacterFlags ()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters
+{
+    enum SimpleCutSceneState
+    {
+        WalkingToSpeak,
+        Speaking,
+        WalkingOff,
+        Done,
+    }
+}

@@ -1,0 +1,11 @@
+namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters.TapTheScreen
+{
+    enum ThisTutorialType
+    {
+        TapToEarnVotes,
+        Invest,
+        VPS,
+        CollectVotes,
+        VotingEndsWhenTheTimerRundOut
+    }
+}

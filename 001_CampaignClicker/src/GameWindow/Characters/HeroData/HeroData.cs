@@ -1,0 +1,9 @@
+namespace CampaignClicker.GameWindow.Characters.HeroData
+{
+	internal class HeroData
+	{
+		public HeroData ()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace CampaignClicker.GameWindow.Characters.King
+{
+    enum KingPositionStatus
+    {
+        OffScreen,
+        RunningToPodium,
+        AtPodium
+    }
+}

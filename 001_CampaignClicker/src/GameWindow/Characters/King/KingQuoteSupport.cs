@@ -1,0 +1,16 @@
+namespace CampaignClicker.GameWindow.Characters.King
+{
+    enum QUoteSupport
+    {
+        SupportsThisCandidate,
+        Neutral,
+        MakesThisCandidateLookNotSoGreat
+    }
+    enum QuoteTypeBeingSaid
+    {
+        Presidentdude,
+        AudiencePeoples,
+        FamousSpecialCameo,
+        None
+    }
+}

@@ -1,0 +1,11 @@
+namespace CampaignClicker.GameWindow.GoldRenderer.GoldPile
+{
+    enum PileType
+    {
+        small,
+        medium,
+        large,
+        extralarge,
+        enormous
+    }
+}

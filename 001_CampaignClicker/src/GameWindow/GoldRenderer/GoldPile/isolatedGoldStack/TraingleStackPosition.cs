@@ -1,0 +1,10 @@
+namespace CampaignClicker.GameWindow.GoldRenderer.GoldPile.isolatedGoldStack
+{
+    enum TraingleStackPosition
+    {
+        BottomLeft,
+        BottomRight,
+        TopMiddle,
+        None
+    }
+}

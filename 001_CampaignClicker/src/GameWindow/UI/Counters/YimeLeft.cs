@@ -1,0 +1,10 @@
+namespace CampaignClicker.GameWindow.UI.Counters
+{
+    class YimeLeft
+    {
+        public YimeLeft()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace CampaignClicker.GameWindow.UI.HowToPlay
+{
+    enum MapPages
+    {
+        Wyoming,
+        USA,
+        World,
+        SolarSystem,
+        Stars,
+
+        Count,
+
+        None
+    }
+}

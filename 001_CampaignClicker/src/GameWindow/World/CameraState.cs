@@ -1,0 +1,10 @@
+namespace CampaignClicker.GameWindow.World
+{
+    enum CameraState
+    {
+        LogoScreen,
+        LerpintToGame,
+        GameScreen,
+        ShowingKing
+    }
+}

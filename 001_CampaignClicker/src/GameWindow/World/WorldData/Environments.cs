@@ -1,0 +1,12 @@
+using CampaignClicker.UIWindow.Jobs.JobData;
+
+namespace CampaignClicker.GameWindow.World.WorldData
+{
+    class Environments
+    {
+        public Environments()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace CampaignClicker.GameWindow.World.WorldData
+{
+    enum ExitType
+    {
+        ShakeSink,
+        Sink,
+        RetractUpwardsVertical,
+        Fade_Out,
+        None
+    }
+}

@@ -1,0 +1,10 @@
+namespace CampaignClicker.GameWindow.World.WorldRenderer.AnimationHandle
+{
+    enum StateForObject
+    {
+        Entering,
+        Idlig,
+        Exiting,
+        None
+    }
+}

@@ -1,0 +1,9 @@
+namespace CampaignClicker.GameWindow.World.WorldRenderer
+{
+    enum ObjectStats
+    {
+        WaitingForReveal,
+        Revealed_WaitingToBeHidden,
+        HiddenForEverMore
+    }
+}

@@ -1,0 +1,10 @@
+namespace CampaignClicker.GenericUI
+{
+    enum CurrentClr
+    {
+        Normal,
+        Green,
+        Red,
+        GreyedOut
+    }
+}

@@ -1,0 +1,25 @@
+namespace CampaignClicker.HeroesOfTime.HeroesOfTimeCharacters
+{
+    enum HeroOfTime
+    {
+        RobinHood,
+        Newton,
+        Merlin,
+        Dracula,
+        Bowie,
+
+        Genghiskhan,
+        VikingEric,
+        Zoro,
+        Beowulf,
+        IronGiant,
+
+        HattoriHanzo,
+        BlackBeard,
+        MarieCurie,
+
+        Count,
+
+        None
+    }
+}

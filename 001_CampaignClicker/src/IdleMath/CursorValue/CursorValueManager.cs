@@ -1,0 +1,11 @@
+using GalvoVio;
+
+namespace CampaignClicker.IdleMath.CursorValue
+{
+	class CursorValueManager
+	{
+		public CursorValueManager ()
+		{
+		}
+	}
+}

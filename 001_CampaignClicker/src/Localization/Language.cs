@@ -1,0 +1,5 @@
+namespace CampaignClicker.Localization
+{
+    public enum Language { English, German, Spanish, Portuguese, French, Italian, Language_MAX }
+
+}

@@ -1,0 +1,14 @@
+namespace CampaignClicker.NewJobTaken
+{
+    enum CutSceneState
+    {
+        GuySpeakingSetUp,
+        WaitingForCameraAndGuyWillSpeak,
+        
+        GuySpeaking,
+        GuyJumpingAway,
+        WaitingForShitToFinishAnimatig,
+        NewGuyJumpingIn,
+        None
+    }
+}

@@ -1,0 +1,11 @@
+namespace CampaignClicker.Objectives
+{
+    class ObjectiveManager
+    {
+        public ObjectiveManager()
+        {
+            
+        }
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace CampaignClicker.Objectives
+{
+    enum ObjectiveTargetType
+    {
+        City,
+        State,
+        Country,
+        Planet,
+        Star,
+        None
+    }
+}

@@ -1,0 +1,8 @@
+namespace CampaignClicker.PlayerDir
+{
+    enum AdvertSource
+    {
+        Specials_PopUp,
+        None
+    }
+}

@@ -1,0 +1,10 @@
+namespace CampaignClicker.PlayerDir
+{
+    enum OneTimeOfferType
+    {
+        Bill_And_Palin,
+        Eagle,
+        Count,
+        None
+    }
+}

@@ -1,0 +1,9 @@
+namespace CampaignClicker.PlayerDir
+{
+    public enum TUTORIALTYPE
+    {
+        CanShowAdverts,
+        Count,
+        None
+    }
+}

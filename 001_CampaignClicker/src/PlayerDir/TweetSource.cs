@@ -1,0 +1,10 @@
+namespace CampaignClicker.PlayerDir
+{
+    enum TweetSource
+    {
+        Hillary,
+        Trump,
+        Sanders,
+        Audience
+    }
+}

@@ -1,0 +1,9 @@
+namespace CampaignClicker.PlayerDir
+{
+    enum TwitterState
+    {
+        Both,
+        CSVOnly,
+        JustTwitter
+    }
+}

@@ -1,0 +1,10 @@
+namespace CampaignClicker.UIWindow.Buildings.BuildingData
+{
+    enum AchievementsType
+    {
+        
+        
+        MustHaveAscenedAtLeastOnce, 
+        MustHaveCompletedThisJobType
+    }
+}

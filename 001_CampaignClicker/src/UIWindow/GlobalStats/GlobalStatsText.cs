@@ -1,0 +1,14 @@
+using Microsoft.Xna.Framework;
+using  GalvoVio;
+
+namespace CampaignClicker.UIWindow.GlobalStats
+{
+   class GlobalStatsText 
+    {
+       public GlobalStatsText()
+        {
+            
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace SpringTwitter
+{
+    public static class Utils
+    {
+        public static void DebugBreak(string message = "")
+        {
+            
+        }
+    }
+}

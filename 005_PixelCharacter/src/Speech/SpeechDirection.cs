@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using GalvoVio;
+
+namespace PixelCharacter.Speech
+{
+    public enum SpeechDirection
+    {
+        RIGHT, LEFT
+    }
+}

@@ -1,0 +1,7 @@
+namespace GalvoVio
+{
+	class FlagSettings
+	{
+		internal static bool UseLocalTime_NotServer = true;
+	}
+}

@@ -1,0 +1,9 @@
+namespace GalvoVio.Objects
+{
+    public class RandomAnimatedGameObject : AnimatedGameObject
+    {
+        float Timer;
+        float MinOtherFrameTimer;
+        float MaxOtherFramTimer;
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalvoVio.SignIn
+{
+   internal class SignInManager
+    {
+       public SignInManager()
+       {
+       }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalvoVio.Social
+{
+   internal class ScreenShot
+    {
+       public ScreenShot()
+       {
+       }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrasaVel.Share
+{
+    internal class IOSImageShare
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Spring.Comms.Core.Region
+{
+    public enum User_Region
+    {
+        SINGAPORE
+    }
+}

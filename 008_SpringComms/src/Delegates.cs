@@ -1,0 +1,6 @@
+namespace Spring.Comms
+{
+    public delegate void RequestProcessed(object inObj);
+
+    public delegate void ServerResultCallback(string inResult);
+}

@@ -1,0 +1,10 @@
+namespace Spring.Comms.TCP
+{
+    public enum PacketBufferState
+    {
+        NO_HEADER,
+        WAITING_HEADER,
+        BODY,
+        DONE
+    }
+}

@@ -1,0 +1,49 @@
+namespace Spring.Comms.TCP
+{
+    internal class TCPManager
+    {
+        private TCPMainLoop mMainLoop;
+
+        static volatile string TCPHASHKEY = "TCP_HASH_KEY_PLACEHOLDER";
+        private System.Security.Cryptography.RijndaelManaged TCPRijn;
+        private SpringCommManager SpringCommManager;
+        private byte[] TCPRijnKey;
+        
+
+        private int CurrentIndex = 0;
+
+        public TCPManager (SpringCommManager inSpringCommManager)
+        {
+            this.SpringCommManager = inSpringCommManager;
+            
+            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, out TCPRijnKey);
+            mMainLoop = new TCPMainLoop(this.SpringCommManager);
+        }
+
+        public bool StartConnection (string inIP, int inPort)
+        {
+            return mMainLoop.InitMainLoop(inIP, inPort);
+        }
+
+        public void ForceDisconnect ()
+        {
+            mMainLoop.Disconnect();
+        }
+
+        public int GetPacketIndex ()
+        {
+            return CurrentIndex++;    
+            
+        }
+
+
+        public TCPRequest GetRequest ()
+        {
+            
+            TCPRequest ToRet = new TCPRequest(mMainLoop, GetPacketIndex());
+            ToRet.TCPRijn = TCPRijn;
+            ToRet.TCPRijnKey = TCPRijnKey;
+            return ToRet;
+        }
+    }
+}

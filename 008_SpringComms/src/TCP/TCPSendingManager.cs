@@ -1,0 +1,12 @@
+namespace Spring.Comms.TCP
+{
+    internal class TCPSendingManager
+    {        
+
+
+        public TCPSendingManager ()
+        {
+
+        }
+    }
+}
