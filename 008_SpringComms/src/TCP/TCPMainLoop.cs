@@ -59,7 +59,7 @@ namespace Spring.Comms.TCP
         public TCPMainLoop(SpringCommManager inSpringCommManager)
         {
             this.SpringCommManager = inSpringCommManager;
-            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, out TCPRijnKey);
+            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, ref TCPRijnKey);
         } 
 
         public bool InitMainLoop (string inIP, int inPort)
@@ -441,7 +441,7 @@ namespace Spring.Comms.TCP
                         string RecievedMessage = System.Text.Encoding.ASCII.GetString(DataBuffer, 0, DataBufferIndex);
 
 
-                        string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijn, out TCPRijnKey);
+                        string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijn, ref TCPRijnKey);
                         if (PacketID == -1)
                         {
                             this.SpringCommManager.PushProcessManager.PushRequestString(Decoded);
@@ -525,7 +525,7 @@ namespace Spring.Comms.TCP
 
                     string RecievedMessage = System.Text.Encoding.ASCII.GetString(DataBuffer, 0, DataBufferIndex);
 
-                    string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijn, out TCPRijnKey);
+                    string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijn, ref TCPRijnKey);
 
                     if (PacketID == -1)
                     {

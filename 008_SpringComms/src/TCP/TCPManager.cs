@@ -16,7 +16,7 @@ namespace Spring.Comms.TCP
         {
             this.SpringCommManager = inSpringCommManager;
             
-            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, out TCPRijnKey);
+            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, ref TCPRijnKey);
             mMainLoop = new TCPMainLoop(this.SpringCommManager);
         }
 

@@ -42,7 +42,7 @@ namespace Spring.Comms.TCP
             
             string TCPJson = "{\"V\":\""+ TCPRequest.Version+"\",\"PK\":\""+inUserCommunicationKey+"\",\"EReq\":\""+ inRequestHeader+"\",\"EData\":\""+ inRequestString+"\"}";
             
-            string EncryptedJsonString = Spring.Comms.Utils.StringCipher.Encrypt(TCPJson, TCPRijn, out TCPRijnKey);
+            string EncryptedJsonString = Spring.Comms.Utils.StringCipher.Encrypt(TCPJson, TCPRijn, ref TCPRijnKey);
             
             byte[] TCPBuffer = System.Convert.FromBase64String(EncryptedJsonString);
 
@@ -81,7 +81,7 @@ namespace Spring.Comms.TCP
                     IsWaiting = false;
                     mTCPLoop.SpringCommManager.mNumberOfRunningRequest -= 1;
                     CurrentWaitTimeAmount = 0;
-                    var ErrorJson = new Spring.Comms.Errors.ErrorDataPacket();
+                    var ErrorJson = new Spring.Comms.ErrorDataPacket();
                     ErrorJson.MsgHeadStacks.Add(Spring.Comms.Errors.CommsError.TIMEOUT);
                     ErrorJson.MsgBodyStacks.Add("Request Timed out");
                     ErrorJson.ErrorPayload = 10;
@@ -106,7 +106,7 @@ namespace Spring.Comms.TCP
                     mTCPLoop.MsgReturned.Remove(mPacketIndex);
                     IsWaiting = false;
                     mTCPLoop.SpringCommManager.mNumberOfRunningRequest -= 1;
-                    var ErrorJson = new Spring.Comms.Errors.ErrorDataPacket();
+                    var ErrorJson = new Spring.Comms.ErrorDataPacket();
                     ErrorJson.MsgHeadStacks.Add(Spring.Comms.Errors.CommsError.NO_CONNECTION);
                     ErrorJson.MsgBodyStacks.Add("Request Timed out");
 

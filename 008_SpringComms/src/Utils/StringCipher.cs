@@ -37,10 +37,10 @@ namespace Spring.Comms.Utils
 				
 				
 				var keyBytes32 = rfc2898DeriveBytes.GetBytes(keysize / 8);
-				using (var symmetricKey = new RijndaelManaged() { Padding = PaddingMode.Zeros, BlockSize = keysize, KeySize = keysize, Mode = CipherMode.CBC })
+				using (var symmetricKey = new RijndaelManaged() { Padding = PaddingMode.Zeros, KeySize = keysize, Mode = CipherMode.CBC })
 				{
 					
-					var encryptor = symmetricKey.CreateEncryptor(keyBytes32, ivStringBytes);
+					var encryptor = Rijndael256.CreateEncryptor(keyBytes32, ivStringBytes);
 					using (var memoryStream = new MemoryStream())
 					{
 						using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
@@ -72,9 +72,9 @@ namespace Spring.Comms.Utils
 			using (var rfc2898DeriveBytes = new Rfc2898DeriveBytes(Encoding.UTF8.GetBytes(passPhrase), saltStringBytes, 4096))
 			{
 				var keyBytes = rfc2898DeriveBytes.GetBytes(keysize / 8);
-				using (var symmetricKey = new RijndaelManaged() { Padding = PaddingMode.Zeros, Mode = CipherMode.CBC, BlockSize = keysize })
+				using (var symmetricKey = new RijndaelManaged() { Padding = PaddingMode.Zeros, Mode = CipherMode.CBC })
 				{
-					var decryptor = symmetricKey.CreateDecryptor(keyBytes, ivStringBytes);
+					var decryptor = Rijndael256.CreateDecryptor(keyBytes, ivStringBytes);
 					using (var memoryStream = new MemoryStream(cipherTextBytes))
 					{
 						using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
@@ -121,7 +121,7 @@ namespace Spring.Comms.Utils
 			{
 				inPassword = rfc2898DeriveBytes.GetBytes(keysize / 8);
 				
-				RijndaelManaged symmetricKey = new RijndaelManaged () { Padding = PaddingMode.Zeros, Mode = CipherMode.CBC, BlockSize = keysize, KeySize = keysize };
+				RijndaelManaged symmetricKey = new RijndaelManaged () { Padding = PaddingMode.Zeros, Mode = CipherMode.CBC, KeySize = keysize };
 
 				return symmetricKey;
 			}
@@ -133,7 +133,7 @@ namespace Spring.Comms.Utils
 		{
 			
 			
-			var encryptor = inRijn.CreateEncryptor(inPassword, initVectorBytes);
+			var encryptor = Rijndael256.CreateEncryptor(inPassword, initVectorBytes);
 
 			
 			
@@ -168,7 +168,7 @@ namespace Spring.Comms.Utils
 			
 			try
 			{
-				var decryptor = inRijn.CreateDecryptor(inPassword, initVectorBytes);
+				var decryptor = Rijndael256.CreateDecryptor(inPassword, initVectorBytes);
 				var cipherTextBytes = Convert.FromBase64String(cipherText);
 				using (var memoryStream = new MemoryStream(cipherTextBytes))
 				{
