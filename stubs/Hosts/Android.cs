@@ -14,11 +14,8 @@ namespace Android.Content
 {
 	public partial class Context : Java.Lang.Object
 	{
-		// Bindable services of the stand-ins, by intent action.
-		internal static readonly Dictionary<string, Func<IBinder>> Services = new Dictionary<string, Func<IBinder>>
-		{
-			{ "com.android.vending.billing.InAppBillingService.BIND", () => new Com.Android.Vending.Billing.BillingBinder() },
-		};
+		// Bindable services of the stand-ins, by intent action (each stand-in service adds itself).
+		public static readonly Dictionary<string, Func<IBinder>> Services = new Dictionary<string, Func<IBinder>>();
 
 		public virtual string PackageName { get { return "com.springloaded.campaignclicker"; } }
 		public virtual Context ApplicationContext { get { return this; } }

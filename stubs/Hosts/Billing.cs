@@ -1,10 +1,12 @@
 // Stand-in for Google Play's in-app billing service (Com.Android.Vending.Billing.IInAppBillingService, API 3),
 // bound through Context.BindService. It lists the products asked for and answers every purchase unpaid: the
 // purchase screen comes back cancelled by the user (RESPONSE_CODE 1). Only a test's own call to AnswerPaid
-// makes it answer paid; a paid purchase is owned until consumed.
+// makes it answer paid; a paid purchase is owned until consumed. Compiled into 004 (where the AIDL-made
+// interface lived), not into Stubs: see stubs/Stubs.csproj.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -33,6 +35,9 @@ namespace Com.Android.Vending.Billing
 		static readonly List<JObject> owned = new List<JObject>();
 		// Prices shown for products (sku -> price text), as listed on the store.
 		public static readonly Dictionary<string, string> Prices = new Dictionary<string, string>();
+
+		[ModuleInitializer]
+		internal static void Register() { Context.Services["com.android.vending.billing.InAppBillingService.BIND"] = () => new BillingBinder(); }
 
 		// For a test only: purchases from now on are paid (true) or cancelled by the user (false).
 		public static void AnswerPaid(bool value) { paid = value; }

@@ -167,6 +167,13 @@ namespace Android.Runtime
 			return method.Invoke(method.IsStatic ? null : target, values);
 		}
 
+		// A call made from the Java side (by a Java stand-in) on a Java-side object, e.g. a listener the game registered.
+		public static object CallJava(object target, string name, string sig, params object[] args)
+		{
+			var values = args.Select(a => a is bool b ? new JValue(b) : a is int i ? new JValue(i) : new JValue(Obj(a))).ToArray();
+			return Invoke(Obj(target), GetMethodID(IntPtr.Zero, name, sig), values);
+		}
+
 		static IntPtr Obj(object o) { return o is IJavaObject jo ? jo.Handle : Ref(o); }
 		static bool Bool(object o) { return o is bool b && b; }
 		static int Int(object o) { return o is int i ? i : 0; }
@@ -246,6 +253,7 @@ namespace Android.Runtime
 	public partial class JavaList : ArrayList
 	{
 		public static IntPtr ToLocalJniHandle(IList value) { return JNIEnv.Ref(value); }
+		public static IList FromJniHandle(IntPtr handle, JniHandleOwnership transfer) { return JNIEnv.Target(handle) as IList; }
 	}
 
 	public partial class JavaList<T> : List<T>

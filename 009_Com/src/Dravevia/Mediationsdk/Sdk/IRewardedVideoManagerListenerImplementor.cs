@@ -18,7 +18,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<RewardedVideoAdClosedEventArgs> OnRewardedVideoAdClosedHandler;
 		
-		public void OnRewardedVideoAdClosed (global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p0)
+		public void OnRewardedVideoAdClosed (global::Com.Dravevia.Mediationsdk.AbstractAdapter p0)
 		{
 			EventHandler<RewardedVideoAdClosedEventArgs> __h = OnRewardedVideoAdClosedHandler;
 			if (__h != null)
@@ -27,7 +27,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<RewardedVideoAdOpenedEventArgs> OnRewardedVideoAdOpenedHandler;
 		
-		public void OnRewardedVideoAdOpened (global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p0)
+		public void OnRewardedVideoAdOpened (global::Com.Dravevia.Mediationsdk.AbstractAdapter p0)
 		{
 			EventHandler<RewardedVideoAdOpenedEventArgs> __h = OnRewardedVideoAdOpenedHandler;
 			if (__h != null)
@@ -36,7 +36,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<OnRewardedVideoAdRewardEventParams> OnRewardedVideoAdRewardedHandler;
 		
-		public void OnRewardedVideoAdRewarded (global::Com.Dravevia.Mediationsdk.Model.Placement p0, global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p1)
+		public void OnRewardedVideoAdRewarded (global::Com.Dravevia.Mediationsdk.Model.Placement p0, global::Com.Dravevia.Mediationsdk.AbstractAdapter p1)
 		{
 			EventHandler<OnRewardedVideoAdRewardEventParams> __h = OnRewardedVideoAdRewardedHandler;
 			if (__h != null)
@@ -45,7 +45,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<OnRewardedVideoInitFailEventParams> OnRewardedVideoInitFailHandler;
 		
-		public void OnRewardedVideoInitFail (global::Com.Dravevia.Mediationsdk.Logger.DraveviaError p0, global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p1)
+		public void OnRewardedVideoInitFail (global::Com.Dravevia.Mediationsdk.Logger.DraveviaError p0, global::Com.Dravevia.Mediationsdk.AbstractAdapter p1)
 		{
 			EventHandler<OnRewardedVideoInitFailEventParams> __h = OnRewardedVideoInitFailHandler;
 			if (__h != null)
@@ -54,7 +54,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<RewardedVideoInitSuccessEventArgs> OnRewardedVideoInitSuccessHandler;
 		
-		public void OnRewardedVideoInitSuccess (global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p0)
+		public void OnRewardedVideoInitSuccess (global::Com.Dravevia.Mediationsdk.AbstractAdapter p0)
 		{
 			EventHandler<RewardedVideoInitSuccessEventArgs> __h = OnRewardedVideoInitSuccessHandler;
 			if (__h != null)
@@ -63,7 +63,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<OnRewardedVideoShowFailEventParams> OnRewardedVideoShowFailHandler;
 		
-		public void OnRewardedVideoShowFail (global::Com.Dravevia.Mediationsdk.Logger.DraveviaError p0, global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p1)
+		public void OnRewardedVideoShowFail (global::Com.Dravevia.Mediationsdk.Logger.DraveviaError p0, global::Com.Dravevia.Mediationsdk.AbstractAdapter p1)
 		{
 			EventHandler<OnRewardedVideoShowFailEventParams> __h = OnRewardedVideoShowFailHandler;
 			if (__h != null)
@@ -72,7 +72,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<OnVideoAvailabilityChangedEventParams> OnVideoAvailabilityChangedHandler;
 		
-		public void OnVideoAvailabilityChanged (bool p0, global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p1)
+		public void OnVideoAvailabilityChanged (bool p0, global::Com.Dravevia.Mediationsdk.AbstractAdapter p1)
 		{
 			EventHandler<OnVideoAvailabilityChangedEventParams> __h = OnVideoAvailabilityChangedHandler;
 			if (__h != null)
@@ -81,7 +81,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<VideoEndEventArgs> OnVideoEndHandler;
 		
-		public void OnVideoEnd (global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p0)
+		public void OnVideoEnd (global::Com.Dravevia.Mediationsdk.AbstractAdapter p0)
 		{
 			EventHandler<VideoEndEventArgs> __h = OnVideoEndHandler;
 			if (__h != null)
@@ -90,7 +90,7 @@ namespace Com.Dravevia.Mediationsdk.Sdk {
 
 		public System.EventHandler<VideoStartEventArgs> OnVideoStartHandler;
 
-		public void OnVideoStart (global::Com.Dravevia.Mediationsdk.Sdk.AbstractAdapter p0)
+		public void OnVideoStart (global::Com.Dravevia.Mediationsdk.AbstractAdapter p0)
 		{
 			EventHandler<VideoStartEventArgs> __h = OnVideoStartHandler;
 			if (__h != null)

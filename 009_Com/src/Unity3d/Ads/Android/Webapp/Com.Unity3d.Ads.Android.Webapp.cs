@@ -9,7 +9,7 @@ namespace Com.Unity3d.Ads.Android.Webapp {
 
 		IntPtr class_ref;
 
-public static Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebBridgeListener GetObject (IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+public static Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebBridgeListener GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
 		{
 			return Java.Lang.Object.GetObject<Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebBridgeListener> (handle, transfer);
 		}
@@ -459,7 +459,7 @@ public static Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebBridgeListener GetObjec
 
 		IntPtr class_ref;
 
-public static Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebDataListener GetObject (IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+public static Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebDataListener GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
 		{
 			return Java.Lang.Object.GetObject<Com.Unity3d.Ads.Android.Webapp.IUnityAdsWebDataListener> (handle, transfer);
 		}
