@@ -55,7 +55,7 @@ namespace Android.Content
 	// Answered by the stand-in that made it: a result code and the data sent back.
 	public partial class IntentSender : Java.Lang.Object
 	{
-		internal Func<Tuple<Android.App.Result, Intent>> Answer;
+		public Func<Tuple<Android.App.Result, Intent>> Answer;
 	}
 
 	public partial interface IServiceConnection : IJavaObject

@@ -1,6 +1,6 @@
-// Stand-in for the Mono.Android types the ad SDK binding (009) names but this machine has no use for:
+// Stand-in for the Mono.Android types that 009 and 004 name but this machine has no use for:
 // views (View, RelativeLayout, WebView), resources, media player listener, location, attribute sets,
-// parcels; plus Java.Util.Locale and Java.IO.File. Each is a plain Java object; nothing is drawn or played.
+// parcels, settings, cursors; plus Java.Util.Locale and Java.IO.File. Each is a plain Java object; nothing is drawn or played.
 using System;
 using Android.Runtime;
 
@@ -75,4 +75,14 @@ namespace Java.Util
 namespace Java.IO
 {
 	public partial class File : Java.Lang.Object { }
+}
+
+namespace Android.Provider
+{
+	public static partial class Settings { }
+}
+
+namespace Android.Database
+{
+	public partial interface ICursor : IJavaObject { }
 }
