@@ -285,16 +285,26 @@ namespace Java.Lang
 	{
 		static readonly Dictionary<IntPtr, WeakReference<Object>> instances = new Dictionary<IntPtr, WeakReference<Object>>();
 
-		public IntPtr Handle { get; private set; }
+		IntPtr handle;
+		readonly bool peerOnDemand;
 
-		// A managed object that Java sees (an Android callable wrapper): it gets a Java peer of its own.
-		public Object() { SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef); }
+		public IntPtr Handle
+		{
+			get
+			{
+				if (handle == IntPtr.Zero && peerOnDemand) SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
+				return handle;
+			}
+		}
+
+		// A managed object that Java sees (an Android callable wrapper): it gets a Java peer of its own when first handed to Java.
+		public Object() { peerOnDemand = true; }
 
 		public Object(IntPtr handle, JniHandleOwnership transfer) { if (handle != IntPtr.Zero) SetHandle(handle, transfer); }
 
 		protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
 		{
-			Handle = value;
+			handle = value;
 			lock (instances) instances[value] = new WeakReference<Object>(this);
 			JNIEnv.Bind(value, this);
 		}
