@@ -89,7 +89,7 @@ namespace GalvoVio
 				Intent intent = new Intent(Intent.ActionView);
 				intent.SetData(Android.Net.Uri.Parse(URL));
 
-				Microsoft.Xna.Framework.Game.Activity.StartActivity(intent);
+				Android.App.Application.Context.StartActivity(intent);
 			} catch (Exception) 
 			{
 				//Nothing to do.

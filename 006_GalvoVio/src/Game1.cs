@@ -13,7 +13,7 @@ namespace GalvoVio
 	/// <summary>
 	/// This is the main type for your game
 	/// </summary>
-	public class Game1 : Game
+	public class Game1 : Microsoft.Xna.Framework.Game
 	{
 		internal static Random Rnd = new Random();
 		GraphicsDeviceManager graphics;

@@ -33,11 +33,11 @@ namespace GalvoVio
 			GalvoVio.Galvovio.TargetWorldOriginandScale = new Microsoft.Xna.Framework.Vector3(0f, 0f, 1f);
 			GalvoVio.Galvovio.WorldOriginandScale = GalvoVio.Galvovio.TargetWorldOriginandScale;
 			GalvoVio.Galvovio.CameraLerper = new GalvoVio.Lerp.LerpHandler_Vector3();
-			GalvoVio.Galvovio.CameraLerper.SetLerp(isEnabled: true,
-												p_originalValue: GalvoVio.Galvovio.WorldOriginandScale,
-												p_targetValue: GalvoVio.Galvovio.WorldOriginandScale,
-												p_lerpDurationInSeconds: 3f,
-												p_isLooped: false);
+			GalvoVio.Galvovio.CameraLerper.SetLerp(SetStartingSize: true,
+												StartSize: GalvoVio.Galvovio.WorldOriginandScale,
+												TargetSize: GalvoVio.Galvovio.WorldOriginandScale,
+												SpeedMult: 3f,
+												ForceResetSpeed: false);
 
 			// 1024 x 768 is our reference point with BaseUpwardsDiff at 1.7777778 and BaseDown being 0.5625
 			GalvoVio.Galvovio.BaseUpwardsDifferentialBetweenRotations = 1.7777778f;

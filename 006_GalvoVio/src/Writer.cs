@@ -5,6 +5,7 @@ using System.Text;
 using System.Collections.Generic;
 
 using GalvoVio.Utils;
+using Spring.Comms.Utils;
 
 namespace GalvoVio
 {

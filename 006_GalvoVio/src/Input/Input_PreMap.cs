@@ -286,7 +286,7 @@ namespace GalvoVio.Input
         public bool MobileBackButtonIsReleased;
         public void SetNewState(GamePadState padstate)
         {
-            GamePadState_PreMap.UpdateButtonState(ref MobileBackButtonIsTapped, ref MobileBackButtonIsReleased, ref MobileBackButtonIsHeld, padstate.Buttons.Back == ButtonState.Pressed);
+            GamePadState_PreMap.UpdateButtonState(ref MobileBackButtonIsHeld, ref MobileBackButtonIsReleased, ref MobileBackButtonIsTapped, padstate.Buttons.Back == ButtonState.Pressed);
         }
     }
 

@@ -70,7 +70,7 @@ namespace GalvoVio.Particles
                 vLocation += bouncer.UpdateBounceController_GetChangeFromLastFrame(DeltaTime);
 
                 if ((!bouncer.IsActive) && !HasStartedFade && FadeTime >= 0) {
-                    SetAlpha(true, FadeTime);
+                    SetAlpha(true, FadeTime, fAlpha, 0);
                 }
 
 
