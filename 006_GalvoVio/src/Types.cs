@@ -68,3 +68,7 @@ namespace UserInterface_ButtonWithDynamicTextSize { }
 
 //named by the game's files in using lines only (it is why GalvoVio.Game1 names its base Microsoft.Xna.Framework.Game in full)
 namespace GalvoVio.Game { internal static class NamespaceMarker { } }
+namespace GalvoVio.Animation { internal static class NamespaceMarker { } }
+namespace GalvoVio.Graphics { internal static class NamespaceMarker { } }
+namespace GalvoVio.Audio { internal static class NamespaceMarker { } }
+namespace GalvoVio.GarageBand.Ripped { internal static class NamespaceMarker { } }

@@ -197,7 +197,7 @@ namespace PixelCharacter.CustomisationScreen
         {
             switch (eventType)
             {
-                case EventType.ROOT_PIECE_TAPPED:
+                case EventType.MAIN_PIECE_TAPPED:
                     {
                         this.subFrameLerper.Value = this.subFrameLerper.TargetValue = 2000;
                         this.subFrameLerper.SetLerp(true,this.subFrameLerper.Value,0,3,false);

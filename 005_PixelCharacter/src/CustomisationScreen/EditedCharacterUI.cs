@@ -51,24 +51,24 @@ namespace PixelCharacter.CustomisationScreen
       }
     }
 
-    private void OnNewEvent(CustomisationScreenEventManager.EventType eventType, Object data)
+    private void OnNewEvent(EventType eventType, Object data)
     {
-      if(eventType == CustomisationScreenEventManager.EventType.OUTFIT_CHANGED)
+      if(eventType == EventType.OUTFIT_CHANGED)
       {
         SelectablePiece newlySelectedPiece = (SelectablePiece)data;
         changer.HandleNewCostumePieceChange(ref currentlyEditedCharacter, newlySelectedPiece.PieceType, newlySelectedPiece.Index, cosDataRef, skelDataRef, rndRef);
 
         return;
       }
-      else if(eventType == CustomisationScreenEventManager.EventType.RESTORE_OUTFIT_TAPPED)
+      else if(eventType == EventType.RESTORE_OUTFIT_TAPPED)
       {
         changer.RestoreOutfitToDefault(ref currentlyEditedCharacter, rndRef);
         return;
       }
-      else if(eventType == CustomisationScreenEventManager.EventType.CONFIRM_OUTFIT_TAPPED)
+      else if(eventType == EventType.CONFIRM_OUTFIT_TAPPED)
       {
         changer.SetDefaultOutfit(currentlyEditedCharacter); 
-        CustomisationScreenMasterManager.eventManager.FireNewEvent(CustomisationScreenEventManager.EventType.EDITING_COMPLETE, changer.RetrieveLastCommitedOutfit(cosDataRef));
+        CustomisationScreenMasterManager.eventManager.FireNewEvent(EventType.EDITING_COMPLETE, changer.RetrieveLastCommitedOutfit(cosDataRef));
 
         return;
       }

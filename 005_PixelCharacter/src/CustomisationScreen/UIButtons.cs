@@ -60,9 +60,9 @@ namespace PixelCharacter.CustomisationScreen
       backButtonLerper.SetLerp(true, backButtonLerper.Value, 0, 3, false);
     }
 
-    private void OnNewEvent(CustomisationScreenEventManager.EventType eventType, Object data)
+    private void OnNewEvent(EventType eventType, Object data)
     {
-      if(eventType == CustomisationScreenEventManager.EventType.OUTFIT_CHANGED)
+      if(eventType == EventType.OUTFIT_CHANGED)
       {
         BringOnCancelConfirmButtons();
         return;
@@ -85,13 +85,13 @@ namespace PixelCharacter.CustomisationScreen
 
     private void RestoreOutfitTapped()
     {
-      CustomisationScreenMasterManager.eventManager.FireNewEvent(CustomisationScreenEventManager.EventType.RESTORE_OUTFIT_TAPPED, null);
+      CustomisationScreenMasterManager.eventManager.FireNewEvent(EventType.RESTORE_OUTFIT_TAPPED, null);
       BringOnBackButton();
     }
     
     private void ConfirmOutfitTapped()
     {
-      CustomisationScreenMasterManager.eventManager.FireNewEvent(CustomisationScreenEventManager.EventType.CONFIRM_OUTFIT_TAPPED, null);
+      CustomisationScreenMasterManager.eventManager.FireNewEvent(EventType.CONFIRM_OUTFIT_TAPPED, null);
       BringOnBackButton();
     }
 
@@ -100,11 +100,11 @@ namespace PixelCharacter.CustomisationScreen
       if(isPlayerOnFirstPlaythrough)
       {
         System.Console.WriteLine("EDITING COMPLETE CALLED");
-        CustomisationScreenMasterManager.eventManager.FireNewEvent(CustomisationScreenEventManager.EventType.EDITING_COMPLETE, isPlayerOnFirstPlaythrough);
+        CustomisationScreenMasterManager.eventManager.FireNewEvent(EventType.EDITING_COMPLETE, isPlayerOnFirstPlaythrough);
       }
       else
       {
-        CustomisationScreenMasterManager.eventManager.FireNewEvent(CustomisationScreenEventManager.EventType.BACK_TAPPED, isPlayerOnFirstPlaythrough);
+        CustomisationScreenMasterManager.eventManager.FireNewEvent(EventType.BACK_TAPPED, isPlayerOnFirstPlaythrough);
       }
     }
 

@@ -12,12 +12,12 @@ namespace PixelCharacter.Cutscenes
     public class SpawnCharacterEvent : BaseEvent
     {
         Vector2 targetLocation;
-        public GalvoVio.Animation.Character character;
+        public PixelCharacter.Character character;
 
         bool interruptedByTouch;
         bool characterUsesCharacterPieces = false;
 
-        public SpawnCharacterEvent(GalvoVio.Animation.Character spawnedCharacter ,Vector2 vLocationToSpawn, Vector2 _targetLocation, float walkSpeedOverride, System.Random rnd, bool _canInterrupt, bool _useWorldOffsetDraw, float delayBeforeInterrupt = 0)
+        public SpawnCharacterEvent(PixelCharacter.Character spawnedCharacter ,Vector2 vLocationToSpawn, Vector2 _targetLocation, float walkSpeedOverride, System.Random rnd, bool _canInterrupt, bool _useWorldOffsetDraw, float delayBeforeInterrupt = 0)
         {
             this.character = spawnedCharacter;
             this.targetLocation = _targetLocation;

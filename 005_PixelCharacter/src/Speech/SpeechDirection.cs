@@ -6,6 +6,6 @@ namespace PixelCharacter.Speech
 {
     public enum SpeechDirection
     {
-        RIGHT, LEFT
+        RIGHT, LEFT, up, down, None
     }
 }

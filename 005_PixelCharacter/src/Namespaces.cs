@@ -1,0 +1,3 @@
+//named by PixelCharacter's files in using lines only
+namespace PixelCharacter.Spawnables { }
+namespace PixelCharacter.ScreenEffects { }
