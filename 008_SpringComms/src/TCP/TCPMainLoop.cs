@@ -139,6 +139,9 @@ namespace Spring.Comms.TCP
                     
                     return; 
                 }
+                if (inSocket != tcpClient.Client) {
+                    return; // a socket of an earlier connection
+                }
 
 
                 Connected = false;
@@ -658,12 +661,12 @@ namespace Spring.Comms.TCP
             
             ENDIT = true;
             if (SendingThread != null) {
-                SendingThread.Abort();
+                SendingThread.Join();
                 while (SendingThread.IsAlive) {}
             }
 
             if (PollThread != null) {
-                PollThread.Abort();
+                PollThread.Join();
                 while (PollThread.IsAlive) {}
             }
 
@@ -683,7 +686,7 @@ namespace Spring.Comms.TCP
                     
                     System.Threading.Thread.Sleep (2000);
                     try {
-                        if (sock.Poll (1000, System.Net.Sockets.SelectMode.SelectRead) || !sock.Connected) {
+                        if ((sock.Poll (1000, System.Net.Sockets.SelectMode.SelectRead) && sock.Available == 0) || !sock.Connected) {
                             Logger.Log ("TCPCALL", "POLLeNDDISCONNECTED");
                             Disconnect(sock);
                             break;
