@@ -35,11 +35,13 @@ namespace BrasaVel.PlayServices
         static void GPGS_OnConnected(string _playerID, string _playerDisplayName)
         {
             System.Console.WriteLine("GPGS_OnConnected: playerID=" + _playerID + ",playerName=" + _playerDisplayName);
+            lastKnownSignInStatus = SignInStatusKind.SIGN_IN_SUCCEEDED;
         }
 
         static void GPGS_OnConnectionFailed()
         {
             System.Console.WriteLine("GPGS_OnConnectionFailed");
+            lastKnownSignInStatus = SignInStatusKind.SIGN_IN_FAILED;
         }
 
         static void GPGS_OnConnectionSuspended()
@@ -64,6 +66,7 @@ namespace BrasaVel.PlayServices
 
         public void SignIn()
         {
+            lastKnownSignInStatus = SignInStatusKind.SIGNING_IN;
             gpgsm.Connect();
         }
 

@@ -42,7 +42,7 @@ namespace BrasaVel.User
             }
             if (!AlreadyHasSocial)
             {
-                new SocialPair();
+                socials.Add(new SocialPair(socialtype, UID, DisplayName, AccessToken));
             }
         }
 

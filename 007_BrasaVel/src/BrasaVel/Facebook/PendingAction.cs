@@ -1,0 +1,6 @@
+namespace BrasaVel.Facebook
+{
+	enum PendingAction
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace BrasaVel.ScreenGrab
+{
+	internal enum ScreenShotState
+	{
+		None,
+		TakingShot,
+		ShotTaken
+	}
+}

@@ -1,0 +1,9 @@
+namespace BrasaVel.Share
+{
+    public enum ShareState
+    {
+        None,
+        WaitingToDoSCreenShotGrab,
+        WaitingForScreenShotToCompleteBeforeShare
+    }
+}

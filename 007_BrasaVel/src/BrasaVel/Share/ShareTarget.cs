@@ -1,0 +1,6 @@
+namespace BrasaVel.Share
+{
+    public enum ShareTarget
+    {
+    }
+}

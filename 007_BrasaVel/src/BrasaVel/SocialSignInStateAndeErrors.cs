@@ -1,0 +1,10 @@
+namespace BrasaVel
+{
+    public enum SocialSignInStateAndeErrors
+    {
+        None,
+        SigningIn,
+        SignInSuccess,
+        SigninInFailed
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for Android's org.json (JSONObject, JSONArray) over Newtonsoft.Json.
+using Newtonsoft.Json.Linq;
+
+namespace Org.Json
+{
+	public partial class JSONObject : Java.Lang.Object
+	{
+		readonly JObject json;
+		public JSONObject() { json = new JObject(); }
+		public JSONObject(string text) { json = JObject.Parse(text); }
+		JSONObject(JObject o) { json = o; }
+
+		public bool Has(string name) { return json.ContainsKey(name); }
+		public string GetString(string name) { return (string)json[name]; }
+		public JSONObject GetJSONObject(string name) { return new JSONObject((JObject)json[name]); }
+		public JSONArray GetJSONArray(string name) { return new JSONArray((JArray)json[name]); }
+		public JSONObject Put(string name, object value)
+		{
+			json[name] = value is JSONObject o ? o.json : value is JSONArray a ? a.json : JToken.FromObject(value);
+			return this;
+		}
+		public override string ToString() { return json.ToString(Newtonsoft.Json.Formatting.None); }
+	}
+
+	public partial class JSONArray : Java.Lang.Object
+	{
+		internal readonly JArray json;
+		public JSONArray() { json = new JArray(); }
+		internal JSONArray(JArray a) { json = a; }
+		public override string ToString() { return json.ToString(Newtonsoft.Json.Formatting.None); }
+	}
+}
