@@ -6,10 +6,7 @@ using System.IO;
 
 namespace Android.App
 {
-	public static partial class Application
-	{
-		public static Android.Content.Context Context = new Android.Content.Context();
-	}
+	// Application.Context: stubs/Hosts/Android.cs
 }
 
 namespace Android.Content
@@ -36,9 +33,7 @@ namespace Android.Content
 	public partial class Intent
 	{
 		public const string ActionView = "android.intent.action.VIEW";
-		public string Action;
 		public Android.Net.Uri Data;
-		public Intent(string action) { Action = action; }
 		public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent SetData(Android.Net.Uri uri) { Data = uri; return this; }
 	}
@@ -57,14 +52,7 @@ namespace Android.Net
 
 namespace Android.Util
 {
-	public static partial class Log
-	{
-		public static int Verbose(string tag, string msg)
-		{
-			Console.WriteLine(string.IsNullOrEmpty(tag) ? msg : tag + ": " + msg);
-			return 0;
-		}
-	}
+	// Log.Verbose: stubs/Hosts/Android.cs
 }
 
 namespace Android.OS
