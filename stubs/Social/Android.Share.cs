@@ -1,7 +1,23 @@
 // Stand-in for the Mono.Android parts behind 007's sharing and screen grabs: the share intent and its chooser,
-// file Uris, Java.IO.File and the public Pictures folder (a real folder under the app's data folder).
+// file Uris, Java.IO.File and the public Pictures folder (a real folder under the app's data folder). What the
+// application context starts (e.g. the share chooser) is recorded in Application.StartedIntents, and printed.
 using System;
+using System.Collections.Generic;
 using Android.Content;
+
+namespace Android.App
+{
+	public partial class Application
+	{
+		public readonly List<Intent> StartedIntents = new List<Intent>();
+
+		public override void StartActivity(Intent intent)
+		{
+			lock (StartedIntents) StartedIntents.Add(intent);
+			base.StartActivity(intent);
+		}
+	}
+}
 
 namespace Android.Content
 {

@@ -1,32 +1,22 @@
-// Stand-in for Android's org.json (JSONObject, JSONArray) over Newtonsoft.Json.
+// Stand-in for the parts of Android's org.json that 007's Facebook code (and the Facebook stand-in) use on top of
+// stubs/Hosts/Json.cs: an empty object filled with Put, and arrays.
 using Newtonsoft.Json.Linq;
 
 namespace Org.Json
 {
-	public partial class JSONObject : Java.Lang.Object
+	public partial class JSONObject
 	{
-		readonly JObject json;
-		public JSONObject() { json = new JObject(); }
-		public JSONObject(string text) { json = JObject.Parse(text); }
-		JSONObject(JObject o) { json = o; }
-
-		public bool Has(string name) { return json.ContainsKey(name); }
-		public string GetString(string name) { return (string)json[name]; }
-		public JSONObject GetJSONObject(string name) { return new JSONObject((JObject)json[name]); }
-		public JSONArray GetJSONArray(string name) { return new JSONArray((JArray)json[name]); }
-		public JSONObject Put(string name, object value)
-		{
-			json[name] = value is JSONObject o ? o.json : value is JSONArray a ? a.json : JToken.FromObject(value);
-			return this;
-		}
-		public override string ToString() { return json.ToString(Newtonsoft.Json.Formatting.None); }
+		public JSONObject() : this("{}") { }
+		public JSONArray GetJSONArray(string name) { return new JSONArray((JArray)Get(name)); }
+		public JSONObject Put(string name, string value) { json[name] = value; return this; }
+		public JSONObject Put(string name, Java.Lang.Object value) { json[name] = value is JSONArray a ? a.array : JToken.Parse(value.ToString()); return this; }
 	}
 
-	public partial class JSONArray : Java.Lang.Object
+	public partial class JSONArray
 	{
-		internal readonly JArray json;
-		public JSONArray() { json = new JArray(); }
-		internal JSONArray(JArray a) { json = a; }
-		public override string ToString() { return json.ToString(Newtonsoft.Json.Formatting.None); }
+		internal readonly JArray array = new JArray();
+		public JSONArray() { }
+		internal JSONArray(JArray source) { array = source; }
+		public override string ToString() { return array.ToString(Newtonsoft.Json.Formatting.None); }
 	}
 }
