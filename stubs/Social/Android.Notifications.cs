@@ -155,5 +155,5 @@ namespace Android
 	}
 }
 
-// Namespace that 007's FriendsList imports.
-namespace Android.Telephony { public partial class TelephonyManager { } }
+// Namespace 007's FriendsList names in a using line only.
+namespace Android.Telephony { internal static partial class NamespaceMarker { } }

@@ -103,6 +103,6 @@ namespace Xamarin.Facebook.Login
 	}
 }
 
-// Namespaces that 007's Facebook files import.
-namespace Xamarin.Facebook.Share.Model { public partial class SharePhoto { } }
-namespace Xamarin.Facebook.Share.Widget { public partial class ShareDialog { } }
+// Namespaces 007's Facebook files name in using lines only: one marker type keeps each namespace.
+namespace Xamarin.Facebook.Share.Model { internal static partial class NamespaceMarker { } }
+namespace Xamarin.Facebook.Share.Widget { internal static partial class NamespaceMarker { } }
