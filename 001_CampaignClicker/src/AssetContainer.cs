@@ -76,15 +76,17 @@ namespace CampaignClicker
         static SpriteFont BuildFont(GraphicsDevice device, string FontFile, int PixelHeight)
         {
             byte[] ttf = File.ReadAllBytes(FontFolder + FontFile);
-            StbTrueType.stbtt_bakedchar[] baked = new StbTrueType.stbtt_bakedchar[224];
+            StbTrueType.stbtt_bakedchar[] baked;
             int Width = 512, Height = 32;
             byte[] bitmap;
-            do
+            do //the bake is placed in full once the last character has its place
             {
                 Height *= 2;
                 bitmap = new byte[Width * Height];
+                baked = new StbTrueType.stbtt_bakedchar[224];
+                StbTrueType.stbtt_BakeFontBitmap(ttf, 0, PixelHeight, bitmap, Width, Height, 32, baked.Length, baked);
             }
-            while (!StbTrueType.stbtt_BakeFontBitmap(ttf, 0, PixelHeight, bitmap, Width, Height, 32, baked.Length, baked));
+            while (baked[baked.Length - 1].y1 == 0);
 
             Color[] pixels = new Color[bitmap.Length];
             for (int i = 0; i < bitmap.Length; i++)
