@@ -40,7 +40,7 @@ namespace CampaignClicker
             MainFont = OutlineFont = BuildFont(device, "DejaVuSans-Bold.ttf", 10);
             GillSana_Font = BuildFont(device, "DejaVuSans.ttf", 40);
 
-            Localization.Localization.SetupLocalization((int)Localization.Languages.StringID.Count, (int)Localization.Language.Language_MAX,
+            Localization.Localization.SetupLocalization(Localization.Localization.TextCount, (int)Localization.Language.Language_MAX,
                 Localization.LocalizationHelpers.LanguageToString, "Languages");
         }
 
