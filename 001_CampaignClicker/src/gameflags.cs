@@ -227,7 +227,7 @@ namespace CampaignClicker
             //ALL ALT FACTION SHIT
             num = player.buildingstatuses.GetNumberBuilt(BuildingData.BuildingType.GrassRootsCampaigners_CC);
 
-            player.stats.statsFlags[GalvoVio.Stats.StatFlags.ShowGrassCounter_Bool.GetHashCode()] = true;
+            player.stats.statsFlags[BuildingStats.StatsFlags.ShowGrassCounter_Bool.GetHashCode()] = true;
 
             SwapFactionButtonIsActive = true;
 

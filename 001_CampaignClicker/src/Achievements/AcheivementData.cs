@@ -38,19 +38,19 @@ namespace CampaignClicker.Achievements
                 player.socialmanager.AchievementProgressMade(5, Points / 10f, st);
                 player.socialmanager.AchievementProgressMade(6, Points / 100f, st);
             }
-            if (!player.candidateinfo.IsThisCharacterLocked(Characters.Candidate.arnoldschwarzenegger_republican))
+            if (!player.candidateinfo.IsThisCharacterLocked(Candidate.arnoldschwarzenegger_republican))
             {
                 player.socialmanager.AchievementProgressMade(7, 1, st);
             }
-            if (!player.candidateinfo.IsThisCharacterLocked(Characters.Candidate.clintEastwood_republican))
+            if (!player.candidateinfo.IsThisCharacterLocked(Candidate.clintEastwood_republican))
             {
                 player.socialmanager.AchievementProgressMade(8, 1, st);
             }
-            if (!player.candidateinfo.IsThisCharacterLocked(Characters.Candidate.kennedy_democrat))
+            if (!player.candidateinfo.IsThisCharacterLocked(Candidate.kennedy_democrat))
             {
                 player.socialmanager.AchievementProgressMade(10, 1, st);
             }
-            if (!player.candidateinfo.IsThisCharacterLocked(Characters.Candidate.richardnixon_republican))
+            if (!player.candidateinfo.IsThisCharacterLocked(Candidate.richardnixon_republican))
             {
                 player.socialmanager.AchievementProgressMade(9, 1, st);
             }

@@ -127,6 +127,18 @@ namespace CampaignClicker.Localization
             return setupError;
         }
 
+        internal const int TextCount = (int)LocKey.Count;
+
+        public static string GetText(WordID id)
+        {
+            return GetText((int)id);
+        }
+
+        public static string GetText(LocKey id)
+        {
+            return GetText((int)id);
+        }
+
         public static string GetText(string str)
         {
             return str;

@@ -404,7 +404,7 @@ namespace CampaignClicker.PlayerDir
                 //if audience tweets are desired lets try for it.
 
                 if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left
-                    && candidate == Candidate.Hillary_dem)
+                    && candidate == Candidate.Hillary_Democrat)
                 {
                     tweet = LiveTweetsFromAudienceForDonald_DoNotSave.GetTweetForAudience();
                 }

@@ -16,7 +16,7 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 		
 		string ValueText;
 		
-		CampaignClicker.GenericUI.UI_Frame frame;
+		UI_Frame frame;
 		
 		Microsoft.Xna.Framework.Vector2 OffsetForBGFrame;
 		
@@ -63,7 +63,7 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 			{
 				FrameSize.X = (FrameSize.X * GalvoVio.Galvovio.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant);
 			}
-			this.frame = new CampaignClicker.GenericUI.UI_Frame(FrameSize, false, 2F);
+			this.frame = new UI_Frame(FrameSize, false, 2F);
 			this.frame.SetColours(false, 0F, CampaignClicker.GenericUI.ColourData.Stats_Blue);
 			this.scale = GalvoVio.Rendering.OrientationMath.GetScaleToMatchRotation(3F, false);
 			this.frame.SetPositionOnRotate(false, false);

@@ -55,7 +55,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
             if (!player.socialmanager.GetIsSignedIn(BrasaVel.SocialManager.GetBestSocialTypeForThisPlatform()) && !GalvoVio.FlagSettings.IsSteamVersion) {
                 DrawModForResynchAchievements = 1;
             }
-            if (!GalvoVio.Gameflags.DisableTwitterForSteam) {
+            if (!Gameflags.DisableTwitterForSteam) {
                 button = new UITextButton(Xs, 1);
                 button.SetText(GetTextForTwitterButton(player).ToUpper());
                 button.vLocation = new Vector2(512, 768 + Yoff);
@@ -193,7 +193,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
 
                 if (textbuttons[i].IsClickedUseFrameForCollision(player, Offset)) {
                     if (i == TwiterID) {
-                        if (GalvoVio.Gameflags.DisableTwitterForSteam) {
+                        if (Gameflags.DisableTwitterForSteam) {
                             player.inputmap.BackTapped = true;
                         }
                         else {
