@@ -91,9 +91,9 @@ namespace CampaignClicker.Iap
 		{
 			if (purchaseType != IAPType.None) 
 			{
-				Player.RecievedNewPurchase = true;
-				Player.PurchaseByte = (Int32)purchaseType;
-				Player.PurchaseByte = -Player.PurchaseByte;
+				Player.x_ = true;
+				Player.MinuBys = (Int32)purchaseType;
+				Player.MinuBys = -Player.MinuBys;
 
 				return true;
 			}
@@ -103,7 +103,7 @@ namespace CampaignClicker.Iap
 
 		public void OnPurchaseCancelled()
 		{
-			Player.RecievedNewPurchase = false;
+			Player.x_ = false;
 
 			AlreadyTryingToPurchase = false;
 			Game1.purchaseoverlay.EndPPurchase (false);
@@ -174,7 +174,7 @@ namespace CampaignClicker.Iap
 
 				Game1.purchaseoverlay.StartPurchase ();
 
-				Player.RecievedNewPurchase = true;
+				Player.x_ = true;
 				Player.SKU = inSKU;
 
 				Game1.purchaseoverlay.EndPPurchase (true);
@@ -193,12 +193,12 @@ namespace CampaignClicker.Iap
 			Logger.Log ("KIM::", inRecieptID);
 
 			if (inServerPurchaseResult == ServerPurchaseResult.OKAY) {
-				Player.RecievedNewPurchase = true;
+				Player.x_ = true;
 
 				Game1.purchaseoverlay.EndPPurchase (true);
 			} else {
 				Logger.Log ("KIM::", inSKU);
-				Player.RecievedNewPurchase = false;
+				Player.x_ = false;
 				Game1.purchaseoverlay.EndPPurchase (false);
 			}
 		}

@@ -53,7 +53,7 @@ namespace CampaignClicker.PlayerDir
         {
             for (int i = 0; i < activespecials.Count; i++)
             {
-                if (activespecials[i].specialtype == SpecialType.CLickShower || activespecials[i].specialtype == SpecialType.Qclick)
+                if (activespecials[i].specialtype == SpecialType.CLickShower || activespecials[i].specialtype == SpecialType.TapMultiplier_X4)
                 {
                     return false;
                 }
@@ -111,7 +111,7 @@ namespace CampaignClicker.PlayerDir
         {
             for (int i = 0; i < activespecials.Count; i++)
             {
-                if (activespecials[i].specialtype == SpecialType.Qclick)
+                if (activespecials[i].specialtype == SpecialType.TapMultiplier_X4)
                 {
                     return true;
                 }
@@ -495,7 +495,7 @@ namespace CampaignClicker.PlayerDir
                 {
                     ActiveSpecials.X2AllBuildingsActive_UseForDisplayOnly = true;
                 }
-                else if (activespecials[i].specialtype == SpecialType.Qclick)
+                else if (activespecials[i].specialtype == SpecialType.TapMultiplier_X4)
                 {
                     ActiveSpecials.X4Taps_UseForDisplayOnly = true;
                 }
@@ -600,7 +600,7 @@ namespace CampaignClicker.PlayerDir
                 ActiveSpecial a = new ActiveSpecial(SpecialType.None, 0, ref UID);
                 if (a.LoadSaveActiveSpecial(reader))
                 {
-                    if (a.specialtype == SpecialType.Qclick || a.specialtype == SpecialType.CLickShower || a.specialtype == SpecialType.FreeBuildings || a.specialtype == SpecialType.InstantCash_Depricated_NoDecentCalculation)
+                    if (a.specialtype == SpecialType.TapMultiplier_X4 || a.specialtype == SpecialType.CLickShower || a.specialtype == SpecialType.FreeBuildings || a.specialtype == SpecialType.InstantCash_Depricated_NoDecentCalculation)
                     {
                         a.ApplyRemainderNow = false;
                     }

@@ -35,7 +35,7 @@ namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
             // if not then show locked pad lock
             IsLocked = true;
 
-            if (mappage == MapPages.Zero)
+            if (mappage == MapPages.Wyoming)
             {
                 IsLocked = false;
             }

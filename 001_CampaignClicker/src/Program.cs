@@ -1,0 +1,23 @@
+using System;
+using CampaignClicker.Iap;
+
+namespace CampaignClicker
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            for (int i = 0; i < (int)IAPType.Count; i++)
+            {
+                IAPManager.IAPNames[(IAPType)i] = Spring.IAPHandling.IAPIdentifiers.IAPSKUList[i];
+            }
+            Game1.costHolder = new IAP_RealMoneyCostHolder();
+
+            using (Game1 game = new Game1())
+            {
+                game.Run();
+            }
+        }
+    }
+}
