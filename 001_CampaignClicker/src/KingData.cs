@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using CampaignClicker.GameWindow.Characters.Cameos;
 using CampaignClicker.API;
 using CampaignClicker.UIWindow.Jobs;
+using JobData = CampaignClicker.UIWindow.Jobs.JobData;
 
 namespace CampaignClicker
 {

@@ -4,6 +4,7 @@ using CampaignClicker.UIWindow;
 using CampaignClicker.UIWindow.Buildings;
 using CampaignClicker.GameWindow.TextPopUp;
 using GalvoVio;
+using Tabs = CampaignClicker.UIWindow.Tabs;
 
 namespace CampaignClicker
 {

@@ -4,14 +4,6 @@
 using System;
 using System.IO;
 
-namespace Android.App
-{
-	public static partial class Application
-	{
-		public static Android.Content.Context Context = new Android.Content.Context();
-	}
-}
-
 namespace Android.Content
 {
 	public partial class Context
@@ -36,9 +28,7 @@ namespace Android.Content
 	public partial class Intent
 	{
 		public const string ActionView = "android.intent.action.VIEW";
-		public string Action;
 		public Android.Net.Uri Data;
-		public Intent(string action) { Action = action; }
 		public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent SetData(Android.Net.Uri uri) { Data = uri; return this; }
 	}
@@ -52,18 +42,6 @@ namespace Android.Net
 		Uri(string s) { text = s; }
 		public static Uri Parse(string uriString) { return new Uri(uriString); }
 		public override string ToString() { return text; }
-	}
-}
-
-namespace Android.Util
-{
-	public static partial class Log
-	{
-		public static int Verbose(string tag, string msg)
-		{
-			Console.WriteLine(string.IsNullOrEmpty(tag) ? msg : tag + ": " + msg);
-			return 0;
-		}
 	}
 }
 

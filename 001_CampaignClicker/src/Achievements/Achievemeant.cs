@@ -6,6 +6,8 @@ using Microsoft.Xna.Framework.Graphics;
 using CampaignClicker.UIWindow.Buildings;
 using GalvoVio.Rendering;
 using CampaignClicker.UIWindow.Jobs;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
+using JobData = CampaignClicker.UIWindow.Jobs.JobData;
 
 namespace CampaignClicker.Achievements
 {

@@ -4,6 +4,7 @@ using GalvoVio.Objects;
 
 using CampaignClicker.UIWindow.Buildings;
 using CampaignClicker.UIWindow.Jobs;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
 
 namespace CampaignClicker.PlayerDir
 {

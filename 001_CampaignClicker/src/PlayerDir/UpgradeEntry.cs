@@ -6,6 +6,8 @@ using CampaignClicker.Managers;
 using Microsoft.Xna.Framework;
 
 using CampaignClicker.Menu;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
+using Upgrade_Data = CampaignClicker.UIWindow.UpgradesTab.Upgrade_Data;
 
 namespace CampaignClicker.PlayerDir
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using CampaignClicker.GenericUI;
 using static CampaignClicker.Title.LogoManager;
 using static GalvoVio.Lerp.PopLerper;
+using Lerp = GalvoVio.Lerp;
 
 namespace CampaignClicker.TitleScreen
 {

@@ -3,6 +3,7 @@ using GalvoVio;
 using CampaignClicker.GenericUI;
 using static CampaignClicker.Localization.Localization;
 using static GalvoVio.Lerp.PopLerper;
+using Lerp = GalvoVio.Lerp;
 
 namespace CampaignClicker.TitleScreen
 {

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using GalvoVio;
 using CampaignClicker.GenericUI;
 using static GalvoVio.Lerp.PopLerper;
+using Lerp = GalvoVio.Lerp;
 
 namespace CampaignClicker.TitleScreen
 {

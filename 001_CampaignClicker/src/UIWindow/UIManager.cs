@@ -10,7 +10,6 @@ using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
 using CampaignClicker.LocalSaveLoad;
 using CampaignClicker.ABTest;
 using Microsoft.Xna.Framework.Media;
-using SocialManager;
 
 namespace CampaignClicker.UIWindow
 {

@@ -2,7 +2,6 @@ using CampaignClicker.Audio;
 using CampaignClicker.GenericUI;
 using CampaignClicker.GenericUI.InfoOverlayButton;
 using CampaignClicker.Localization;
-using CampaignClicker.PixelCharacter.PCAssetData;
 using CampaignClicker.UIWindow.Tabs.TabButtonParts;
 using CampaignClicker.UIWindow.Upgrades;
 using CampaignClicker.UIWindow.UpgradesTab.Icon_Data;

@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Xna.Framework;
 using GalvoVio.BasicDrawing;
-using GalvoVio.Text.Measure_String;
+using static GalvoVio.Text.Measure_String;
 using GalvoVio;
 using GalvoVio.ImageDrawing;
 using NonStandardTouchInput;

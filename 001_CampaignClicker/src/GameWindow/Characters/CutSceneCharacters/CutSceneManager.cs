@@ -7,7 +7,7 @@ using GalvoVio.Manager;
 using GalvoVio.Objects;
 using GalvoVio.Extensions;
 using GalvoVio.ImageDrawing;
-using GalvoVio.Text.Measure_String;
+using static GalvoVio.Text.Measure_String;
 using GalvoVio.Text;
 using GalvoVio.Border;
 using GalvoVio.Audio;
@@ -25,6 +25,7 @@ using CampaignClicker.UIWindow.OutsiderContainer;
 using PixelCharacter;
 using CampaignClicker.GameWindow.Characters.CutSceneCharacters.SecretServiceGuy;
 using CampaignClicker.GameWindow.Characters.CutSceneCharacters.InformationGuy;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
 
 namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters
 {

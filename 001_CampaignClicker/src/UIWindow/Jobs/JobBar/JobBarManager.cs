@@ -11,7 +11,7 @@ namespace CampaignClicker.UIWindow.Jobs.JobBar
 	
 	class JobBarManager
 	{
-		CampaignClicker.UIWindow.Jobs.JobBar.DragHandlerForJobs draghandlerforjobs;
+		CampaignClicker.UIWindow.Jobs.DragHandlerForJobs draghandlerforjobs;
 		
 		System.Collections.Generic.List<CampaignClicker.UIWindow.Jobs.JobBar.JobProgressBar> jobprogressbars;
 		

@@ -2,7 +2,6 @@ using CampaignClicker.GenericUI;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using GalvoVio;
-using static CampaignClicker.GameWindow.HUD.HUD;
 
 namespace CampaignClicker.UIWindow.UpgradesTab.UpgradeArray
 {

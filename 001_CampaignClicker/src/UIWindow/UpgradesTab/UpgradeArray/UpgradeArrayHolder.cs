@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static GalvoVio.Lerp.PopLerper;
-using static GalvoVio.Rendering.PostProcessManager;
 
 namespace CampaignClicker.UIWindow.UpgradesTab.UpgradeArray
 {

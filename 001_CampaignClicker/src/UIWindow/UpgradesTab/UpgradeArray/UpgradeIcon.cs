@@ -11,7 +11,6 @@ using GalvoVio.FileInOut;
 using GalvoVio.Lerp;
 using GalvoVio.Rendering;
 using System;
-using static GalvoVio.Rendering.TextFixer;
 
 namespace CampaignClicker.UIWindow.UpgradesTab.UpgradeArray
 {

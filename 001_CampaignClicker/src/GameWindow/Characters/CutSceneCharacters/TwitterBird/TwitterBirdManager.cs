@@ -6,7 +6,7 @@ using GalvoVio.Manager;
 using GalvoVio.Objects;
 using GalvoVio.Extensions;
 using GalvoVio.ImageDrawing;
-using GalvoVio.Text.Measure_String;
+using static GalvoVio.Text.Measure_String;
 using GalvoVio.Text;
 using GalvoVio.Border;
 using GalvoVio.Audio;
