@@ -32,30 +32,30 @@ namespace CampaignClicker
         }
         internal static void SetPixelSizes()
         {
-            float WidthRatio = Game1.ScreenResolution.X / Galvovio.ReferenceScreenRes.X;
-            TextScaleThree = (float)Math.Round(3f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleFour = (float)Math.Round(4f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleFive = (float)Math.Round(5f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleSix = (float)Math.Round(6f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleTwo = (float)Math.Round(2f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleOne = (float)Math.Round(1f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
+            float WidthRatio = GalvoVio.Game1.ScreenResolution.X / Galvovio.ReferenceScreenRes.X;
+            TextScaleThree = (float)Math.Round(3f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+            TextScaleFour = (float)Math.Round(4f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+            TextScaleFive = (float)Math.Round(5f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+            TextScaleSix = (float)Math.Round(6f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+            TextScaleTwo = (float)Math.Round(2f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+            TextScaleOne = (float)Math.Round(1f * WidthRatio) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
 
 
             if (Orientation.IsLandscape == false)
             {
                 float Scaler = OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(Vector2.One, true, false, true).X;
-                 TextScaleTwo = (float)Math.Round(1f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
+                 TextScaleTwo = (float)Math.Round(1f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
 
-                 TextScaleThree = (float)Math.Round(3f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-                 TextScaleFour = (float)Math.Round(4f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-                 TextScaleFive = (float)Math.Round(5f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-                 TextScaleSix = (float)Math.Round(6f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-                 TextScaleOne = (float)Math.Round(1f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / Game1.ScreenResolution.X);
+                 TextScaleThree = (float)Math.Round(3f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+                 TextScaleFour = (float)Math.Round(4f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+                 TextScaleFive = (float)Math.Round(5f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+                 TextScaleSix = (float)Math.Round(6f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+                 TextScaleOne = (float)Math.Round(1f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
             }
             if (Orientation.IsLandscape == true)
             {
                 TextScaleOne_CanGoSubPixelForBiggerFonts = TextScaleOne;
-                if (Game1.ScreenResolution.X < 800)
+                if (GalvoVio.Game1.ScreenResolution.X < 800)
                 {
                     TextScaleOne_CanGoSubPixelForBiggerFonts = TextScaleOne*.5f;
                 }
@@ -63,7 +63,7 @@ namespace CampaignClicker
             else
             {
                 TextScaleOne_CanGoSubPixelForBiggerFonts = TextScaleOne;
-                if (Game1.ScreenResolution.Y < 600)
+                if (GalvoVio.Game1.ScreenResolution.Y < 600)
                 {
                     TextScaleOne_CanGoSubPixelForBiggerFonts = TextScaleOne * .5f;
                 }
@@ -75,11 +75,11 @@ namespace CampaignClicker
 
             float PreCalcScale = _scale;
             float ScaleSizeRef = Galvovio.ReferenceScreenRes.X;
-            float ScaleSizeCur = Game1.ScreenResolution.X;
+            float ScaleSizeCur = GalvoVio.Game1.ScreenResolution.X;
             if (Orientation.IsLandscape == false)
             {
                 ScaleSizeRef = Galvovio.ReferenceScreenRes.X;
-                ScaleSizeCur = Game1.ScreenResolution.Y;
+                ScaleSizeCur = GalvoVio.Game1.ScreenResolution.Y;
             }
             return (float)Math.Round(PreCalcScale * (ScaleSizeCur / ScaleSizeRef)) * (ScaleSizeCur / ScaleSizeRef);
         }

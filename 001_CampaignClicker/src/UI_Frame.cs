@@ -55,32 +55,32 @@ namespace CampaignClicker
 
 			TopStretch = new GameObject();
 			TopStretch.DrawRect = new Rectangle(1012, 0, 1, 3);
-			TopStretch.SetDrawOriginToPoint(DrawOriginPosition.TOP_MIDDLE);
+			TopStretch.SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
 			TopStretch.vLocation = Vector2.Zero;
 
 			TopRight = new GameObject();
 			TopRight.DrawRect = new Rectangle(1014, 0, 6, 6);
-			TopRight.SetDrawOriginToPoint(DrawOriginPosition.TOP_RIGHT);
+			TopRight.SetDrawOriginToPoint(DrawOriginPosition.TopRight);
 
 			LeftSideStretch = new GameObject();
 			LeftSideStretch.DrawRect = new Rectangle(1005, 7, 3, 1);
-			LeftSideStretch.SetDrawOriginToPoint(DrawOriginPosition.MIDDLE_LEFT);
+			LeftSideStretch.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 
 			RightSideStretch = new GameObject();
 			RightSideStretch.DrawRect = new Rectangle(1017, 7, 3, 1);
-			RightSideStretch.SetDrawOriginToPoint(DrawOriginPosition.MIDDLE_RIGHT);
+			RightSideStretch.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
 
 			BottomLeftCorner = new GameObject();
 			BottomLeftCorner.DrawRect = new Rectangle(1005, 9, 6, 6);
-			BottomLeftCorner.SetDrawOriginToPoint(DrawOriginPosition.BOTTOM_LEFT);
+			BottomLeftCorner.SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
 
 			BottomStretch = new GameObject();
 			BottomStretch.DrawRect = new Rectangle(1012, 12, 1, 3);
-			BottomStretch.SetDrawOriginToPoint(DrawOriginPosition.BOTTOM_MIDDLE);
+			BottomStretch.SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
 
 			BottomRightCorner = new GameObject();
 			BottomRightCorner.DrawRect = new Rectangle(1014, 9, 6, 6);
-			BottomRightCorner.SetDrawOriginToPoint(DrawOriginPosition.BOTTOM_RIGHT);
+			BottomRightCorner.SetDrawOriginToPoint(DrawOriginPosition.BottomRight);
 
 			CenterPiece = new GameObject();
 			CenterPiece.DrawRect = new Rectangle(1023, 0, 1, 512);

@@ -5,6 +5,7 @@ using CampaignClicker.UIWindow.Buildings;
 using CampaignClicker.GameWindow.TextPopUp;
 using GalvoVio;
 using Tabs = CampaignClicker.UIWindow.Tabs;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
 
 namespace CampaignClicker
 {

@@ -5,6 +5,7 @@ using SToolkit.Operations;
 using SToolkit;
 using CampaignClicker.GameWindow.ParticleSystem_Engine;
 using CampaignClicker.GameWindow.ParticleSystems;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.AdvertGames
 {

@@ -3,6 +3,7 @@ using GalvoVio;
 using Microsoft.Xna.Framework.Graphics;
 using CampaignClicker.GameWindow.ParticleSystem_Engine;
 using CampaignClicker.GameWindow.ParticleSystems;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.AdvertGames
 {

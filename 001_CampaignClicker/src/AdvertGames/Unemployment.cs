@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using GalvoVio;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using GalvoVio.Rendering;
 
 namespace CampaignClicker.AdvertGames
 {

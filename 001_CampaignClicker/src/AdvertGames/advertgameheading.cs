@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using GalvoVio;
 using Microsoft.Xna.Framework.Graphics;
 using CampaignClicker.GameWindow.UI.Specials;
+using Objects = GalvoVio.Objects;
 
 namespace CampaignClicker.AdvertGames
 {

@@ -87,7 +87,7 @@ namespace CampaignClicker.GenericUI
         
         internal static Vector3 GetFactionColour(MainCandidateSelect.Faction faction)
         {
-            if (faction == MainCandidateSelect.Faction.Democrat)
+            if (faction == MainCandidateSelect.Faction.Democrat_Clinton_Left)
             {
                 return DemocratBlue;
             }

@@ -165,7 +165,7 @@ namespace CampaignClicker.Iap
 				return false;
 			}
 
-			if (inServerPurchaseResult == ServerPurchaseResult.OKAY) 
+			if (inServerPurchaseResult == ServerPurchaseResult.SUCCED) 
 			{
 				Logger.Log ("KIM::", inSKU);
 				Ix = -(Int32)(PurchaseType);
@@ -192,7 +192,7 @@ namespace CampaignClicker.Iap
 			Logger.Log ("KIM::", "Purchase token received");
 			Logger.Log ("KIM::", inRecieptID);
 
-			if (inServerPurchaseResult == ServerPurchaseResult.OKAY) {
+			if (inServerPurchaseResult == ServerPurchaseResult.SUCCED) {
 				Player.x_ = true;
 
 				Game1.purchaseoverlay.EndPPurchase (true);

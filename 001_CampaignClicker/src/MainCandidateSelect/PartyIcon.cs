@@ -14,7 +14,7 @@ namespace CampaignClicker.MainCandidateSelect
 			{
 				DrawRect = new Microsoft.Xna.Framework.Rectangle(186, 873, 174, 151);
 
-				SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.Bottom);
+				SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.CentreBottom);
 
 				DrawOrigin.Y += DrawRect.Height - CutOff;
 
@@ -23,7 +23,7 @@ namespace CampaignClicker.MainCandidateSelect
 				{
 					DrawRect = new Microsoft.Xna.Framework.Rectangle(683, 0,341, 304);
 
-					SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.Bottom);
+					SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.CentreBottom);
 
 					DrawOrigin.Y += DrawRect.Height - 276;
 				}
@@ -38,7 +38,7 @@ namespace CampaignClicker.MainCandidateSelect
 					DrawRect = new Microsoft.Xna.Framework.Rectangle(160, 0, 314, 276);
 				}
 
-				SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.Bottom);
+				SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.CentreBottom);
 
 			}
 

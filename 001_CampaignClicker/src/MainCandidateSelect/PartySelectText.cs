@@ -20,12 +20,12 @@ namespace CampaignClicker.MainCandidateSelect
 		{
 			LeftEdge = new GalvoVio.GameObject();
 			LeftEdge.DrawRect = new Microsoft.Xna.Framework.Rectangle(450, 627, 6, 12);
-			LeftEdge.SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.Right);
+			LeftEdge.SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.CenterRight);
 			LeftEdge.scale = 4f;
 
 			RighEdge = new GalvoVio.GameObject();
 			RighEdge.DrawRect = new Microsoft.Xna.Framework.Rectangle(457, 627, 6, 12);
-			RighEdge.SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.Left);
+			RighEdge.SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.CentreLeft);
 			RighEdge.scale = 4f;
 
 			CenterPiece = new GalvoVio.GameObject();

@@ -22,7 +22,7 @@ namespace CampaignClicker.NewJobTaken
             Faction Wrongfaction = Faction.Democrat_Clinton_Left;
 
             string PartyName = "Republicans";
-            if (player.GetPartySelected(true) == Party.Democrat)
+            if (player.GetPartySelected(true) == MainCandidateSelect.Faction.Democrat_Clinton_Left)
             {
                 PartyName = "Democrats";
                 faction = Faction.Democrat_Clinton_Left;

@@ -4,6 +4,8 @@ using System.Linq;
 using CampaignClicker.UIWindow.Jobs;
 using CampaignClicker.UIWindow.Buildings;
 using CampaignClicker.Achievements;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
+using JobData = CampaignClicker.UIWindow.Jobs.JobData;
 
 namespace CampaignClicker.PlayerDir
 {

@@ -14,7 +14,7 @@ namespace CampaignClicker.PlayerDir
             obf = new NumberObfiscatorV1(Game1.Rnd);
             obf.ForceSetNewValue(Game1.Rnd, 1);
         }
-        public int GetValue(bool QuickGet)
+        public int GetValue(bool QuickGet = false)
         {
             if (QuickGet)
             {

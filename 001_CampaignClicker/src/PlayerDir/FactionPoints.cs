@@ -13,7 +13,7 @@ namespace CampaignClicker.PlayerDir
         public FactionPointPair[] factionpoints_Array;
         public FactionPointPack()
         {
-            factionpoints_Array = new FactionPointPair[(int)BuildingData.FactionPointType.last];
+            factionpoints_Array = new FactionPointPair[(int)BuildingData.FactionPointType.Count];
             for (int i = 0; i < factionpoints_Array.Length; i++)
             {
                 factionpoints_Array[i] = new FactionPointPair((BuildingData.FactionPointType)i);

@@ -91,7 +91,7 @@ namespace CampaignClicker.PlayerDir
         {
             Tk.ForceSetNewValue(Game1.Rnd, 1);
         }
-        public int GetLS(bool QuickGet)
+        public int GetLS(bool QuickGet = false)
         {
             if (QuickGet)
                 return NumberOfLandSlideVictories.GetUnvallidatedValue();

@@ -91,11 +91,11 @@ namespace CampaignClicker.Server
                             break;
                         }
 
-                    case ServerRequestErrorType.RequestTimeOut :
+                    case ServerRequestErrorType.LocalGamesideTimeOut:
                         {
                             break;
                         }
-                    case ServerRequestErrorType.Other:
+                    case ServerRequestErrorType.Unnasigned_None:
                         {
                             break;
                         }

@@ -67,15 +67,15 @@ namespace CampaignClicker.Server
                 } while (AdminCommManager.SpringCommManager.IsSessionConnected == false);
 
                 bool _HockeyConnected = false;
-                GameAccessToken = Player.signindata.GetAccessToken(SocialType.GAMEACCOUNT, out _HockeyConnected);
+                GameAccessToken = Player.signindata.GetAccessToken(SocialType.Game, out _HockeyConnected);
 
                 if (GameAccessToken == "null")
                     GameAccessToken = "";
                 
                 GameID = Player.signindata.CAC_UID;                
-                string CACAccountID = SocialTypes.PrependReturn(SocialType.GAMEACCOUNT, GameID);
+                string CACAccountID = SocialTypes.PrependReturn(SocialType.Game, GameID);
 
-                AdminCommManager.SpringCommManager.LoginWithGameAccount(GameAccessToken, CACAccountID, SocialType.GAMEACCOUNT);
+                AdminCommManager.SpringCommManager.LoginWithGameAccount(GameAccessToken, CACAccountID, SocialType.Game);
             });
 
             taskLogin.Start();
@@ -128,7 +128,7 @@ namespace CampaignClicker.Server
             {
                
                 GameAccessToken = inResponse.ATOK;
-                Player.signindata.GiveAccessToken(SocialType.GAMEACCOUNT, GameAccessToken);
+                Player.signindata.GiveAccessToken(SocialType.Game, GameAccessToken);
                 HasAccessToken = true;
             }
            

@@ -3,6 +3,7 @@ using GalvoVio;
 using Microsoft.Xna.Framework.Input;
 using CampaignClicker.Audio;
 using CampaignClicker.GameWindow.World;
+using Rendering = GalvoVio.Rendering;
 
 
 namespace CampaignClicker.Title

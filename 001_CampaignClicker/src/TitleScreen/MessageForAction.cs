@@ -4,6 +4,7 @@ using CampaignClicker.GenericUI;
 using static CampaignClicker.Localization.Localization;
 using static GalvoVio.Lerp.PopLerper;
 using Lerp = GalvoVio.Lerp;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.TitleScreen
 {

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using GalvoVio;
 using CampaignClicker.GenericUI;
 using static CampaignClicker.Title.LogoManager;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.TitleScreen
 {
@@ -103,7 +104,7 @@ namespace CampaignClicker.TitleScreen
             if (FlagSettings.UsePixelArtIntro)
                 DrawRect = new Microsoft.Xna.Framework.Rectangle(143, 0, 15, 154);
 
-            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
 
             float RotateAmount = (float)System.Math.PI *2/ TotalBrs;
             Rotation = RotateAmount * Index;

@@ -20,7 +20,7 @@ namespace CampaignClicker.TitleScreen
                 DrawRect = new Microsoft.Xna.Framework.Rectangle(110, 383, 353, 121);
                 Delay = 0.4f;
 
-                SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
+                SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
                 DrawOrigin.Y += 2f;
                 DrawOrigin.X += 8f;
             }
@@ -29,7 +29,7 @@ namespace CampaignClicker.TitleScreen
                 DrawRect = new Microsoft.Xna.Framework.Rectangle(203, 505, 260, 121);
                 Delay = 0.7f;
 
-                SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
+                SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
                 DrawOrigin.Y -= 2f;
             }
 

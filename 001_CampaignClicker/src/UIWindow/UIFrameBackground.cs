@@ -11,7 +11,7 @@ namespace CampaignClicker.UIWindow
 		public UIFrameBackground()
 		{
 			DrawRect = new Rectangle(990, 0, 1, 512);
-			SetDrawOriginToPoint(DrawOriginPosition.Up);
+			SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
 		}
 		public void OpenNewTab(TABTYPE tabtype)
 		{

@@ -127,7 +127,7 @@ namespace CampaignClicker.WhiteHouseAscencion
         {
             WhiteHouseIsGreay = _WhiteHouseIsGreay;
             DrawRect = _DrawRect;
-            SetDrawOriginToPoint(DrawOriginPosition.Bottom);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
 
             DrawOrigin.Y -= OffsetFromBottomToZeroPoint + 24;
 

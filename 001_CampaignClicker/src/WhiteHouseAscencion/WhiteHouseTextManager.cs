@@ -6,6 +6,7 @@ using CampaignClicker.GenericUI;
 using static CampaignClicker.GenericUI.ColourData;
 using static CampaignClicker.Audio.SoundEffectsManager;
 using CampaignClicker.MainCandidateSelect;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.WhiteHouseAscencion
 {

@@ -146,7 +146,7 @@ namespace CampaignClicker.GameWindow.GoldRenderer
 
             jumpcontroller = new SimpleSinJumpController_V2();
             jumpcontroller.SetUpSimpleJumpWithNormalizedSpeed_AndMultipliedJumpArc(TargetLocation, vLocation, yspeed, Heigh, true);
-            SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.BOTTOMMIDDLE);
+            SetDrawOriginToPoint(GalvoVio.DrawOriginPosition.CentreBottom);
             LifeTime = 3;
 
             RotationSpeed = MathStuff.getRandomFloat(-2, 2, Game1.Rnd);

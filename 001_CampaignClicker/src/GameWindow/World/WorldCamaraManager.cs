@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using GalvoVio;
 using CampaignClicker.UIWindow;
+using Camera = GalvoVio.Camera;
 
 namespace CampaignClicker.GameWindow.World
 {
@@ -218,7 +219,7 @@ namespace CampaignClicker.GameWindow.World
         public WOrldPiceBlackOutBG()
         {
             this.DrawRect = Game1.WHitePixelRect;
-            base.SetDrawOriginToPoint(DrawOriginPosition.MiddleLeft);
+            base.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
             base.SetAllColours(0, 0, 0);
         }
         Vector2 VScale;

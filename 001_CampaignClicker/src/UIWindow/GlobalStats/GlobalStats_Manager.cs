@@ -165,7 +165,7 @@ namespace CampaignClicker.UIWindow.GlobalStats
             barpagemanager.DrawBarPageManager(MobileUIHeightManager.MainScreenOffset);
 
 
-            waitingicon.DrawDrawWaitingIcon(MobileUIHeightManager.MainScreenOffset);
+            waitingicon.DrawDrawWaitingIcon(MobileUIHeightManager.MainScreenOffset, false);
 
             globaltextheader.DrawTextHeader(MobileUIHeightManager.MainScreenOffset);
 
@@ -190,7 +190,7 @@ namespace CampaignClicker.UIWindow.GlobalStats
             }
 
             barpagemanager.SetPositionsOnRotate(player);
-            waitingicon.SetPositionsOnRotate();
+            waitingicon.SetPositionsOnRotate(false);
 
             globaltextheader.SetPositionsOnRotate();
 

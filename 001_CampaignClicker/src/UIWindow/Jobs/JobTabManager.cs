@@ -48,7 +48,7 @@ namespace CampaignClicker.UIWindow.Jobs
                     if (GalvoVio.Orientation.IsLandscape == false) {
                         Speed = 5f;
                     }
-                    lerper.SetLerp(AllowInput: true, LowPoint: 0, HighPoint: 1, Speed: Speed);
+                    lerper.SetLerp(true, 0, 1, Speed);
                     statsmanager.RefreshOnOpen(player);
                 }
             }
@@ -61,7 +61,7 @@ namespace CampaignClicker.UIWindow.Jobs
                         if (GalvoVio.Orientation.IsLandscape == false) {
                             Speed = 5f;
                         }
-                        lerper.SetLerp(AllowInput: false, LowPoint: 0, HighPoint: 0, Speed: Speed,ReverseDirectionOnInput:true);
+                        lerper.SetLerp(false, 0, 0, Speed, true);
                         jobprogresmanager.RefreshOnOpn(player);
                     }
 

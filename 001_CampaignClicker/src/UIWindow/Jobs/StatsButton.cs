@@ -25,7 +25,7 @@ namespace CampaignClicker.UIWindow.Jobs
         }
 
         public bool UpdateStatsButton(Vector2 Offset, Player player) {
-            return frame.CheckFrameForTap(Offset + Position, player, AllowTouchForLineandBackground: true);
+            return frame.CheckFrameForTap(Offset + Position, player, true);
         }
 
         public void DrawStatsButton(Vector2 Offset) {

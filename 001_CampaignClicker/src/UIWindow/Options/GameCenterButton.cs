@@ -59,7 +59,7 @@ namespace CampaignClicker.UIWindow.Options
 
 
         public void UpdateGameCenterButton(Vector2 Offset, Player player, float DeltaTime) {
-            if (GalvoVio.FlagSettings.IsSteamVersion) {
+            if (FlagSettings.IsSteamVersion) {
                 UsingThis = false;
                 return;
             }
@@ -78,7 +78,7 @@ namespace CampaignClicker.UIWindow.Options
                     if (MathStuff.CheckPointCollision(true, vLocation + Offset, scale, (float)DrawRect.Width, (float)DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0])) {
 
                         if (IsEmailUsButton) {
-                            MainActivity act = (MainActivity)Microsoft.Xna.Framework.Game.Activity;
+                            MainActivity act = MainActivity.Instance;
                             act.PopEmail();
                             
                             return;
@@ -108,7 +108,7 @@ namespace CampaignClicker.UIWindow.Options
 
 
         public void DrawGameCenterButton(Vector2 Offset) {
-            if (GalvoVio.FlagSettings.IsSteamVersion) {
+            if (FlagSettings.IsSteamVersion) {
                 
                 return;
             }

@@ -100,7 +100,7 @@ namespace CampaignClicker.UIWindow.Tabs
             Offset += (SuperDeselectOffset * lerperforsuperdeselect.Value);
             Offset += MobileUIHeightManager.MainScreenOffset;
 
-            bool TouchedTabButtonBG = tab_bg.UpdateTabButtonBG(Offset, player, DeltaTime, Index, out MouseIsOver);
+            bool TouchedTabButtonBG = tab_bg.UpdateTabButtonBG(Offset, player, DeltaTime, Index, ref MouseIsOver);
             if (TouchedTabButtonBG == true)
             {
                 if (Orientation.IsLandscape == true)

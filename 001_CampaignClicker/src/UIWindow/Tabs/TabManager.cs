@@ -265,10 +265,10 @@ namespace CampaignClicker.UIWindow.Tabs
         public TabMask()
         {
             DrawRect = new Rectangle(50, 27, 1, 4);
-            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
             BlackMask = new GameObject();
             BlackMask.DrawRect = Game1.WHitePixelRect;
-            BlackMask.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
+            BlackMask.SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
             BlackMask.SetAllColours(0, 0, 0);
         }
 
@@ -328,7 +328,7 @@ namespace CampaignClicker.UIWindow.Tabs
             {
                 Basevscale = new Vector2(1024, 6);
                 DrawRect = new Rectangle(50, 27, 1, 4);
-                SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
+                SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
                 vLocation = new Vector2(512f, Galvovio.ReferenceScreenRes.Y);
             }
         }

@@ -146,10 +146,10 @@ namespace CampaignClicker.GameWindow.Characters.Citizens
                                 PortraitMultiplier = Galvovio.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant;
                             }
                             IsSepaking = true;
-                            PixelCharacter.Speech.SpeechDirection spdirec = PixelCharacter.Speech.SpeechDirection.Right;
+                            PixelCharacter.Speech.SpeechDirection spdirec = PixelCharacter.Speech.SpeechDirection.RIGHT;
                             if (character.vLocation.X < 0f || Orientation.IsLandscape)
                             {
-                                spdirec = PixelCharacter.Speech.SpeechDirection.Left;
+                                spdirec = PixelCharacter.Speech.SpeechDirection.LEFT;
                             }
                             string GeneratedString = Measure_String.SetStringLength_ForOrientationSnappedPixelScale(450f, 3f, AssetContainer.MainFont);
 

@@ -39,7 +39,7 @@ namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters
 
             Vector2 LeftOfScreen = GalvoVio.RenderMath.TranslateScreenSpaceToWorldSpace(new Vector2(0, 0));
             Vector2 RightOfScreen = GalvoVio.RenderMath.TranslateScreenSpaceToWorldSpace(new Vector2(1024f, 0));
-            direction = SpeechDirection.Left;
+            direction = SpeechDirection.LEFT;
 
             character.vLocation.X = LeftOfScreen.X - 80f;
 
@@ -50,7 +50,7 @@ namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters
                 if (!WalkToMiddle)
                 {
                     character.TargetLocation.X = 100;
-                    direction = SpeechDirection.Right;
+                    direction = SpeechDirection.RIGHT;
                 }
             }
             else if (!WalkToMiddle)

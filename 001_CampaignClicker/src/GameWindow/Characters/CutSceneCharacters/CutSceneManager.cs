@@ -26,6 +26,7 @@ using PixelCharacter;
 using CampaignClicker.GameWindow.Characters.CutSceneCharacters.SecretServiceGuy;
 using CampaignClicker.GameWindow.Characters.CutSceneCharacters.InformationGuy;
 using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
+using Tabs = CampaignClicker.UIWindow.Tabs;
 
 namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters
 {

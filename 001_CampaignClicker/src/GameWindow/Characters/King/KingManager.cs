@@ -104,7 +104,7 @@ namespace CampaignClicker.GameWindow.Characters.King
 
 				if (kingguy.vLocation == kingguy.TargetLocation)
 				{
-					if (Gameflags.GetCurrentlyOnScreenFaction() == CampaignClicker.MainCandidateSelect.Faction.Democrat_Obama_Left)
+					if (Gameflags.GetCurrentlyOnScreenFaction() == CampaignClicker.MainCandidateSelect.Faction.Democrat_Clinton_Left)
 					{
 						kingguy.FacingRightMultiplier = 1;
 					}else
@@ -116,7 +116,7 @@ namespace CampaignClicker.GameWindow.Characters.King
 				kingguy.DrawRect = PlatformerTex;
 
 				kingguy.SetBaseRectangle (PlatformerTex);
-				kingguy.SetDrawOriginToPoint (DrawOriginPosition.CentreBase);
+				kingguy.SetDrawOriginToPoint (DrawOriginPosition.CentreBottom);
 			
 				if (kingpositionstatus == KingPositionStatus.RunningToPodium)
 				{
@@ -200,7 +200,7 @@ namespace CampaignClicker.GameWindow.Characters.King
 
 						KingDialogueController.StartedSpeakingThisFrame = true;
 
-						kingguy.SayThis (AssetContainer.MainFont, SpeechDirection.Right, 3 * Gameflags.SayThisMultiplierForSteam * MultiLineResolutionDamping, Dialogue, StringLength, LineHeightMod.GetLineHeightModifier ());
+						kingguy.SayThis (AssetContainer.MainFont, SpeechDirection.RIGHT, 3 * Gameflags.SayThisMultiplierForSteam * MultiLineResolutionDamping, Dialogue, StringLength, LineHeightMod.GetLineHeightModifier ());
 						}
 					}
 				}
@@ -242,7 +242,7 @@ namespace CampaignClicker.GameWindow.Characters.King
 						MultiLineResolutionDamping = Galvovio.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant;
 					}
 
-					kingguy.SayThis (AssetContainer.MainFont, SpeechDirection.Right, 3 * Gameflags.SayThisMultiplierForSteam * MultiLineResolutionDamping, TextToSay, StringLength, LineHeightMod.GetLineHeightModifier ());
+					kingguy.SayThis (AssetContainer.MainFont, SpeechDirection.RIGHT, 3 * Gameflags.SayThisMultiplierForSteam * MultiLineResolutionDamping, TextToSay, StringLength, LineHeightMod.GetLineHeightModifier ());
 
 
 				} else if (StopSpeakingNow == true)

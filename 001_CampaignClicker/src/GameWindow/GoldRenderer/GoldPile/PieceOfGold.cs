@@ -92,7 +92,7 @@ namespace CampaignClicker.GameWindow.GoldRenderer.GoldPile
             bActive = true;
             DrawRect = GetPlaceHolderGoldRect(Width);
 
-            SetDrawOriginToPoint(DrawOriginPosition.BOTTOMMIDDLE);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
 
             SetAlpha(false, .1f, 0, 1);
 

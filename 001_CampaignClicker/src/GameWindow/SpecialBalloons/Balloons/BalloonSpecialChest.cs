@@ -29,7 +29,7 @@ namespace CampaignClicker.GameWindow.SpecialBalloons.Balloons
         {
             SetUpAnimation(new Rectangle(0,961, 11,10), 6, false, .03f, 0.03f ,Game1.Rnd, false);
             PlayOnlyOnce = true;
-            SetDrawOriginToPoint(DrawOriginPosition.Top);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
 
             Falling = false;
             LifeTimer = 0;
@@ -103,7 +103,7 @@ namespace CampaignClicker.GameWindow.SpecialBalloons.Balloons
         public void SetPositionnRotate() 
         {
             scale = GalvoVio.Rendering.OrientationMath.GetScaleToMatchRotation(4, false);
-            SetDrawOriginToPoint(DrawOriginPosition.Top);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
 
             ExtraHeighForBox = new Vector2(0, GalvoVio.Rendering.OrientationMath.GetVerticalDifferenceBetweenTwoObjects(25, false));
 

@@ -13,7 +13,7 @@ namespace CampaignClicker.GameWindow.SpecialBalloons.Balloons
         public Balloonstring()
         {
             DrawRect = new Rectangle(0, 0, 1, 1);
-            SetDrawOriginToPoint(DrawOriginPosition.Left);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
         }
 
         public void SpawnNew()

@@ -8,6 +8,7 @@ using CampaignClicker.UIWindow;
 using CampaignClicker.GameWindow.UI.TextPopUp;
 using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
 using CampaignClicker.GameWindow.TextPopUp;
+using Tabs = CampaignClicker.UIWindow.Tabs;
 
 
 namespace CampaignClicker.GameWindow.UI.Counters
@@ -39,8 +40,8 @@ namespace CampaignClicker.GameWindow.UI.Counters
             goldcoin = new PremiumCoin(true, 2f);
             SilverCoin = new PremiumCoin(false, 2f);
 
-            goldcoin.SetDrawOriginToPoint(DrawOriginPosition.MiddleLeft);
-            SilverCoin.SetDrawOriginToPoint(DrawOriginPosition.MiddleLeft);
+            goldcoin.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
+            SilverCoin.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 
             UsingGold = true;
             UsingSilver = true;
@@ -140,10 +141,10 @@ namespace CampaignClicker.GameWindow.UI.Counters
                     goldcoin.DrawPremiumCoin(lerper.Offset + CounterOffset + TopOffset);
                     TextFunctions.DrawTextWithDropShadow(GoldString, SnappedPixelScale.TextScaleThree * Gameflags.UISizeMultiplier,
                         GoldText.vLocation + lerper.Offset + CounterOffset + TopOffset + new Vector2(SnappedPixelScale.TextScaleOne, SnappedPixelScale.TextScaleOne),
-                    Color.Black, GoldText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                    Color.Black, GoldText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
                     TextFunctions.DrawTextWithDropShadow(GoldString, SnappedPixelScale.TextScaleThree * Gameflags.UISizeMultiplier,
                         GoldText.vLocation + lerper.Offset + CounterOffset + TopOffset,
-                        GoldText.GetColour(), GoldText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                        GoldText.GetColour(), GoldText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
                     UISizeContainer.ResetThis(0, goldcoin);
                     UISizeContainer.ResetThis(1, GoldText);
                 }
@@ -155,11 +156,11 @@ namespace CampaignClicker.GameWindow.UI.Counters
                     SilverCoin.DrawPremiumCoin(lerper.Offset + CounterOffset + BottomOffset);
                     TextFunctions.DrawTextWithDropShadow(SilverString, SnappedPixelScale.TextScaleThree * Gameflags.UISizeMultiplier,
                         SilverText.vLocation + lerper.Offset + CounterOffset + BottomOffset + new Vector2(SnappedPixelScale.TextScaleOne, SnappedPixelScale.TextScaleOne),
-                    Color.Black, SilverText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                    Color.Black, SilverText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
 
                     TextFunctions.DrawTextWithDropShadow(SilverString, SnappedPixelScale.TextScaleThree * Gameflags.UISizeMultiplier,
                         SilverText.vLocation + CounterOffset + BottomOffset + lerper.Offset,
-                    SilverText.GetColour(), SilverText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                    SilverText.GetColour(), SilverText.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
                     UISizeContainer.ResetThis(0, SilverCoin);
                     UISizeContainer.ResetThis(1, SilverText);
                     UISizeContainer.ResetYSizeThis(0, ref BottomOffset);

@@ -511,7 +511,7 @@ namespace CampaignClicker.GameWindow.UI.Counters
 
             DoRectangle();
 
-            SetDrawOriginToPoint(DrawOriginPosition.Right_CentreY);
+            SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
             SetDrawOriginUp();
         }
 
@@ -520,11 +520,11 @@ namespace CampaignClicker.GameWindow.UI.Counters
         {
             if (faction == MainCandidateSelect.Faction.Democrat_Clinton_Left)
             {
-                SetDrawOriginToPoint(DrawOriginPosition.Right_CentreY);
+                SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
             }
             else if (faction == MainCandidateSelect.Faction.Republican_Trump_Right)
             {
-                SetDrawOriginToPoint(DrawOriginPosition.Left_CentreY);
+                SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
             }
         }
 

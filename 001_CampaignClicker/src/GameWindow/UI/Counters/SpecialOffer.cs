@@ -58,7 +58,7 @@ namespace CampaignClicker.GameWindow.UI.Counters
             {
                 DrawRect = DrawRect = new Microsoft.Xna.Framework.Rectangle(55, 598, 29, 28);
             }
-            SetDrawOriginToPoint(DrawOriginPosition.Left);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 
             specialmoueover.SetRectangle(player.vtimer.offerisActive);
         }

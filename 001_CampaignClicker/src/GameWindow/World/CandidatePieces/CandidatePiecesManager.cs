@@ -67,7 +67,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
                 SetUpNewCandidate(Gameflags.GetCurrentlyOnScreenFaction(), toset);
             }
 
-            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat)
+            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left)
             {
                 for (int c = 0; c < DemocratPiecesToGoFarBehindCandidate.Count; c++)
                 {
@@ -125,7 +125,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
 
         void SetUpNewCandidate(Faction faction, Candidate nextcandidate)
         {
-            if (faction == Faction.Democrat)
+            if (faction == Faction.Democrat_Clinton_Left)
             {
                 if (nextcandidate != CurrentDemocrat)
                 {
@@ -156,7 +156,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
 
         public void DrawFarBehindCandidate()
         {
-            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat)
+            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left)
             {
                 for (int c = 0; c < DemocratPiecesToGoFarBehindCandidate.Count; c++)
                 {
@@ -176,7 +176,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
 
         public void DrawBehindCandidate()
         {
-            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat)
+            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left)
             {
                 for (int c = 0; c < DemocratPiecesToGoBehindCandidate.Count; c++)
                 {
@@ -196,7 +196,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
 
         public void DrawInfrontOfStage()
         {
-            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat)
+            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left)
             {
                 for (int c = 0; c < DemocratPiecesToGoInfrontOfStage.Count; c++)
                 {
@@ -224,7 +224,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
 
         public void DrawFarInfront()
         {
-            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat)
+            if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left)
             {
                 for (int c = 0; c < DemocratPiecesFarInfront.Count; c++)
                 {

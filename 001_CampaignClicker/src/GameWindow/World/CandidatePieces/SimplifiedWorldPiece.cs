@@ -17,7 +17,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
             WillWorldOffsetDraw = false;
             IsSky = false;
 
-            this.SetAlpha(false, MathStuff.getRandomFloat(1, 4, Game1.Rnd));
+            this.SetAlpha(false, MathStuff.getRandomFloat(1, 4, Game1.Rnd), 0, 1);
             SetPositionsOnRotate();
         }
 
@@ -42,7 +42,7 @@ namespace CampaignClicker.GameWindow.World.CandidatePieces
             }
             else
             {
-                WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.PeopleSheet, vLocation, new Vector2(1024 / DrawRect.Width, scale));
+                WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.PeopleSheet, vLocation, new Vector2(1024 / DrawRect.Width, scale), 0);
             }
         }
         

@@ -194,7 +194,7 @@ namespace CampaignClicker.GameWindow.World.WorldData
                 lockdraw.SpriteSheet = Convert.ToInt32(data.GetCell(i, SpriteSheetCell));
                 lockdraw.ExtraDrawOriginY = Convert.ToInt32(data.GetCell(i, ExtraDrawOriginYCell));
                 lockdraw.DrawOriginExtraX = Convert.ToInt32(data.GetCell(i, DrawOriginExtraXCell));
-                if (ThisJob == JobType_Class.PrinseseCastle)
+                if (ThisJob == JobType_Class.BaseCastle)
                 {
                     lockdraw.basecastlepiece = (WorldPieceFromBaseCastle)(i - 1);
                 }

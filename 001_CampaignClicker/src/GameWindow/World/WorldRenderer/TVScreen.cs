@@ -30,7 +30,7 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer
         {
             if (Gameflags.SwitchWorldFactionNow)
             {
-                if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat)
+                if (Gameflags.GetCurrentlyOnScreenFaction() == Faction.Democrat_Clinton_Left)
                 {
                     DrawRect.Y = BaseRect.Y;
                 }

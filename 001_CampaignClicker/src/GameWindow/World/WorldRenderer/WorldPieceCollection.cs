@@ -42,7 +42,7 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer
 
             if (IsFromLoad)
             {
-                if (CurrentJob != JobType_Class.Main)
+                if (CurrentJob != JobType_Class.BaseCastle)
                 {
                     CurrentJob = JobType_Class.BaseCastle;
                 }

@@ -8,6 +8,7 @@ using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
 using CampaignClicker.UIWindow.Buildings.BuildingSheet;
 using CampaignClicker.UIWindow.Jobs.JobData;
 using CampaignClicker.Achievements;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.UIWindow.Achievements.AchievementIcons
 {

@@ -6,6 +6,7 @@ using GalvoVio;
 using CampaignClicker.GameWindow.TextPopUp;
 using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
 using CampaignClicker.GameWindow.UI;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.UIWindow.Achievements.AchievementIcons
 {

@@ -12,6 +12,7 @@ using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
 using CampaignClicker.IdleMath;
 using CampaignClicker.UIWindow.Tabs;
 using CampaignClicker.GenericUI;
+using CurveHolder = CampaignClicker.IdleMath.CurveHolder;
 
 namespace CampaignClicker.UIWindow.Buildings.BuildingButtons
 {
@@ -337,7 +338,7 @@ namespace CampaignClicker.UIWindow.Buildings.BuildingButtons
         {
             bool Previous = CanAfford;
 
-            Cost = player.buildingstatuses.GetBuildingCost(thisbuildingtype, ref IndexForBuildingPairFromArray, player);
+            Cost = player.buildingstatuses.GetBuildingCost(thisbuildingtype, ref IndexForBuildingPairFromArray, player, false);
             ulong CostToCheckAgainstCurrency = Cost;
             if (CheckPurchaseThisMany == 10)
             {

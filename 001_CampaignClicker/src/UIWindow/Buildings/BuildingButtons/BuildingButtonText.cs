@@ -40,7 +40,7 @@ namespace CampaignClicker.UIWindow.Buildings.BuildingButtons
             BuildingNameObj = new GameObject();
             BuildingNameObj.SetAllColours(ColourData.DisabledGray);
             CostForNext = new GameObject();
-            Cost = Localization.Localization.GetText(" ", (int)StringID.BD_Text_Cost);
+            Cost = Localization.Localization.GetText(" ", (int)StringID.Cost_forBuilding);
             BuildingCountCopied = BuildingsPurchased;
 
             SetPositionsOnRotate();
@@ -193,14 +193,14 @@ namespace CampaignClicker.UIWindow.Buildings.BuildingButtons
         {
             if (!IsKnown)
             {
-                TextFunctions.DrawTextWithDropShadow("???", ScaleForText, BuildingNameObj.vLocation + Offset + BuildingButtonIcon.TextOffset, Color.Black, 0.5f, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                TextFunctions.DrawTextWithDropShadow("???", ScaleForText, BuildingNameObj.vLocation + Offset + BuildingButtonIcon.TextOffset, Color.Black, 0.5f, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
             }
             else
             {
-                TextFunctions.DrawTextWithDropShadow(BuildingNameString + Count, ScaleForText, BuildingNameObj.vLocation + Offset + BuildingButtonIcon.TextOffset, CostForNext.GetColour(), CostForNext.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                TextFunctions.DrawTextWithDropShadow(BuildingNameString + Count, ScaleForText, BuildingNameObj.vLocation + Offset + BuildingButtonIcon.TextOffset, CostForNext.GetColour(), CostForNext.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
                 if (DrawCOstAsJustNumber)
                 {
-                    TextFunctions.DrawTextWithDropShadow(CostAsNumber, ScaleForText, Offset + BuildingButtonIcon.TextOffset + CostForNext.vLocation, BuildingNameObj.GetColour(), BuildingNameObj.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                    TextFunctions.DrawTextWithDropShadow(CostAsNumber, ScaleForText, Offset + BuildingButtonIcon.TextOffset + CostForNext.vLocation, BuildingNameObj.GetColour(), BuildingNameObj.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace CampaignClicker.UIWindow.Buildings.BuildingButtons
                             ActualString = "C" + CostAsNumber;
                         }
                     }
-                    TextFunctions.DrawTextWithDropShadow(ActualString, ScaleForText*textscaleDuetoLength, Offset + BuildingButtonIcon.TextOffset + CostForNext.vLocation, BuildingNameObj.GetColour(), BuildingNameObj.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch);
+                    TextFunctions.DrawTextWithDropShadow(ActualString, ScaleForText*textscaleDuetoLength, Offset + BuildingButtonIcon.TextOffset + CostForNext.vLocation, BuildingNameObj.GetColour(), BuildingNameObj.fAlpha, AssetContainer.MainFont, AssetContainer.pointspritebatch, false, false);
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace CampaignClicker.UIWindow.GlobalStats.Bars
             {
                 baseLoc *= -1;
             }
-            partyicon.SetDrawOriginToPoint(DrawOriginPosition.Bottom_Middle);
+            partyicon.SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
             float Red = 0.3f;
             partyicon.SetAllColours(Red, Red, Red);
         }

@@ -157,7 +157,7 @@ namespace CampaignClicker.UIWindow.GlobalStats.Bars
             
             DrawRect = Game1.WHitePixelRect;
 
-            this.SetDrawOriginToPoint(DrawOriginPosition.Bottom_Middle);
+            this.SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
 
 
             vLocation.X = 300;

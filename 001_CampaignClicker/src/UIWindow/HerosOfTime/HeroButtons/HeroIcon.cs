@@ -16,7 +16,7 @@ namespace CampaignClicker.UIWindow.HerosOfTime.HeroButtons
             DrawRect = HeroesOfTimeData.GetHeroPotraitRect(herotype);
 
 
-            SetDrawOriginToPoint(DrawOriginPosition.Left);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 
             ButtonSize = _ButtonSize;
         }

@@ -83,7 +83,7 @@ namespace CampaignClicker.UIWindow.Jobs.JobBar
 		{
 			if ((GalvoVio.Orientation.IsLandscape == false))
 			{
-				this.MinDrawHeight = (768F + CampaignClicker.MobileUIHeightManager.MainScreenOffset.Y);
+				this.MinDrawHeight = (768F + CampaignClicker.UIWindow.MobileUIHeightManager.MainScreenOffset.Y);
 				this.MinDrawHeight = (this.MinDrawHeight - 30F);
 			}
 			for (int i = 0; (i < this.jobprogressbars.Count); i = (i + 1))
@@ -105,7 +105,7 @@ namespace CampaignClicker.UIWindow.Jobs.JobBar
 			}
 			else
 			{
-				this.MinDrawHeight = CampaignClicker.MobileUIHeightManager.Jobs_Or_AscensionPos.Y;
+				this.MinDrawHeight = CampaignClicker.UIWindow.MobileUIHeightManager.Jobs_Or_AscensionPos.Y;
 			}
 			float Highest = 0F;
 			for (int i = 0; (i < this.jobprogressbars.Count); i = (i + 1))
@@ -113,7 +113,7 @@ namespace CampaignClicker.UIWindow.Jobs.JobBar
 				this.jobprogressbars[i].SetPositionOnRotate();
 				if ((GalvoVio.Orientation.IsLandscape == true))
 				{
-					this.jobprogressbars[i].vLoction = new Microsoft.Xna.Framework.Vector2(((-CampaignClicker.MobileUIHeightManager.Jobs_Or_AscensionPos.X 
+					this.jobprogressbars[i].vLoction = new Microsoft.Xna.Framework.Vector2(((-CampaignClicker.UIWindow.MobileUIHeightManager.Jobs_Or_AscensionPos.X 
 									* 0.5F)), (100 + ((70*i) 
 									* GalvoVio.Galvovio.ScreenRatioUpwardsMultiplier.Y)));
 					Highest = this.jobprogressbars[i].vLoction.Y;
@@ -130,7 +130,7 @@ namespace CampaignClicker.UIWindow.Jobs.JobBar
 					if ((this.jobprogressbars[i].vLoction.Y > Highest))
 					{
 						Highest = this.jobprogressbars[i].vLoction.Y;
-						Highest = (Highest + CampaignClicker.MobileUIHeightManager.Jobs_Or_AscensionPos.Y);
+						Highest = (Highest + CampaignClicker.UIWindow.MobileUIHeightManager.Jobs_Or_AscensionPos.Y);
 						Highest = (Highest - 768F);
 					}
 				}

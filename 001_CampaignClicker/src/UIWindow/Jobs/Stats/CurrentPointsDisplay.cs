@@ -57,7 +57,7 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 				if (GalvoVio.Orientation.IsLandscape)
 				{
 					float XScale = -300F;
-					XScale = CampaignClicker.MobileUIHeightManager.Jobs_Or_AscensionPos.X;
+					XScale = CampaignClicker.UIWindow.MobileUIHeightManager.Jobs_Or_AscensionPos.X;
 					this.statpoints[i].vLocation = new Microsoft.Xna.Framework.Vector2(((-XScale 
 									* 0.5F)), (200 + 60*i));
 				}

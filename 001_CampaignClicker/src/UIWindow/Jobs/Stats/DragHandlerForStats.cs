@@ -27,7 +27,7 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 					if ((GalvoVio.Orientation.IsLandscape == false))
 					{
 						if ((player.player.touchinput.TouchStartLocation.Y 
-									< (GalvoVio.Galvovio.ReferenceScreenRes.Y + (CampaignClicker.MobileUIHeightManager.MainScreenOffset.Y - CampaignClicker.MobileUIHeightManager.TabButtonsMaskValue.Y))))
+									< (GalvoVio.Galvovio.ReferenceScreenRes.Y + (CampaignClicker.UIWindow.MobileUIHeightManager.MainScreenOffset.Y - CampaignClicker.UIWindow.MobileUIHeightManager.TabButtonsMaskValue.Y))))
 						{
 							dragy = 0F;
 						}
@@ -54,10 +54,10 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 			}
 			else if ((GalvoVio.Orientation.IsLandscape == false))
 			{
-				if ((Highest > (CampaignClicker.MobileUIHeightManager.CurrentLerpMultiplier + 100F)))
+				if ((Highest > (CampaignClicker.UIWindow.MobileUIHeightManager.CurrentLerpMultiplier + 100F)))
 				{
 					this.AllowTheDrag = true;
-					this.MaximumDragLandscape = (this.MaximumDragLandscape - CampaignClicker.MobileUIHeightManager.CurrentLerpMultiplier);
+					this.MaximumDragLandscape = (this.MaximumDragLandscape - CampaignClicker.UIWindow.MobileUIHeightManager.CurrentLerpMultiplier);
 					this.MaximumDragLandscape = 100F;
 				}
 			}

@@ -35,7 +35,7 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 			}
 			else
 			{
-				this.Backbutton.vLocation.X = (this.Backbutton.vLocation.X - CampaignClicker.MobileUIHeightManager.Jobs_Or_AscensionPos.X);
+				this.Backbutton.vLocation.X = (this.Backbutton.vLocation.X - CampaignClicker.UIWindow.MobileUIHeightManager.Jobs_Or_AscensionPos.X);
 				this.Backbutton.vLocation.X = (this.Backbutton.vLocation.X - (50F 
 								* GalvoVio.Galvovio.ScreenRatioUpwardsMultiplier.Y));
 			}

@@ -52,7 +52,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
             float Ydist = 65;
 
             DrawModForResynchAchievements = 0;
-            if (!player.socialmanager.GetIsSignedIn(BrasaVel.SocialManager.GetBestSocialTypeForThisPlatform()) && !GalvoVio.FlagSettings.IsSteamVersion) {
+            if (!player.socialmanager.GetIsSignedIn(BrasaVel.SocialManager.GetBestSocialTypeForThisPlatform()) && !FlagSettings.IsSteamVersion) {
                 DrawModForResynchAchievements = 1;
             }
             if (!Gameflags.DisableTwitterForSteam) {
@@ -88,7 +88,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
             button.vLocation = new Vector2(512, 768 + Yoff);
             textbuttons.Add(button);
 
-            if (!GalvoVio.FlagSettings.IsSteamVersion) {
+            if (!FlagSettings.IsSteamVersion) {
                 Yoff += Ydist;
                 
                 button = new UITextButton(Xs, 1);
@@ -98,7 +98,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
             }
 
             DrawModForSetScreenRes = 0;
-            if (GalvoVio.FlagSettings.IsSteamVersion) {
+            if (FlagSettings.IsSteamVersion) {
               
 
                 Yoff += Ydist;
@@ -136,7 +136,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
         public void RefreshOnOpen(Player player) {
             CurrentGFXRes = player.playerstats.gfxRes_ForSteam;
             if (textbuttons.Count > ResynchID) {
-                if (GalvoVio.FlagSettings.IsSteamVersion) {
+                if (FlagSettings.IsSteamVersion) {
                     DrawModForSetScreenRes = 1;
                 }
                 else {
@@ -145,7 +145,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
                 StartedResynch = false;
                 StartedResynch = false;
               
-                if (GalvoVio.FlagSettings.IsSteamVersion) {
+                if (FlagSettings.IsSteamVersion) {
 
                     textbuttons[ChangeSCreenResID].SetText(GetString(player.playerstats.gfxRes_ForSteam));
                 }
@@ -170,7 +170,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
         string GetTextForTwitterButton(Player player) {
             string ToReturn = Localization.Localization.GetText("!", 293)+": ";
             switch (player.settings.GetTwitterEnabled()) {
-                case CampaignClicker.PlayerDir.TwitterState.Off:
+                case CampaignClicker.PlayerDir.TwitterState.Both:
                     ToReturn += Localization.Localization.GetText("!", 296);
                     break;
                 case CampaignClicker.PlayerDir.TwitterState.CSVOnly:
@@ -199,7 +199,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
                         else {
                             player.settings.SetTwitterEnabled(PlayerDir.TwitterState.CSVOnly);
                             textbuttons[i].SetText(GetTextForTwitterButton(player));
-                            if (player.settings.GetTwitterEnabled() == PlayerDir.TwitterState.Off) {
+                            if (player.settings.GetTwitterEnabled() == PlayerDir.TwitterState.Both) {
                                 SoundEffectsManager.PlaySpecificSound(SoundEffectType.BTNup);
                             }
                             else {
@@ -235,7 +235,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
                         TextPopUpManager.ActivatePopUp(aboutpopup);
                         SoundEffectsManager.PlaySpecificSound(SoundEffectType.BTNup);
                     }
-                    else if (i == ResynchID && StartedResynch == false && DrawModForResynchAchievements == 0 && !GalvoVio.FlagSettings.IsSteamVersion) {
+                    else if (i == ResynchID && StartedResynch == false && DrawModForResynchAchievements == 0 && !FlagSettings.IsSteamVersion) {
                         StartedResynch = true;
                         textbuttons[i].SetText("RESYNCHING");
                         textbuttons[i].SetToGreyedOut();
@@ -243,7 +243,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
                         player.socialmanager.ResynchAllAchievements(BrasaVel.SocialManager.GetBestSocialTypeForThisPlatform());
                     }
                     else if (i == ChangeSCreenResID) {
-                        if (GalvoVio.FlagSettings.IsSteamVersion) {
+                        if (FlagSettings.IsSteamVersion) {
                             if (CurrentGFXRes == CampaignClicker.Steam.GFX_Resolution.FullScreen) {
                                 CurrentGFXRes = CampaignClicker.Steam.GFX_Resolution._800_600;
                             }
@@ -257,7 +257,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
                         }
                     }
                     else if (i == COnfirmScreenRes) {
-                        if (GalvoVio.FlagSettings.IsSteamVersion && DrawModForSetScreenRes == 0) {
+                        if (FlagSettings.IsSteamVersion && DrawModForSetScreenRes == 0) {
                             player.playerstats.gfxRes_ForSteam = CurrentGFXRes;
                             CampaignClicker.Steam.ScreenResolutionManager.SetNewSCreenresolution(graphics, player, _GraphicsDevice);
                             player.SaveThisPlayer();

@@ -231,7 +231,7 @@ namespace CampaignClicker.UIWindow.Tabs.TabButtonParts
                 EdgeRight_Or_Bottom.DrawRect = new Rectangle(21, 0, TabButtonBG.XWidthOfRect_Landscape, 3);
                 
                 Core.DrawOrigin = new Vector2(0, 0.5f);
-                Edge_Left_Or_Top.SetDrawOriginToPoint(DrawOriginPosition.LeftUpperCenter);
+                Edge_Left_Or_Top.SetDrawOriginToPoint(DrawOriginPosition.TopLeft);
                 EdgeRight_Or_Bottom.SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
             }
             else
@@ -240,7 +240,7 @@ namespace CampaignClicker.UIWindow.Tabs.TabButtonParts
                 Edge_Left_Or_Top.DrawRect = new Rectangle(0, 0, 3, TabButtonBG.YHeightOfRect_Portrait);
                 EdgeRight_Or_Bottom.DrawRect = new Rectangle(17, 17, 3, TabButtonBG.YHeightOfRect_Portrait);
 
-                Core.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
+                Core.SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
                 Edge_Left_Or_Top.SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
                 EdgeRight_Or_Bottom.SetDrawOriginToPoint(DrawOriginPosition.BottomRight);
             }

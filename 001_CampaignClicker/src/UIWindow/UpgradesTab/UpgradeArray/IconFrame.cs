@@ -39,7 +39,7 @@ namespace CampaignClicker.UIWindow.UpgradesTab.UpgradeArray
                 DrawRect = new Rectangle(86, 755, 41, 41);
 
             }
-            else if (faction == MainCandidateSelect.Faction.Democratic_Clinton_Liberal)
+            else if (faction == MainCandidateSelect.Faction.Democrat_Clinton_Left)
             {
                 DrawRect = new Rectangle(43, 755, 41, 41);
 

@@ -28,7 +28,7 @@ namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters.SecretService
             character.SetTextureToUse(AssetContainer.PeopleSheet);
 
             string[] LinesToSay = new string[0];
-            if (cutscene == CampaignClickerCutSceneName.GetSupportToHaveAnElection)
+            if (cutscene == CampaignClickerCutSceneName.GameIntro_FirstPlay)
             {
                 Gameflags.BlockAdvertising = true;
                 Gameflags.BlockPresidentialQuotes = true;

@@ -6,6 +6,7 @@ using Android.App;
 using GalvoVio;
 using Microsoft.Xna.Framework;
 using CampaignClicker.GameWindow;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
 {

@@ -7,6 +7,7 @@ using GalvoVio;
 using Microsoft.Xna.Framework;
 using CampaignClicker.GameWindow;
 using Microsoft.Xna.Framework.Graphics;
+using Rendering = GalvoVio.Rendering;
 namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
 {
     class MapBG : GameObject

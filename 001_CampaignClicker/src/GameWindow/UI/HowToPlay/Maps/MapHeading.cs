@@ -8,6 +8,7 @@ using GalvoVio;
 using CampaignClicker.Objectives;
 using Microsoft.Xna.Framework;
 using CampaignClicker.GameWindow;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
 {

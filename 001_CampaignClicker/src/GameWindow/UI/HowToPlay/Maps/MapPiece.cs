@@ -9,6 +9,7 @@ using CampaignClicker.Objectives;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using CampaignClicker.GenericUI;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
 {
@@ -64,7 +65,7 @@ namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
 				IsCurrentlyInContention = true;
 				pointyarrow.SetCOntention(new Vector2(DrawOrigin.X, -DrawOrigin.Y), DrawRect);
 
-				if (player.GetPartySelected(false) == PoliticalParty.Party.Democrat)
+				if (player.GetPartySelected(false) == MainCandidateSelect.Faction.Democrat_Clinton_Left)
 				{
 					Factionclr = ColourData.DullDemocraticBlue;
 				}
@@ -85,7 +86,7 @@ namespace CampaignClicker.GameWindow.UI.HowToPlay.Maps
 
 
 
-				if (player.GetPartySelected(false) == PoliticalParty.Party.Democrat)
+				if (player.GetPartySelected(false) == MainCandidateSelect.Faction.Democrat_Clinton_Left)
 				{
 					this.SetAllColours(ColourData.DullDemocraticBlue);
 				}

@@ -12,7 +12,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.CharacterSelect
         public CharacterSelectIconManager(Candidate candidate, Player player)
         {
             DrawRect = KingData.GetPoloiticianRect(candidate);
-            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
             SetPositionsOnRotate();
         }
 
@@ -35,7 +35,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.CharacterSelect
 
         public void SetPositionsOnRotate()
         {
-            scale = Rendering.OrientationMath.GetScaleToMatchRotation(DrawFromCentre ? 8f : 5f, false);
+            scale = GalvoVio.Rendering.OrientationMath.GetScaleToMatchRotation(DrawFromCentre ? 8f : 5f, false);
         }
     }
 }

@@ -14,6 +14,7 @@ using CampaignClicker.GameWindow;
 using CampaignClicker.GameWindow.UI.ButtonBox;
 using CampaignClicker.GameWindow.UI.TextPopUp;
 using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
+using GalvoVio.Rendering;
 
 namespace CampaignClicker.GameWindow.UI.TextPopUp.NewThingUnlocked
 {

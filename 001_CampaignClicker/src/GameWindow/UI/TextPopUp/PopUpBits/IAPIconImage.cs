@@ -29,7 +29,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.PopUpBits
             }
             else if (iaptype == IAPType.Offer_T10_NBP || iaptype == IAPType.Offer_T10_NBP2)
             {
-                if (VoteTimer.offertype == OneTimeOfferType.Zuck)
+                if (VoteTimer.offertype == OneTimeOfferType.Eagle)
                 {
                     DrawRect = new Rectangle(464, 292, 163, 89);
                     UseOtherImale = true;

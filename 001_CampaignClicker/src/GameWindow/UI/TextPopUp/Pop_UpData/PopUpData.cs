@@ -96,7 +96,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData
 
             if (NBP == true)
             {
-                if (PlayerDir.VoteTimer.offertype == NationalBudgetTimer.OfferType.T10_SK)
+                if (PlayerDir.VoteTimer.offertype == PlayerDir.OneTimeOfferType.Bill_And_Palin)
                 {
                     TextBody_Words += "~~AND UNLOCKED SARAH PALIN AND BILL CLINTON AS PLAYABLE CHARACTERS!";
                 }

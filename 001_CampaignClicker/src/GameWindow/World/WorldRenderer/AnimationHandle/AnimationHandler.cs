@@ -153,7 +153,7 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer.AnimationHandle
 
                 DelayTime = (float)(Convert.ToInt32(animationdata_ref.ExitDelay) * 0.1f);
 
-                if (animationdata_ref.exittype == ExitType.ShakeShrink)
+                if (animationdata_ref.exittype == ExitType.ShakeSink)
                 {
                     shaker = new Shaker();
                     growthHandler = new GrowthHandler(worldpiece, CropEntryType.Exit_Sink,ValueToUse);

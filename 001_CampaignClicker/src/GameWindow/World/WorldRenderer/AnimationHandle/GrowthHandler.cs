@@ -23,7 +23,7 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer.AnimationHandle
 
 
 			//We set the rect and origin here to enable an instant render of something that isant Grown;
-			if(croptype == CropEntryType.Enter_verticalGrow)
+			if(croptype == CropEntryType.Enter_verticalGrowBottomUp)
 			{
 				piece.DrawOrigin.Y = OriginalDrawOrigin.Y - OriginalRectangle.Height;
 				piece.DrawRect.Height = 0;
@@ -75,7 +75,7 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer.AnimationHandle
 				{
 					IsStillAnimating = true;
 
-					if (croptype == CropEntryType.Enter_verticalGrow || croptype == CropEntryType.Enter_verticalGrowTopDown || croptype == CropEntryType.Exit_Sink)
+					if (croptype == CropEntryType.Enter_verticalGrowBottomUp || croptype == CropEntryType.Enter_verticalGrowTopDown || croptype == CropEntryType.Exit_Sink)
 					{
 						if ((int)((GrowthTimer / OriginalTimerForCrop) * OriginalRectangle.Height) > piece.DrawRect.Height || croptype == CropEntryType.Exit_Sink)
 						{
@@ -87,7 +87,7 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer.AnimationHandle
 							}
 
 
-							if (croptype == CropEntryType.Enter_verticalGrow || croptype == CropEntryType.Exit_Sink)
+							if (croptype == CropEntryType.Enter_verticalGrowBottomUp || croptype == CropEntryType.Exit_Sink)
 							{
 								piece.DrawOrigin.Y = OriginalDrawOrigin.Y - OriginalRectangle.Height;
 								piece.DrawOrigin.Y += NewHeight;
