@@ -222,8 +222,8 @@ namespace CampaignClicker
 
             vtimer.SetOffer(this);
 
-            candidateinfo.ULThisCharacter(Candidate.bernieSanders_Democrat,this);
-            candidateinfo.ULThisCharacter(Candidate.tedcruzbaconmachinegun_republican, this);
+            candidateinfo.ULThisCharacter(Candidate.bernieSanders_Democrat,this, false);
+            candidateinfo.ULThisCharacter(Candidate.tedcruzbaconmachinegun_republican, this, false);
 
 
             if (FlagSettings.IsSteamVersion)
