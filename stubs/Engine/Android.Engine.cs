@@ -49,7 +49,7 @@ namespace Android.OS
 {
 	public static partial class Build
 	{
-		public static readonly string Model = Environment.MachineName;
+		public static readonly string Model = System.Environment.MachineName;
 	}
 }
 

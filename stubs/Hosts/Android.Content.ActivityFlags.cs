@@ -2,5 +2,5 @@
 namespace Android.Content
 {
 	[System.Flags]
-	public enum ActivityFlags { None = 0, NewTask = 0x10000000 }
+	public enum ActivityFlags { None = 0, ClearTop = 0x04000000, NewTask = 0x10000000 }
 }

@@ -135,7 +135,7 @@ namespace Android.Gms.Games
 		public Player GetCurrentPlayer(GoogleApiClient client)
 		{
 			client.CheckConnected();
-			string name = Environment.UserName;
+			string name = System.Environment.UserName;
 			return new Player { PlayerId = "local:" + name, DisplayName = name };
 		}
 	}

@@ -5,21 +5,15 @@ namespace Org.Json
 {
 	public partial class JSONObject : Java.Lang.Object
 	{
-		readonly JObject json;
 		public JSONObject() { json = new JObject(); }
-		public JSONObject(string text) { json = JObject.Parse(text); }
 		JSONObject(JObject o) { json = o; }
 
-		public bool Has(string name) { return json.ContainsKey(name); }
-		public string GetString(string name) { return (string)json[name]; }
-		public JSONObject GetJSONObject(string name) { return new JSONObject((JObject)json[name]); }
 		public JSONArray GetJSONArray(string name) { return new JSONArray((JArray)json[name]); }
 		public JSONObject Put(string name, object value)
 		{
 			json[name] = value is JSONObject o ? o.json : value is JSONArray a ? a.json : JToken.FromObject(value);
 			return this;
 		}
-		public override string ToString() { return json.ToString(Newtonsoft.Json.Formatting.None); }
 	}
 
 	public partial class JSONArray : Java.Lang.Object
