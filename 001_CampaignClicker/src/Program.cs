@@ -13,6 +13,7 @@ namespace CampaignClicker
                 IAPManager.IAPNames[(IAPType)i] = Spring.IAPHandling.IAPIdentifiers.IAPSKUList[i];
             }
             Game1.costHolder = new IAP_RealMoneyCostHolder();
+            BrasaVel.SocialManager.OnCreate_Android(MainActivity.Instance);
 
             using (Game1 game = new Game1())
             {

@@ -120,7 +120,7 @@ namespace GalvoVio.Input
         void SetUpInputLocation(float DeltaTime)
         {
             TouchCounter = 0;
-            TouchCollection touchCollection = TouchPanel.GetState();
+            TouchCollection touchCollection = MouseTouch.GetState();
             releasecounter = 0;
 
 
