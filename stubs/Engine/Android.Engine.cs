@@ -4,6 +4,11 @@
 using System;
 using System.IO;
 
+namespace Android.App
+{
+	// Application.Context: stubs/Hosts/Android.cs
+}
+
 namespace Android.Content
 {
 	public partial class Context
@@ -43,6 +48,11 @@ namespace Android.Net
 		public static Uri Parse(string uriString) { return new Uri(uriString); }
 		public override string ToString() { return text; }
 	}
+}
+
+namespace Android.Util
+{
+	// Log.Verbose: stubs/Hosts/Android.cs
 }
 
 namespace Android.OS
