@@ -23,6 +23,7 @@ namespace Tests.GalvoVioTests
 			Galvovio.CameraLerper = new LerpHandler_Vector3();
 			Galvovio.CameraLerper.SetLerp(true, Galvovio.WorldOriginandScale, Galvovio.WorldOriginandScale, 3f, false);
 			RenderMath.SetUpScreenRatio();
+			GalvoVio.Objects.FlashingAlpha.InitializeFlashing();
 		}
 
 		// writes a CSV where CSVFileReader.Read looks (Content/CSV beside the program)
