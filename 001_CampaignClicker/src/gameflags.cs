@@ -4,6 +4,8 @@ using CampaignClicker.UIWindow;
 using CampaignClicker.UIWindow.Buildings;
 using CampaignClicker.GameWindow.TextPopUp;
 using GalvoVio;
+using Tabs = CampaignClicker.UIWindow.Tabs;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
 
 namespace CampaignClicker
 {
@@ -227,7 +229,7 @@ namespace CampaignClicker
             //ALL ALT FACTION SHIT
             num = player.buildingstatuses.GetNumberBuilt(BuildingData.BuildingType.GrassRootsCampaigners_CC);
 
-            player.stats.statsFlags[GalvoVio.Stats.StatFlags.ShowGrassCounter_Bool.GetHashCode()] = true;
+            player.stats.statsFlags[BuildingStats.StatsFlags.ShowGrassCounter_Bool.GetHashCode()] = true;
 
             SwapFactionButtonIsActive = true;
 

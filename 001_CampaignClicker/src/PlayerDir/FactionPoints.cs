@@ -4,6 +4,7 @@ using GalvoVio.Objects;
 
 using CampaignClicker.UIWindow.Buildings;
 using CampaignClicker.UIWindow.Jobs;
+using BuildingData = CampaignClicker.UIWindow.Buildings.BuildingData;
 
 namespace CampaignClicker.PlayerDir
 {
@@ -12,7 +13,7 @@ namespace CampaignClicker.PlayerDir
         public FactionPointPair[] factionpoints_Array;
         public FactionPointPack()
         {
-            factionpoints_Array = new FactionPointPair[(int)BuildingData.FactionPointType.last];
+            factionpoints_Array = new FactionPointPair[(int)BuildingData.FactionPointType.Count];
             for (int i = 0; i < factionpoints_Array.Length; i++)
             {
                 factionpoints_Array[i] = new FactionPointPair((BuildingData.FactionPointType)i);

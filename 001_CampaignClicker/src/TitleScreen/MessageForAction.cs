@@ -3,6 +3,8 @@ using GalvoVio;
 using CampaignClicker.GenericUI;
 using static CampaignClicker.Localization.Localization;
 using static GalvoVio.Lerp.PopLerper;
+using Lerp = GalvoVio.Lerp;
+using Rendering = GalvoVio.Rendering;
 
 namespace CampaignClicker.TitleScreen
 {

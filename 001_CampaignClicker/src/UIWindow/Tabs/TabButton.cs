@@ -2,7 +2,6 @@ using CampaignClicker.Audio;
 using CampaignClicker.GenericUI;
 using CampaignClicker.GenericUI.InfoOverlayButton;
 using CampaignClicker.Localization;
-using CampaignClicker.PixelCharacter.PCAssetData;
 using CampaignClicker.UIWindow.Tabs.TabButtonParts;
 using CampaignClicker.UIWindow.Upgrades;
 using CampaignClicker.UIWindow.UpgradesTab.Icon_Data;
@@ -101,7 +100,7 @@ namespace CampaignClicker.UIWindow.Tabs
             Offset += (SuperDeselectOffset * lerperforsuperdeselect.Value);
             Offset += MobileUIHeightManager.MainScreenOffset;
 
-            bool TouchedTabButtonBG = tab_bg.UpdateTabButtonBG(Offset, player, DeltaTime, Index, out MouseIsOver);
+            bool TouchedTabButtonBG = tab_bg.UpdateTabButtonBG(Offset, player, DeltaTime, Index, ref MouseIsOver);
             if (TouchedTabButtonBG == true)
             {
                 if (Orientation.IsLandscape == true)
