@@ -1,5 +1,6 @@
 using System;
 using CampaignClicker.Iap;
+using Microsoft.Xna.Framework;
 
 namespace CampaignClicker
 {
@@ -17,6 +18,11 @@ namespace CampaignClicker
 
             using (Game1 game = new Game1())
             {
+                // the phone's full screen: here a window of the game's reference size (1024 x 768)
+                GraphicsDeviceManager graphics = (GraphicsDeviceManager)game.Services.GetService(typeof(IGraphicsDeviceManager));
+                graphics.IsFullScreen = false;
+                graphics.PreferredBackBufferWidth = 1024;
+                graphics.PreferredBackBufferHeight = 768;
                 game.Run();
             }
         }
