@@ -40,6 +40,11 @@ namespace CampaignClicker
             MainFont = OutlineFont = BuildFont(device, "DejaVuSans-Bold.ttf", 10);
             GillSana_Font = BuildFont(device, "DejaVuSans.ttf", 40);
 
+            //the pixel people's speech bubbles: their frame on the UI sheet and the font they speak in
+            PixelCharacter.Speech.TextBoxWithAnchor.SetDefaultSpeechBubbleParams(GenericUI.SpeechBubbleP.GetVSpeechBubbleParams());
+            PixelCharacter.Speech.TextBoxWithAnchor.SetTextureToUse(UISheet);
+            PixelCharacter.Speech.TextBoxWithAnchor.SetSpriteFontToUse(MainFont);
+
             Localization.Localization.SetupLocalization(Localization.Localization.TextCount, (int)Localization.Language.Language_MAX,
                 Localization.LocalizationHelpers.LanguageToString, "Languages");
         }
