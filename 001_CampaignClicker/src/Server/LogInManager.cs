@@ -23,8 +23,8 @@ namespace CampaignClicker.Server
         {
             this.Player = inPlayer;
 
-            this.ServerIP = "live.scoreboard.example";
-            this.ServerPort = 11000;
+            this.ServerIP = System.Environment.GetEnvironmentVariable("CAMPAIGNCLICKER_SERVER_HOST") ?? "live.scoreboard.example";
+            this.ServerPort = int.Parse(System.Environment.GetEnvironmentVariable("CAMPAIGNCLICKER_SERVER_PORT") ?? "11000");
 
             AdminCommManager.SpringCommManager.AddClientSpringComTCPSocketInterface(this);
             TryConnect();
@@ -67,15 +67,15 @@ namespace CampaignClicker.Server
                 } while (AdminCommManager.SpringCommManager.IsSessionConnected == false);
 
                 bool _HockeyConnected = false;
-                GameAccessToken = Player.signindata.GetAccessToken(SocialType.Game, out _HockeyConnected);
+                GameAccessToken = Player.signindata.GetAccessToken(SocialType.CampaignClicker_UID, out _HockeyConnected);
 
                 if (GameAccessToken == "null")
                     GameAccessToken = "";
                 
                 GameID = Player.signindata.CAC_UID;                
-                string CACAccountID = SocialTypes.PrependReturn(SocialType.Game, GameID);
+                string CACAccountID = SocialTypes.PrependReturn(SocialType.CampaignClicker_UID, GameID);
 
-                AdminCommManager.SpringCommManager.LoginWithGameAccount(GameAccessToken, CACAccountID, SocialType.Game);
+                AdminCommManager.SpringCommManager.LoginWithGameAccount(GameAccessToken, CACAccountID, SocialType.CampaignClicker_UID);
             });
 
             taskLogin.Start();
@@ -128,7 +128,7 @@ namespace CampaignClicker.Server
             {
                
                 GameAccessToken = inResponse.ATOK;
-                Player.signindata.GiveAccessToken(SocialType.Game, GameAccessToken);
+                Player.signindata.GiveAccessToken(SocialType.CampaignClicker_UID, GameAccessToken);
                 HasAccessToken = true;
             }
            
