@@ -87,6 +87,7 @@ namespace CampaignClicker
             gamestatemanager = new GameStateManager();
             GameVariables.InitializeGameVariables(ref players);
             CampaignClicker.Server.AdminCommManager.Singleton.Init(players[0]);
+            SpringAdvert.AdvertManager.Init(MainActivity.Instance, players[0].signindata.CAC_UID);
 
             IsMouseVisible = true;
 

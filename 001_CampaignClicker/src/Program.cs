@@ -13,6 +13,8 @@ namespace CampaignClicker
             {
                 IAPManager.IAPNames[(IAPType)i] = Spring.IAPHandling.IAPIdentifiers.IAPSKUList[i];
             }
+            MainActivity.Instance.IAPHandler = new IAPAndroid.IAPHandlerAndroid(MainActivity.Instance, Spring.IAPHandling.IAPIdentifiers.IAPSKUList);
+            InAppPurchasing.IAP.Instance.InitaliseIAP(MainActivity.Instance.IAPHandler);
             Game1.costHolder = new IAP_RealMoneyCostHolder();
             BrasaVel.SocialManager.OnCreate_Android(MainActivity.Instance);
 
