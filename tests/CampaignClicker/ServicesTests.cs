@@ -63,6 +63,9 @@ namespace Tests.CampaignClickerTests
 		public void AnAdvertWatchedGrantsTheDoubleOutputHours()
 		{
 			var player = StartGame();
+			System.DateTime DoubleOutputEnds() => player.specials_active.activespecials.Where(s => s.specialtype == SpecialType.BuildingsX2)
+				.Select(s => s.TimeWillEnd).DefaultIfEmpty(Game1.datetimemanager.GetDateTimeNow(out bool _)).Max();
+			System.DateTime before = DoubleOutputEnds();
 			SpringAdvert.AdvertManager.Init(MainActivity.Instance, player.signindata.CAC_UID);
 			SpringAdvert.AdvertManager.Update();
 			new PopUpData().SetUpForSpecial2XBuilding(player);
@@ -75,7 +78,24 @@ namespace Tests.CampaignClickerTests
 			Assert.Equal(PopUpType.Advert_ForSpecial_Complete, TextPopUpManager.GetPopUpType());
 			player.advertisingcontroller.RewardForAd(player); // the reward pop-up's OK
 
-			Assert.Contains(player.specials_active.activespecials, s => s.specialtype == SpecialType.BuildingsX2);
+			Assert.True(DoubleOutputEnds() >= before.AddHours(1.9));
+		}
+
+		[Fact]
+		public void WithNoAdvertToShowTheGamesNoAdvertsPopUpShows()
+		{
+			var player = StartGame();
+			SpringAdvert.AdvertManager.Init(MainActivity.Instance, player.signindata.CAC_UID);
+			Stubs.Hosts.DraveviaJava.RunOutOfAdverts();
+			SpringAdvert.AdvertManager.Update();
+			var offer = new PopUpData();
+			offer.SetUpForSpecial2XBuilding(player);
+			Assert.StartsWith("CURRENTLY THERE ARE NO ADVERTS", offer.TextBody_Words);
+			Assert.Equal(CampaignClicker.GameWindow.UI.TextPopUp.PopUpBits.PopUpButtonType.OK, offer.popupbuttontype);
+
+			player.advertisingcontroller.WatchAdvertNowFromSpecial(); // a chest opened before the adverts ran out
+			new AdvertisingPlayer().UpdateAdvertisingPlayer(player, 0.016f);
+			Assert.Equal(PopUpType.AdvertError, TextPopUpManager.GetPopUpType());
 		}
 
 		[Fact]
