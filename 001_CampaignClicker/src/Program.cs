@@ -23,6 +23,7 @@ namespace CampaignClicker
                 graphics.IsFullScreen = false;
                 graphics.PreferredBackBufferWidth = 1024;
                 graphics.PreferredBackBufferHeight = 768;
+                game.Window.KeyDown += (s, e) => GalvoVio.Input.GenericInput.EscapeTyped |= e.Key == Microsoft.Xna.Framework.Input.Keys.Escape;
                 game.Run();
             }
         }

@@ -39,6 +39,8 @@ namespace GalvoVio.Input
 
 		bool B_Held, B_Released, Back_Held, Back_Released, L1_Held, L1_Released, R1_Held, R1_Released, L2_Held, L2_Released, R2_Held, R2_Released;
 
+		public static bool EscapeTyped;
+
 		public GenericInput(bool _UseMobileButtons)
 		{
 			UseMobileButtons = _UseMobileButtons;
@@ -55,7 +57,10 @@ namespace GalvoVio.Input
 			currentState = state;
 			if (UseMobileButtons)
 			{
-				mobilbuttonstate.SetNewState(state);
+				// the phone's Back key; the desktop host's is Escape (a quick press can begin and end between two frames: the window's key event is kept)
+				bool back = EscapeTyped || Keyboard.GetState().IsKeyDown(Keys.Escape);
+				EscapeTyped = false;
+				mobilbuttonstate.SetNewState(back ? new GamePadState(state.ThumbSticks, state.Triggers, new GamePadButtons(Buttons.Back), state.DPad) : state);
 			}
 
 			GamePadState_PreMap.UpdateButtonState(ref Controller_Xbox_A_ButtonHeld, ref Controller_Xbox_A_ButtonReleased, ref Controller_Xbox_A_PressedThisFrame, state.Buttons.A == ButtonState.Pressed);
