@@ -197,7 +197,7 @@ namespace CampaignClicker.UIWindow.Options.OptionsModeSelect
                             player.inputmap.BackTapped = true;
                         }
                         else {
-                            player.settings.SetTwitterEnabled(PlayerDir.TwitterState.CSVOnly);
+                            player.settings.SetTwitterEnabled(1);
                             textbuttons[i].SetText(GetTextForTwitterButton(player));
                             if (player.settings.GetTwitterEnabled() == PlayerDir.TwitterState.Both) {
                                 SoundEffectsManager.PlaySpecificSound(SoundEffectType.BTNup);
