@@ -218,6 +218,33 @@ namespace Tests.CampaignClickerTests
 			Assert.Equal(TABTYPE.Buildings, Gameflags.tabtoshowremindertapOver);
 		}
 
+		// the tab reveals of a first play follow the buildings bought: upgrades at two, trophies at six once a tap upgrade is bought
+		[Fact]
+		public void BuildingsBoughtOnAFirstPlayRevealTheTabs()
+		{
+			var player = StartGame();
+			Gameflags.SetTabButton(TABTYPE.Upgrades, false);
+			Gameflags.SetTabButton(TABTYPE.Trophies, false);
+			Gameflags.GlobalVotesTutorialDone = true; // the global votes and opponent cut-scenes already seen
+			player.stats.statsFlags[11] = true;
+			Gameflags.RevealTrophiesTutorialDone = false;
+			var flyers = CampaignClicker.UIWindow.Buildings.BuildingData.BuildingType.FlyerPrinting_CC;
+
+			CutSceneManager.PurchasedBuilding(flyers, player);
+			Assert.False(Gameflags.get_IsTabeButtonEnabled(TABTYPE.Upgrades));
+			CutSceneManager.PurchasedBuilding(flyers, player);
+			Assert.True(Gameflags.get_IsTabeButtonEnabled(TABTYPE.Upgrades));
+			for (int i = 0; i < 6; i++)
+			{
+				CutSceneManager.PurchasedBuilding(flyers, player);
+			}
+			Assert.False(Gameflags.get_IsTabeButtonEnabled(TABTYPE.Trophies));
+
+			player.cursor.BuyCursorUpgrade(new UpgradeEntry(), player);
+			CutSceneManager.PurchasedBuilding(flyers, player);
+			Assert.True(Gameflags.get_IsTabeButtonEnabled(TABTYPE.Trophies));
+		}
+
 		// 15: Escape is the Back key: the exit prompt comes up, and its exit saves and ends
 		[Fact]
 		public void EscapeBringsTheExitPrompt()
