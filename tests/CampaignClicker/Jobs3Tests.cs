@@ -245,9 +245,9 @@ namespace Tests.CampaignClickerTests
 			Assert.True(Gameflags.get_IsTabeButtonEnabled(TABTYPE.Trophies));
 		}
 
-		// 15: Escape is the Back key: the exit prompt comes up, and its exit saves and ends
+		// 15: Escape is the Back key: the exit prompt comes up; Back (or its exit button) again ends the game, which saves first
 		[Fact]
-		public void EscapeBringsTheExitPrompt()
+		public void EscapeBringsTheExitPromptWhoseExitSaves()
 		{
 			var player = StartGame();
 			GenericInput.EscapeTyped = true; // what the window's key event sets
@@ -255,9 +255,22 @@ namespace Tests.CampaignClickerTests
 			player.inputmap.UpdateInputMap(player.player.genericinput, 0.016f, player);
 			Assert.True(player.inputmap.BackTapped);
 
-			var popup = new PopUpData();
-			popup.SetUpForExitPrompt(); // what Game1.Update shows on Back
-			Assert.Equal(PopUpButtonType.ExitCancel, popup.popupbuttontype);
+			var prompt = new PopUpData();
+			prompt.SetUpForExitPrompt(); // what Game1.Update shows on Back
+			var buttons = new PopUpButtons(prompt, player, new PopUpFrame(prompt.popuptype, prompt.popupsize), prompt.popuptype, prompt.popupbuttontype);
+			player.EmptyTouchInput(true);
+			bool close = false, ascend = false, cancel = false;
+			Game1.ExitNextFrame = false;
+			buttons.UpdatePopUpButtons(player, Vector2.Zero, prompt, ref close, ref ascend, ref cancel);
+			Assert.True(Game1.ExitNextFrame);
+
+			int index = 0;
+			player.idlemathmanager.AddNewClick(500, false);
+			player.buildingstatuses.TryToBuyBuilding(CampaignClicker.UIWindow.Buildings.BuildingData.BuildingType.FlyerPrinting_CC, ref index, player, 1, out _);
+			player.idlemathmanager.GetBiggestNumber(out ulong votes);
+			player.SaveOnExit(); // Game1.SaveOnExit, before Exit
+			StartGame(false).idlemathmanager.GetBiggestNumber(out ulong loaded);
+			Assert.Equal(votes, loaded);
 		}
 	}
 }
