@@ -218,6 +218,32 @@ namespace Tests.CampaignClickerTests
 			Assert.Equal(TABTYPE.Buildings, Gameflags.tabtoshowremindertapOver);
 		}
 
+		// the multiplier counter: a tap on its coin brings the multiplier-token info
+		[Fact]
+		public void ATapOnTheMultiplierCounterGivesItsInfo()
+		{
+			var player = StartGame();
+			Gameflags.UI_PremiumGoldIsActive = true;
+			var counter = new Currency_MultiplierCounter(player, 300f);
+			Gameflags.UI_PremiumGoldIsActive = true;
+			player.EmptyTouchInput(true);
+			for (int i = 0; i < 60; i++)
+			{
+				counter.UpdateCurrency_MultiplierCounter(0.05f, player, false, Vector2.Zero, Vector2.Zero); // it slides in
+			}
+			bool found = false;
+			for (int y = 0; y < 768 && !found; y += 20)
+			{
+				for (int x = 0; x < 400 && !found; x += 20)
+				{
+					Tap(player, new Vector2(x, y));
+					counter.UpdateCurrency_MultiplierCounter(0.016f, player, false, Vector2.Zero, Vector2.Zero);
+					found = TextPopUpManager.GetPopUpType() == PopUpType.PremiumCurrencyInfo;
+				}
+			}
+			Assert.True(found);
+		}
+
 		// the tab reveals of a first play follow the buildings bought: upgrades at two, trophies at six once a tap upgrade is bought
 		[Fact]
 		public void BuildingsBoughtOnAFirstPlayRevealTheTabs()
