@@ -182,7 +182,7 @@ namespace CampaignClicker.GameWindow.World.WorldData
                 pack.BaseRactangle = StringParser.GetStringToRectangle(data.GetCell(i, 2));
                 ElementLockAndDrawInfo lockdraw = new ElementLockAndDrawInfo();
                 lockdraw.IsMirrorred = StringParser.GetStringToBool(data.GetCell(i, IsMirroredCell));
-                lockdraw.Location = StringParser.GetStringToVector2RoundedNumbersOnly(data.GetCell(i, IsMirroredCell));
+                lockdraw.Location = StringParser.GetStringToVector2RoundedNumbersOnly(data.GetCell(i, 3));
                 if (data.GetCell(i, IsTiledCell) == "TRUE")
                 {
                     lockdraw.IsTiled = true;
