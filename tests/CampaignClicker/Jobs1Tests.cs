@@ -277,6 +277,26 @@ namespace Tests.CampaignClickerTests
 		}
 
 		[Fact]
+		public void AfterAHundredQuotesAFamousGuestCanComeOn()
+		{
+			var p = Start();
+			Gameflags.BlockPresidentialQuotes = Gameflags.IsSwitchingFaction = Gameflags.BlockCameos = false;
+			CampaignClicker.GameWindow.Characters.Cameos.CameoManager.ForceSpawn = -1;
+			var talk = new KingDialogueController(p);
+			Game1.Rnd = new Random(3);
+			bool hide = false;
+			for (int i = 0; i < 2000 && !KingDialogueController.WaitingForSpecialCharacterDialogue; i++)
+			{
+				if (i == 0) Assert.Equal(0, p.stats.QuotesSinceSpecialGuy);
+				talk.UpdateKingDialogueController(30f, ref hide, p);
+			}
+			Assert.True(KingDialogueController.WaitingForSpecialCharacterDialogue);
+			Assert.True(CampaignClicker.GameWindow.Characters.Cameos.CameoManager.ForceSpawn >= 0);
+			Assert.Equal(0, p.stats.QuotesSinceSpecialGuy);
+			KingDialogueController.WaitingForSpecialCharacterDialogue = false;
+		}
+
+		[Fact]
 		public void TheAudienceHecklesWithTheirLinesFromQuotes()
 		{
 			var p = Start();
