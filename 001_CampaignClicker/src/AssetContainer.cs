@@ -32,6 +32,14 @@ namespace CampaignClicker
             {
                 pixels[(i / 3) * 1024 + i % 3] = Color.White;
             }
+            //the speech bubble's frame (GenericUI.SpeechBubbleP: x 42-77, y 111-130) is white too, so that what people say is readable
+            for (int y = 111; y < 131; y++)
+            {
+                for (int x = 42; x < 78; x++)
+                {
+                    pixels[y * 1024 + x] = Color.White;
+                }
+            }
             Texture2D blank = new Texture2D(device, 1024, 1024);
             blank.SetData(pixels);
             SpriteSheet = SpriteSheet2 = UISheet = IconsSheet = PeopleSheet = TitleScreen_CC = blank;
