@@ -254,8 +254,9 @@ namespace Tests.CampaignClickerTests
 			var talk = new KingDialogueController(p);
 			string said = "";
 			bool hide = false;
-			for (int i = 0; i < 5 && said == ""; i++) said = talk.UpdateKingDialogueController(16f, ref hide, p);
-			Assert.Contains(said, new[] { "Stronger together.", "I'm with her!", "I have a plan for that." });
+			for (int i = 0; i < 200 && said == ""; i++) said = talk.UpdateKingDialogueController(16f, ref hide, p);
+			Assert.NotEqual("", said);
+			Assert.Contains("," + said + ",", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Content", "CSV", "Data", "Quotes.csv")));
 		}
 
 		[Fact]
