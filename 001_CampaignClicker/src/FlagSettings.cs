@@ -22,7 +22,7 @@ namespace CampaignClicker
 
         //Debug switches
         internal static bool AllJobsAreCliamableAtAnyTime = false;
-        internal static bool AllowMapView = false;
+        internal static bool AllowMapView = true;
         internal static bool BlockAutoGenerateCurrency = false;
         internal static bool BlockGlobalBarsTutorial = false;
         internal static bool BlockProgressBar = false;
