@@ -195,5 +195,23 @@ namespace Tests.CampaignClickerTests
 			Assert.Single(texts);
 			Assert.Matches("TAPMULTIPLIER_X4 (0:59|1:00)", texts[0]);
 		}
+
+		[Fact]
+		public void ATappedBalloonDropsAChestThatOffersABonus()
+		{
+			Start(0);
+			var popup = typeof(CampaignClicker.GameWindow.TextPopUp.TextPopUpManager).GetField("StaticPopupdata", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+			popup.SetValue(null, null);
+			var balloon = new CampaignClicker.GameWindow.SpecialBalloons.Ballon();
+			balloon.SpawnnewFlightPath();
+			// the tap follows the balloon (its art is blank here) until its chest has opened
+			for (int i = 0; i < 600 && popup.GetValue(null) == null; i++)
+			{
+				player.EmptyTouchInput(true);
+				player.player.touchinput.ReleaseTapArray[0] = GalvoVio.RenderMath.TranslateWorldSpaceToScreenSpace(balloon.vLocation) - new Vector2(0, 25);
+				balloon.UpdateBalloon(0.05f, player);
+			}
+			Assert.Equal(PopUpType.WatchAdvert, ((PopUpData)popup.GetValue(null)).popuptype);
+		}
 	}
 }
