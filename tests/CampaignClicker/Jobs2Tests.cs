@@ -213,5 +213,21 @@ namespace Tests.CampaignClickerTests
 			}
 			Assert.Equal(PopUpType.WatchAdvert, ((PopUpData)popup.GetValue(null)).popuptype);
 		}
+
+		// a drag of more than 100 turns one page, and the page settles there on release
+		[Fact]
+		public void DraggingTheHelpPagesTurnsToTheNextPage()
+		{
+			Start(0);
+			var help = new HowToPlayManager(player, PopUpType.HelpAndAbout);
+			for (int i = 0; i < 110; i++)
+			{
+				player.EmptyTouchInput(true);
+				player.player.touchinput.DragActive = i < 10;
+				player.player.touchinput.DragVectorThisFrame = new Vector2(i < 10 ? -30 : 0, 0);
+				help.UpdateHowToPlayManager(0.05f, player);
+			}
+			Assert.Equal(1, PageManager.CurrentPage);
+		}
 	}
 }
