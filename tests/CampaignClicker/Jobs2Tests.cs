@@ -229,5 +229,29 @@ namespace Tests.CampaignClickerTests
 			}
 			Assert.Equal(1, PageManager.CurrentPage);
 		}
+
+		// the specials that are mini-games (national debt, unemployment, education) start them on the stage, and they end when the special runs out
+		[Theory]
+		[InlineData((int)SpecialType.Explosion_Debt)]
+		[InlineData((int)SpecialType.Destroy_Unemployment)]
+		[InlineData((int)SpecialType.InvestInEducation)]
+		public void ASpecialStartsItsMiniGameUntilItRunsOut(int special)
+		{
+			Start(0);
+			var game = new CampaignClicker.AdvertGames.AdvertGameManager();
+			CampaignClicker.AdvertGames.AdvertGameManager.AdvertGameIsActive = false;
+			player.EmptyTouchInput(true);
+			player.specials_active.AddSpecial((SpecialType)special, 1, player);
+			game.UpdateAdvertGameManager(0.1f, player);
+			Assert.True(CampaignClicker.AdvertGames.AdvertGameManager.AdvertGameIsActive);
+			System.Threading.Thread.Sleep(1100);
+			for (int i = 0; i < 300 && CampaignClicker.AdvertGames.AdvertGameManager.AdvertGameIsActive; i++)
+			{
+				player.EmptyTouchInput(true);
+				player.specials_active.UpdateActiveSpecials(0.1f, player);
+				game.UpdateAdvertGameManager(0.1f, player);
+			}
+			Assert.False(CampaignClicker.AdvertGames.AdvertGameManager.AdvertGameIsActive);
+		}
 	}
 }
