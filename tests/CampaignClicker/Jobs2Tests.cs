@@ -116,6 +116,7 @@ namespace Tests.CampaignClickerTests
 		public void ALandslideGoesThroughTheWhiteHouseToANewGlobalVoteThatIsCountedAndKept()
 		{
 			Start(323300000);
+			CampaignClicker.PlayerDir.LiveStats.Globalscores = null;             // no global tallies left from a server test
 			ulong point = player.candidateinfo.SpecialLocalScoreDemocrat;
 			int landslides = player.stats.GetLS(true), coins = player.life.GetVC(true);
 			DayEndsAndResultsAreTapped();
