@@ -5,7 +5,8 @@ namespace GalvoVio
 {
 	/// <summary>
 	/// Screen space is the 1024 x 768 reference screen (Galvovio.ReferenceScreenRes); Reposition/Rescale take it to real pixels.<br/>
-	/// World space is seen through the camera Galvovio.WorldOriginandScale (X,Y = camera position, Z = zoom), zooming about Galvovio.ZoomOrigin.<br/>
+	/// World space is seen through the camera Galvovio.WorldOriginandScale (X,Y = camera position, Z = zoom); the world's origin sits on Galvovio.ZoomOrigin
+	/// (the stage's centre on the floor line: the candidate at X 0, runners coming on from negative X on the left), zooming about it.<br/>
 	/// World offset distance space adds depth: an object's ZDepth_Inverted (1 near, 0 at the horizon) is how much of the camera movement it follows.
 	/// </summary>
 	public static class RenderMath
@@ -88,13 +89,13 @@ namespace GalvoVio
 		static Vector2 ToScreen(Vector2 WorldLocation, Vector2 Follow, float WorldScale)
 		{
 			Vector2 Camera = new Vector2(Galvovio.WorldOriginandScale.X, Galvovio.WorldOriginandScale.Y) * Follow;
-			return Galvovio.ZoomOrigin + (WorldLocation - Camera - Galvovio.ZoomOrigin) * WorldScale;
+			return Galvovio.ZoomOrigin + (WorldLocation - Camera) * WorldScale;
 		}
 
 		static Vector2 ToWorld(Vector2 ScreenLocation, Vector2 Follow)
 		{
 			Vector2 Camera = new Vector2(Galvovio.WorldOriginandScale.X, Galvovio.WorldOriginandScale.Y) * Follow;
-			return (ScreenLocation - Galvovio.ZoomOrigin) / Galvovio.WorldOriginandScale.Z + Galvovio.ZoomOrigin + Camera;
+			return (ScreenLocation - Galvovio.ZoomOrigin) / Galvovio.WorldOriginandScale.Z + Camera;
 		}
 	}
 }

@@ -13,12 +13,12 @@ namespace Tests.GalvoVioTests
 			Engine.SetUp();
 			GalvoVio.Camera.CameraManager.HardSetCameraPosition(new Vector3(300, -200, 2));
 			Vector2 screen = RenderMath.TranslateWorldSpaceToScreenSpace(new Vector2(400, 100));
-			Assert.Equal(new Vector2(-312, 216), screen);
+			Assert.Equal(new Vector2(712, 984), screen);
 			Assert.Equal(new Vector2(400, 100), RenderMath.TranslateScreenSpaceToWorldSpace(screen));
-			// the screen's zoom origin looks at the camera's position plus the zoom origin; the horizon (ZDepth 1) ignores the camera
-			Assert.Equal(new Vector2(812, 184), RenderMath.TranslateScreenSpaceToWorldSpace(Galvovio.ZoomOrigin));
-			Assert.Equal(Galvovio.ZoomOrigin, RenderMath.TranslateScreenSpaceToWorldOffsetDistanceSpace(Galvovio.ZoomOrigin, 1));
-			Assert.Equal(new Vector2(812 - 256, 184 - 192), Galvovio.CamLeftRightInWorldSpace.X * Vector2.UnitX + Galvovio.CamTopBottomInWorldSpace.X * Vector2.UnitY);
+			// the world's origin sits on the screen's zoom origin, which looks at the camera's position; the horizon (ZDepth 1) ignores the camera
+			Assert.Equal(new Vector2(300, -200), RenderMath.TranslateScreenSpaceToWorldSpace(Galvovio.ZoomOrigin));
+			Assert.Equal(Vector2.Zero, RenderMath.TranslateScreenSpaceToWorldOffsetDistanceSpace(Galvovio.ZoomOrigin, 1));
+			Assert.Equal(new Vector2(300 - 256, -200 - 192), Galvovio.CamLeftRightInWorldSpace.X * Vector2.UnitX + Galvovio.CamTopBottomInWorldSpace.X * Vector2.UnitY);
 
 			// on a 1920 x 1080 window the reference screen stretches to it; a square stays square when its height is raised by the aspect difference
 			Game1.ScreenResolution = new Vector2(1920, 1080);
