@@ -121,7 +121,13 @@ namespace Tests.CampaignClickerTests
 			popup = new PopUpData();
 			popup.SetForCandidateSelect(obama, player);
 			Assert.Equal(PopUpButtonType.OK_SpendMultiplierCoins, popup.popupbuttontype);
-			Assert.True(player.tryToUnlockCandidate(obama)); // the "buy" of the spend-coins pop-up
+			popup = new PopUpData();
+			popup.SetForCandidateSelectSpendMultipiers(obama, player); // what its USE VOTE COINS! button opens: NO / BUY
+			var buttons = new PopUpButtons(popup, player, new PopUpFrame(popup.popuptype, popup.popupsize), popup.popuptype, popup.popupbuttontype);
+			bool close = false, ascend = false, cancel = false;
+			player.EmptyTouchInput(true);
+			player.inputmap.ConfirmButtonPressed = true; // BUY
+			buttons.UpdatePopUpButtons(player, Vector2.Zero, popup, ref close, ref ascend, ref cancel);
 			Assert.Equal(10, player.life.GetVC(false));
 			Assert.False(player.candidateinfo.IsThisCharacterLocked(obama));
 

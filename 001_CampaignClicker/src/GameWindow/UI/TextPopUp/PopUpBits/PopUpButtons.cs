@@ -125,7 +125,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.PopUpBits
                
                 CancelButton = new UITextButton(Localization.Localization.GetText(Localization.WordID.NOBIG).ToUpper(), 1f);
             }
-            else if (_popupbuttontype == PopUpButtonType.Buy_Cancel)
+            else if (_popupbuttontype == PopUpButtonType.Buy)
             {
                 
                 BuyButton = new UITextButton(Localization.Localization.GetText(Localization.WordID.BUY).ToUpper(), 1f);
@@ -260,7 +260,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.PopUpBits
                         }
                     }
 
-                    if (popupbuttontype == PopUpButtonType.Buy_Cancel)
+                    if (popupbuttontype == PopUpButtonType.Buy)
                     {
                         bool doneotherway=false;
                         ulong actualcost = nonstaticpopupdata.GetCost(false,out doneotherway);

@@ -992,7 +992,7 @@ TextBody_Words += "~";
             {
                 Cost = player.upgradestatus.GetCostForBuilding(buildingtype, player.idlemathmanager, IndexFromStaticArray);
                 TextBody_Words += Localization.Localization.GetText(121).ToUpper() + ": " + Cost;
-                popupbuttontype = PopUpButtonType.Buy_Cancel;
+                popupbuttontype = PopUpButtonType.Buy;
 
                 TextBody_Words += "~";
             }
