@@ -75,12 +75,30 @@ namespace Tests.CampaignClickerTests
 			icon.UpdateBoostIcon(0.016f, player, Vector2.Zero, true);
 			Assert.Equal(GAMESTATE.PCAdvertManagerSetUp, Game1.nextgamestate);
 
+			// the running campaign, then the token screen and the fade back to it
+			var states = new GameStateManager();
+			var players = new[] { player };
+			float dt = 0.016f;
 			Game1.screenfade = new GalvoVio.ScreenFade(Game1.WHitePixelRect, false);
-			var screen = new PCAdvertManager(player);
+			Game1.purchaseoverlay = new PurchaseOverlay();
+			Game1.costHolder = new CampaignClicker.Iap.IAP_RealMoneyCostHolder();
+			player.inputmap.TabPressed = new bool[6]; // as each frame's input update leaves it
+			Game1.gamestate = GAMESTATE.MainGameSetUp;
+			states.UpdateGameStateManager(ref dt, players, null, null, null, null);
+			var campaign = typeof(GameStateManager).GetField("Gamewindowmanager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			object running = campaign.GetValue(states);
+			CampaignClicker.TitleScreen.TitleScreenManager.TitleSCreenIsActive = false; // the party was chosen
+			Game1.gamestate = GAMESTATE.PCAdvertManagerSetUp;
+			for (int i = 0; i < 400 && Game1.gamestate != GAMESTATE.mainGame; i++)
+			{
+				dt = 0.1f;
+				player.EmptyTouchInput(true);
+				states.UpdateGameStateManager(ref dt, players, null, null, null, null);
+			}
 			Assert.Equal(tokens - 1, player.stats.GetTokensQuick(out _));
-			player.EmptyTouchInput(true);
-			screen.UpdatePCAdvertManager(player, 3.5f);
-			Assert.Equal(GAMESTATE.MainGameSetUp, Game1.nextgamestate);
+			Assert.Equal(GAMESTATE.mainGame, Game1.gamestate);
+			Assert.Same(running, campaign.GetValue(states));
+			Assert.False(CampaignClicker.TitleScreen.TitleScreenManager.TitleSCreenIsActive);
 			Assert.Equal(PopUpType.Advert_ForSpecial_Complete, TextPopUpManager.GetPopUpType());
 
 			player.advertisingcontroller.RewardForAd(player); // the pop-up's "get reward" button

@@ -62,7 +62,7 @@ namespace CampaignClicker.PC_Adverts
                 WasShortcut = false;
 
                 Game1.screenfade.BeginFade(true);
-                Game1.nextgamestate = GAMESTATE.MainGameSetUp;
+                Game1.nextgamestate = GAMESTATE.mainGame;
             }
         }
 
