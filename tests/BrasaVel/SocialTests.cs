@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Gms.Games;
 using BrasaVel;
 using BrasaVel.Notifications;
-using BrasaVel.ScreenGrab;
 using GooglePlayServices;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
@@ -65,12 +64,16 @@ namespace Tests.BrasaVel
 			using var game = new Game();
 			((IGraphicsDeviceManager)new GraphicsDeviceManager(game)).CreateDevice();
 			GraphicsDevice gd = game.GraphicsDevice;
-			var grab = new ScreenGrabAndroid();
+			var social = new SocialManager(true);
 
-			grab.TakeScreenShot(gd);
-			gd.Clear(Color.CornflowerBlue);
-			grab.SaveScreenShot(gd);
-			grab.ShareScreenShot();
+			// a frame after the share is asked for is grabbed, as the game's Draw hands each frame on
+			social.TakeScreenShotAndShare(default);
+			for (int frame = 0; frame < 2; frame++)
+			{
+				social.UpdateSocialManager();
+				gd.Clear(Color.CornflowerBlue);
+				social.UpdateAfterBaseDraw(gd);
+			}
 
 			Intent chooser = ((Application)Application.Context).StartedIntents[^1];
 			Assert.Equal(Intent.ActionChooser, chooser.Action);

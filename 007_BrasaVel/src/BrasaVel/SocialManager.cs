@@ -251,6 +251,7 @@ namespace BrasaVel
         }
         public void UpdateSocialManager()
         {
+            sharemanager.UpdateShareManager(screenshotmanager);
          
             if (SigningInTofacebook_TempVariable)
             {
@@ -288,7 +289,6 @@ namespace BrasaVel
 
                     if (SigningInToGooglePlayCenter_TempVariable && PlayServicesManager.lastKnownSignInStatus != SignInStatusKind.SIGNING_IN)
             {
-                sharemanager.UpdateShareManager(screenshotmanager);
             
                                  if (PlayServicesManager.lastKnownSignInStatus == SignInStatusKind.SIGN_IN_SUCCEEDED)
                                  {

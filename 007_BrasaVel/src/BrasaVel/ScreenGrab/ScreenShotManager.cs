@@ -21,6 +21,7 @@ namespace BrasaVel.ScreenGrab
 		{
 			screenshotpack = new ScreenShotPack ();
 			screengrabwindows = new ScreenGrabWindows ();
+			screenGrabAndroid = new ScreenGrabAndroid ();
 		}
 
 		public bool TakeScreenShot(string ReferenceName, bool SaveToDisc = false)
@@ -39,7 +40,15 @@ namespace BrasaVel.ScreenGrab
 			{
 				if (screenshotstatus == ScreenShotState.ShotTaken) 
 				{
+					screenGrabAndroid.SaveScreenShot (gfxdevice);
+					screenGrabAndroid.ShareScreenShot ();
 					screenshotstatus = ScreenShotState.None;
+				}
+				else
+				{
+					//the next frame is drawn into the grab
+					screenGrabAndroid.TakeScreenShot (gfxdevice);
+					screenshotstatus = ScreenShotState.ShotTaken;
 				}
 			}
 		}
