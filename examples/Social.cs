@@ -7,7 +7,6 @@ using BrasaVel.Notifications;
 using BrasaVel.Share;
 using GooglePlayServices;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 
 namespace Examples
 {
