@@ -100,8 +100,13 @@ namespace Tests.CampaignClickerTests
 		[Fact]
 		public void ALostDayGoesToTheCampaignFailedScreenAndOnToANewCampaign()
 		{
+			Engine.SetUp();
+			if (System.IO.Directory.Exists(System.Environment.GetEnvironmentVariable("CAMPAIGNCLICKER_DATA")))
+				System.IO.Directory.Delete(System.Environment.GetEnvironmentVariable("CAMPAIGNCLICKER_DATA"), true); // no coins saved by another test's campaign
 			Start(100);
-			int days = player.stats.GetDaysCompleted(true);
+			int index = 0, days = player.stats.GetDaysCompleted(true);
+			player.buildingstatuses.TryToBuyBuilding(CampaignClicker.UIWindow.Buildings.BuildingData.BuildingType.FlyerPrinting_CC, ref index, player, 1, out _);
+			int coins = player.stats.GetCoinsThisRun(player, out _);
 			DayEndsAndResultsAreTapped();
 			Assert.Equal(GAMESTATE.CampaignFailedSetUp, Game1.nextgamestate);
 
@@ -110,6 +115,14 @@ namespace Tests.CampaignClickerTests
 			Assert.Equal(0ul, Votes());
 			Assert.Equal(days + 1, player.stats.GetDaysCompleted(true));
 			Assert.Equal(Faction.None, player.GetPartySelected());
+
+			// the next campaign starts with 1000 votes for each coin ever collected, once its party is chosen
+			player.SelectParty(Faction.Democrat_Clinton_Left);
+			CampaignClicker.PlayerDir.LiveStats.CandidateSelectJustExited = true; // as the party choice sets it on closing
+			player.livestats.UpdateLiveStats(player);
+			CampaignClicker.PlayerDir.LiveStats.CandidateSelectJustExited = false; // it waits for the result pop-up to close: none for the next test
+			Assert.True(coins > 0);
+			Assert.Equal((ulong)coins * 1000, Votes());
 		}
 
 		[Fact]

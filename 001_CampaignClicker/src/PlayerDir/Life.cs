@@ -214,6 +214,10 @@ namespace CampaignClicker.PlayerDir
                     {
                         vc.ForceSetNewValue(Game1.Rnd, 0);
                     }
+                    if (!TotalSilverCoinsCollected.AddOrRemoveValue(Val))
+                    {
+                        TotalSilverCoinsCollected.ForceSetNewValue(Game1.Rnd, 0);
+                    }
                 }
 
 
