@@ -18,7 +18,7 @@ namespace CampaignClicker.GameWindow.Clicks
 				{
 					if (player.player.touchinput.MultiTouchTapArray [i].X >= 0)
 					{
-						TapLocation = player.player.touchinput.MultiTouchTapArray [0];
+						TapLocation = player.player.touchinput.MultiTouchTapArray [i];
 					}
 				}
 
