@@ -38,7 +38,8 @@ namespace CampaignClicker.GameWindow.GoldRenderer.GoldPile
         {
             for (int i = 0; i < goldpiles.Count; i++)
             {
-                goldpiles[i].CheckThisMatches(UID);
+                if (goldpiles[i].CheckThisMatches(UID))
+                    goldpiles[i].AddGoldToThisPile(GoldToAdd, RefLocation);
             }
         }
 
