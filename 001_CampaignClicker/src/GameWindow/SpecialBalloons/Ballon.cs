@@ -45,7 +45,7 @@ namespace CampaignClicker.GameWindow.SpecialBalloons
 
         public void ChangeJob() 
         {
-            if (!bActive)
+            if (bActive && !Popped)
             {
                 PopBalloon();
             }
