@@ -124,6 +124,8 @@ namespace CampaignClicker.GameWindow.UI.Counters
             }
             else
             {
+                Offset.X += -VPSlerper.Offset.X;
+
                 UISizeContainer.ScaleThis(0, this);
                 UISizeContainer.YSizeThis(0, ref Offset);
 
