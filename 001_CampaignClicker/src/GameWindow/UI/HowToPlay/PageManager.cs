@@ -101,7 +101,7 @@ namespace CampaignClicker.GameWindow.UI.HowToPlay
 
 
 
-			int Target = GetNearestPage();
+			int Target = PageChange == CurrentPage ? GetNearestPage() : PageChange;
 
 
 			if (DragValueTotal > 100)
@@ -161,7 +161,7 @@ namespace CampaignClicker.GameWindow.UI.HowToPlay
                 if (CurrentPage > 0)
                 {
                     DragValueTotal = 101;
-                    SetNewPage(CurrentPage - 1);
+                    SetNewPage(PageTarget - 1);
                 }
             }
             if (player.player.genericinput.Controller_R1_PressedThisFrame || player.player.genericinput.Controller_R2_PressedThisFrame)
@@ -169,7 +169,7 @@ namespace CampaignClicker.GameWindow.UI.HowToPlay
                 if (CurrentPage < Pages.Count - 1)
                 {
                     DragValueTotal = -101;
-                    SetNewPage(CurrentPage + 1);
+                    SetNewPage(PageTarget + 1);
                 }
             }
 
