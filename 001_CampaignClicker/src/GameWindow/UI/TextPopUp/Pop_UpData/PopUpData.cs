@@ -717,15 +717,17 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData
             player.advertisingcontroller.SetNextSpecial(SpecialType.BuildingsX2, 120);
 
             Boolean AlreadyActive = false;
+            Int32 ActiveIndex = -1;
             for (Int32 i = 0; i < player.specials_active.activespecials.Count; i++)
             {
                 if (player.specials_active.activespecials[i].specialtype == SpecialType.BuildingsX2)
                 {
                     AlreadyActive = true;
+                    ActiveIndex = i;
                 }
             }
 
-            Int32 CrashFixCunt = player.specials_active.activespecials[0].ValueForBuldings * -2 / 60;
+            Int32 CrashFixCunt = AlreadyActive ? player.specials_active.activespecials[ActiveIndex].ValueForBuldings * -2 / 60 : 2;
 
             String SPInsert = "";
             if (AlreadyActive == true)
