@@ -352,6 +352,11 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer
 
                 vLocation = this.OriginalWorldPositionBeforeSnapToHorizon;
 
+                if (IsMirrorred && vLocation.X > 0)
+                {
+                    vLocation.X = -vLocation.X;
+                }
+
 
             }
             
