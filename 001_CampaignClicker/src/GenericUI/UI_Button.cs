@@ -375,7 +375,7 @@ namespace CampaignClicker.GenericUI
                      player, true, UseTap_NotRelease, Gameflags.HasMouseOver);
             }
 
-            return frame.CheckFrameForTap(offset + vLocation,
+            return bActive == true && frame.CheckFrameForTap(offset + vLocation,
                 player, true, UseTap_NotRelease);
         }
 
