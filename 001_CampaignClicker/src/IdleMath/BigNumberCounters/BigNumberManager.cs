@@ -144,7 +144,12 @@ namespace CampaignClicker.IdleMath.BigNumberCounters
 					SavedCounters.Add (newcounter);
 				}
 
-				DoSubtract (bignumbercounters, NewBNM);
+				CouldAfford = SubtractNumber (ValueToRemove, true);
+
+				if (CouldAfford && !CheckCanAffordOnly_DoNotSpend)
+				{
+					DoSubtract (bignumbercounters, NewBNM);
+				}
 			}
 				
 
