@@ -81,7 +81,7 @@ namespace CampaignClicker.IdleMath.CurveHolder
 					}
 					else
 					{
-						UInt64 Val = BaseCost * curves [Ind].GetValueAsuLong (BuildingsSoFar);
+						UInt64 Val = checked(BaseCost * curves [Ind].GetValueAsuLong (BuildingsSoFar));
 						return Val;
 					}
 				}
@@ -91,7 +91,7 @@ namespace CampaignClicker.IdleMath.CurveHolder
 					UInt64 Val = (UInt64)(BaseCost * curves [Ind].GetValue (CurveContainer.MaxBuildingsInCurve-1, out BigLastCurveVal));
 					if (BigLastCurveVal)
 					{
-						Val = BaseCost * curves [Ind].GetValueAsuLong (CurveContainer.MaxBuildingsInCurve - 1);
+						Val = checked(BaseCost * curves [Ind].GetValueAsuLong (CurveContainer.MaxBuildingsInCurve - 1));
 						return Val;
 					}
 					if (Val == 0)
