@@ -202,7 +202,7 @@ namespace CampaignClicker.Localization
             
             for(int i = 0; i < table.Count();  ++i)   
             {
-                table[i] = words[i];
+                table[i] = i < words.Count ? words[i] : "";
             }
         }
     }
