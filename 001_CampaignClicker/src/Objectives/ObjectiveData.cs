@@ -73,8 +73,7 @@ namespace CampaignClicker.Objectives
             ObjectiveTargetType currenttype = ObjectiveTargetType.City;
             for (int rows = 0; rows < objectiveentries.Count; rows++)
             {
-                CurrentCounter++;
-                if (objectiveentries[rows].Type != currenttype || rows == objectiveentries.Count - 1)
+                if (objectiveentries[rows].Type != currenttype)
                 {
                     // Change!
                     ObjectivesByType_ObjectiveTargetType[(int)currenttype] = CurrentCounter;
@@ -84,7 +83,10 @@ namespace CampaignClicker.Objectives
                     CurrentCounter = 0;
 
                 }
+                CurrentCounter++;
             }
+            ObjectivesByType_ObjectiveTargetType[(int)currenttype] = CurrentCounter;
+            ObjectivesByType_STARTING_INDEX_ObjectiveTargetType[(int)currenttype] = CurrentIndex;
 
             ObjectivesByType_Totals = new int[ObjectivesByType_ObjectiveTargetType.Length];
 
