@@ -971,7 +971,7 @@ namespace CampaignClicker
                 {
                     for (int i = 0; i < player.touchinput.ReleaseTapArray.Length; i++)
                     {
-                        if (player.touchinput.ReleaseTapArray[i].X > Galvovio.ReferenceScreenRes.Y + UIWindow.MobileUIHeightManager.MainScreenOffset.Y)
+                        if (player.touchinput.ReleaseTapArray[i].Y > Galvovio.ReferenceScreenRes.Y + UIWindow.MobileUIHeightManager.MainScreenOffset.Y)
                         {
                             player.touchinput.ReleaseTapArray[i] = new Vector2(-10000);
                         }
@@ -979,7 +979,7 @@ namespace CampaignClicker
 
                     for (int i = 0; i < player.touchinput.MultiTouchTapArray.Length; i++)
                     {
-                        if (player.touchinput.MultiTouchTapArray[i].Y > Galvovio.ReferenceScreenRes.Y + UIWindow.MobileUIHeightManager.MainScreenOffset.X)
+                        if (player.touchinput.MultiTouchTapArray[i].Y > Galvovio.ReferenceScreenRes.Y + UIWindow.MobileUIHeightManager.MainScreenOffset.Y)
                         {
                             player.touchinput.MultiTouchTapArray[i] = new Vector2(-10000);
                         }
