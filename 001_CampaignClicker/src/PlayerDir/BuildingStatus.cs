@@ -180,9 +180,10 @@ namespace CampaignClicker.PlayerDir
         public float GetMultiplier(UIWindow.Buildings.BuildingData.BuildingType buildingtype, ref int Index)
         {
             float Multiplier = 1f;
-            if (Index > -1 && (currentbuildingstatuses_NotARRAY[Index].buildingtype == buildingtype))
+            if (Index > -1 && Index < currentbuildingstatuses_NotARRAY.Count && (currentbuildingstatuses_NotARRAY[Index].buildingtype == buildingtype))
             {
                 Multiplier += currentbuildingstatuses_NotARRAY[Index].MultiplierForGps;
+                return Multiplier;
             }
             for (int i = 0; i < currentbuildingstatuses_NotARRAY.Count; i++)
             {
