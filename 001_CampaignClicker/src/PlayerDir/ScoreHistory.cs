@@ -26,6 +26,7 @@ namespace CampaignClicker.PlayerDir
             {
                 ScoreEntry se = new ScoreEntry();
                 se.LoadScoreEntry(reader, VersionNumberForLoad);
+                scorehistory.Add(se);
             }
         }
 
