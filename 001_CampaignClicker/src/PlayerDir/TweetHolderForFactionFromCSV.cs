@@ -39,7 +39,7 @@ namespace CampaignClicker.PlayerDir
                 tweetslistNeutralForThisParty.AddTweetFromLocalCSVFile(dialogueentry.Quote);
             }
             else
-            if (dialogueentry.quotesupport == GameWindow.Characters.King.QUoteSupport.Neutral)
+            if (dialogueentry.quotesupport != GameWindow.Characters.King.QUoteSupport.Neutral)
             {
                 tweetslistSupportingThisParty.AddTweetFromLocalCSVFile(dialogueentry.Quote);
             }
@@ -57,7 +57,7 @@ namespace CampaignClicker.PlayerDir
             }
             if(!alreadyHas)
             {
-                TweetToSave tweettoadd = new TweetToSave();
+                TweetToSave tweettoadd = dialogueentry;
                 tweettoadd.TweetUID = dialogueentry.TweetUID;
                 tweetslistNeutralForThisParty.Tweets.Add(tweettoadd);
                 SetRandomizer();
