@@ -431,7 +431,8 @@ namespace CampaignClicker.PlayerDir
                 }
 
 
-                if (tweet != TweetListContainer.AudienceDefault) //if I get back a tweet. then use it, if not default will be defined.
+                if (tweet != TweetListContainer.AudienceDefault
+                    && tweet != "") //if I get back a tweet. then use it, if not default will be defined.
                 {
                     return tweet;
                 }
