@@ -75,7 +75,7 @@ namespace CampaignClicker.PlayerDir
         {
             if (building == BuildingData.BuildingType.Cursor)
             {
-                if (Upgrade_Data.UpgradeData.CursorUpgrades.upgrades[UpgradeIndexFromStaticArray].UID != UID)
+                if (UpgradeIndexFromStaticArray >= Upgrade_Data.UpgradeData.CursorUpgrades.upgrades.Count || Upgrade_Data.UpgradeData.CursorUpgrades.upgrades[UpgradeIndexFromStaticArray].UID != UID)
                 {
                     for (int i = 0; i < Upgrade_Data.UpgradeData.CursorUpgrades.upgrades.Count; i++)
                     {
@@ -89,7 +89,7 @@ namespace CampaignClicker.PlayerDir
             }
             else
             {
-                if (Upgrade_Data.UpgradeData.upgrades_arrayByBuilding[(int)building].upgrades[UpgradeIndexFromStaticArray].UID != UID)
+                if (UpgradeIndexFromStaticArray >= Upgrade_Data.UpgradeData.upgrades_arrayByBuilding[(int)building].upgrades.Count || Upgrade_Data.UpgradeData.upgrades_arrayByBuilding[(int)building].upgrades[UpgradeIndexFromStaticArray].UID != UID)
                 {
                     for (int i = 0; i < Upgrade_Data.UpgradeData.upgrades_arrayByBuilding[(int)building].upgrades.Count; i++)
                     {
