@@ -51,9 +51,9 @@ namespace CampaignClicker.PlayerDir
             DateTime Zn = Game1.datetimemanager.GetDateTimeNow(out HasReadServer);
             if (TimeOfEndOfNextDay > Zn)
             {
-                DateTime ce = new DateTime(TimeOfEndOfNextDay.Ticks - Zn.Ticks);
+                TimeSpan ce = TimeOfEndOfNextDay - Zn;
 
-                return  ((float)(24 - (ce.Hour)))/24;
+                return  ((float)(24 - Math.Min(24, (int)ce.TotalHours)))/24;
             }
             return 1;            
         }
@@ -320,6 +320,7 @@ namespace CampaignClicker.PlayerDir
         public void LoadVID(Reader reader)
         {
             int ea = 0;
+            reader.ReadInt("v", ref ea);
             Cid_BU = new List<int>();
             for (int i = 0; i < ea; i++)
             {
