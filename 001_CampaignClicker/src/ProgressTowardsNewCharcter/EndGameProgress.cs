@@ -30,7 +30,7 @@ namespace CampaignClicker.ProgressTowardsNewCharcter
     class ProgressTextManager : GalvoVio.GameObject
     {
         GalvoVio.Text.ParagraphTeletext text2;
-        string Text;
+        string Text = string.Empty;
         public ProgressTextManager(Player player)
         {
             vLocation = new Vector2(512, 100);
