@@ -45,6 +45,7 @@ namespace CampaignClicker.Server
                 return;    
             }
             base.OnFailed(edp);
+            DelegateCallback(new ServerScoreResponse(){ serverresponsetype = ServerRequestErrorType.NoInternet});
         }
     }
 
