@@ -57,6 +57,7 @@ namespace CampaignClicker.Server
             else
             {
                 base.OnFailed(edp);
+                DelegateCallback(new ScoreSubmitResponse() { errortype = ServerRequestErrorType.NoInternet });
             }
         }
     }
