@@ -81,7 +81,7 @@ namespace CampaignClicker
                 ScaleSizeRef = Galvovio.ReferenceScreenRes.X;
                 ScaleSizeCur = GalvoVio.Game1.ScreenResolution.Y;
             }
-            return (float)Math.Round(PreCalcScale * (ScaleSizeCur / ScaleSizeRef)) * (ScaleSizeCur / ScaleSizeRef);
+            return (float)Math.Round(PreCalcScale * (ScaleSizeCur / ScaleSizeRef)) * (ScaleSizeRef / ScaleSizeCur);
         }
     }
 }
