@@ -274,8 +274,8 @@ namespace CampaignClicker.UIWindow.GlobalStats.Bars
             bgvScale = new Vector2(BarWidth , BarHeaight * 1f);
             vScale = new Vector2(BarWidth , BarHeaight * Math.Min(BaseFullness , FullNessScalerForAnimation));
 
-            OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(vScale , true , false , true);
-            OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(bgvScale , true , false , true);
+            vScale = OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(vScale , true , false , true);
+            bgvScale = OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(bgvScale , true , false , true);
 
             this.BGScaleForWhiteSurround = new Vector2(6 , 6);
             BGScaleForWhiteSurround = OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(BGScaleForWhiteSurround , true , false , true);
