@@ -106,7 +106,7 @@ namespace CampaignClicker.UIWindow.UpgradesTab
 
             selectedUpgrade = upgradearrayholder_incomplete.UpdateUpgradeArrayHolder
                 (player, DeltaTime,
-                        TopOffset + new Vector2(0, HeaddingPad)
+                        TopOffset + new Vector2(0, HeaddingPad * (GalvoVio.Orientation.IsLandscape ? 1f : 0.5f))
                         , ref type, ref level, ref clickedID, true);
 
 
@@ -115,10 +115,10 @@ namespace CampaignClicker.UIWindow.UpgradesTab
                 {
                     UpgradesTab.Upgrade_Data.UpgradeSet tempselectedUpgrade = upgradearrayholderComplete.UpdateUpgradeArrayHolder
                      (player, DeltaTime,
-                             BottomOffset + Offsets + new Vector2(0, HeaddingPad), ref type, ref level, ref clickedID, false);
+                             BottomOffset + Offsets + new Vector2(0, HeaddingPad * (GalvoVio.Orientation.IsLandscape ? 1f : 0.5f)), ref type, ref level, ref clickedID, false);
 
                     if (tempselectedUpgrade != null)
-                        if (selectedUpgrade != null)
+                        if (selectedUpgrade == null)
                             selectedUpgrade = tempselectedUpgrade;
 
 
@@ -252,10 +252,10 @@ namespace CampaignClicker.UIWindow.UpgradesTab
 
 
             upgradearrayholderComplete.SetPositionsOnRotate();
-            float TotalHighest = upgradearrayholderComplete.Highest + HeaddingPad;
+            float TotalHighest = upgradearrayholder_incomplete.Highest + HeaddingPad;
 
             if (miniheadings.ShowingAlreadyPurchasedUpgrades == true)
-                TotalHighest += upgradearrayholder_incomplete.Highest + HeaddingPad;
+                TotalHighest += upgradearrayholderComplete.Highest + HeaddingPad;
 
 
             //add a little extra padding for spring drag style, so the bottom grid doesnt get covered by bar
