@@ -55,7 +55,7 @@ namespace CampaignClicker.UIWindow.UpgradesTab.UpgradeArray
 
         public IconFrame(string CLR,   bool IsTrophy)
         {
-         
+            DrawCentrePiece = true;
             SetNew();
             SetNewTwo(CLR);
             if (IsTrophy)
@@ -171,6 +171,11 @@ namespace CampaignClicker.UIWindow.UpgradesTab.UpgradeArray
         public void DrawIconFrame(Vector2 Offset)
         {
             this.Draw(AssetContainer.pointspritebatch, AssetContainer.UISheet, Offset);
+            if (DrawCentrePiece)
+            {
+                CentrePiece.vLocation = vLocation;
+                CentrePiece.Draw(AssetContainer.pointspritebatch, AssetContainer.UISheet, Offset);
+            }
         }
 
 
