@@ -96,9 +96,9 @@ namespace SpringTwitter
                     timelineParameters.MaximumNumberOfTweetsToRetrieve = Math.Min(100, maxNumberOfTweetsToGetLeftToDo); 
                 }
 
-                if (!inOptionalHighestTweetID.HasValue)
+                if (!inOptionalHighestTweetID.HasValue || numberOfIteration > 0)
                 {
-                    // only override max ID when its not specified
+                    // override max ID once tweets have been retrieved
                     if (numberOfIteration > 0)
                     {
                         timelineParameters.MaxId = lowestTweetIDAcrossAllReceivedTweets - 1;
@@ -156,7 +156,7 @@ namespace SpringTwitter
 
                 }
 
-                if (numberOfTweetsRetrievedThisIteration < maxNumberOfTweetsToGetLeftToDo)
+                if (numberOfTweetsRetrievedThisIteration < timelineParameters.MaximumNumberOfTweetsToRetrieve)
                 {
                     NoEarlierTweetsAvailableinUserFeed = true;
                 }
