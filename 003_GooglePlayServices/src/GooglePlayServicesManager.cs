@@ -257,7 +257,7 @@ namespace GooglePlayServices
 								if (_commitRes.Status.IsSuccess){
 									hasSavedSnapshotSuccessfully = true;
 								}else{
-									throw new Exception ("COMMIT SNAPSHOT FAILED");
+									hasSavedSnapshotSuccessfully = false;
 								}
 							});
 						}else{
@@ -287,7 +287,7 @@ namespace GooglePlayServices
 							if (mostRecentlyLoadedSnapshotData.Length == 0)
 								hasLoadedSnapshotSuccessfully = false;
 						}else{
-							throw new Exception("LOAD SNAPSHOT FAILED");
+							hasLoadedSnapshotSuccessfully = false;
 						}
 						HasCancelledView = _openSnapshotRes.Status.IsCanceled;
 					});
