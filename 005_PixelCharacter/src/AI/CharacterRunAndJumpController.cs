@@ -223,6 +223,7 @@ namespace PixelCharacter.AI
             _rndRef = rnd;
 
             _doRunBeforeJump  = false;
+            _hasReachedTarget = false;
 
             _landPoint = jumpLandingPoint;
 
@@ -304,7 +305,7 @@ namespace PixelCharacter.AI
 
             _hasLanded = false;
 
-            _takeOffToLandingDistance = Math.Abs(_landPoint.X - _takeOffPoint.X);
+            _takeOffToLandingDistance = (_landPoint.X - _takeOffPoint.X);
             _curveMidPoint = _takeOffPoint.X + _takeOffToLandingDistance * 0.5f;
         }
 
