@@ -224,6 +224,7 @@ namespace PixelCharacter
             Rectangle newDrawRectangle = new Rectangle(copyThisCharacter.DrawRect.X - copyThisCharacter.Frame * (copyThisCharacter.DrawRect.Width + 1), copyThisCharacter.DrawRect.Y, copyThisCharacter.DrawRect.Width, copyThisCharacter.DrawRect.Height);
             SetUpAnimation(newDrawRectangle, numOfFrames, false, frameRate * frameRateMultiplier, frameRate * frameRateMultiplier, rnd, false, 0);
             scale = copyThisCharacter.scale;
+            BaseScale_ForCharacter_Unnassigned = copyThisCharacter.BaseScale_ForCharacter_Unnassigned;
             WalkSpeed = copyThisCharacter.WalkSpeed;
             WillWorldOffsetDraw = copyThisCharacter.WillWorldOffsetDraw;
             SetDrawOriginToCentre();
@@ -559,7 +560,7 @@ namespace PixelCharacter
         {
             if(CharacterPieces != null)
             {
-                TargetLocation = CharacterPieces[0].vLocation;
+                TargetLocation = vLocation;
                 CharacterPieces[0].SetAnimationDrawRectangle();
             }
             else
@@ -718,9 +719,9 @@ namespace PixelCharacter
                             }
                             else if (WillWorldOffsetDistanceDraw)
                             {
-                                WorldOffsetDistanceDraw(pointspritebatch, CostumeSheet, false,
+                                CharacterPieces[i].WorldOffsetDistanceDraw(pointspritebatch, CostumeSheet, false,
                                     WorldOffsetDistanceDrawXOnly, WorldOffsetDistanceDrawYOnly, false,
-                                     1f, 0f, 0f);
+                                     1f, vLocation.X, vLocation.Y);
                             }
                             else
                             {
