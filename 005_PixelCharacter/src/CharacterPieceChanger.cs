@@ -77,7 +77,7 @@ namespace PixelCharacter
 
                     if (i < currentOutfit.Count - 1 && skelData.ChildrenOf(pieceType).Contains(currentOutfit[i + 1].pieceType))
                         newOutfit.Add(cosData.GetPieceBaseDataFor(skelData, pieceType, index));
-                    else if (i < currentOutfit.Count - 1 && !skelData.ChildrenOf(pieceType).Contains(currentOutfit[i + 1].pieceType))
+                    else
                     {
                         newOutfit.Add(cosData.GetPieceBaseDataFor(skelData, pieceType, index));
 
@@ -144,6 +144,9 @@ namespace PixelCharacter
 
                             if (addedCos == false)
                             {
+                                if (skelData.ChildrenOf(newOutfit[i].pieceType).All(c => c.Equals("none", StringComparison.OrdinalIgnoreCase)))
+                                    newOutfit.RemoveRange(i + 1, newOutfit.Count - (i + 1));
+                                else
                                 foreach (string faultyTier in skelData.ChildrenOf(newOutfit[i].pieceType))
                                 {
                                     if (skelData.ChildrenOf(faultyTier).Contains(newOutfit[i + 1].pieceType))
