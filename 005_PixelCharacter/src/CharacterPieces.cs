@@ -245,6 +245,7 @@ namespace PixelCharacter
         public void ValidateCurrentProfile(SkeletonData skelly, Costumes.CostumeData costumes)
         {
             List<string> currentPieces = new List<string>();
+            Dictionary<string, int> insertedIndices = new Dictionary<string, int>();
             foreach (var piece in currentOutfit)
                 currentPieces.Add(piece.Key);
 
@@ -278,7 +279,9 @@ namespace PixelCharacter
                                     if (this.lastOutfitByIndex != null && this.lastOutfitByIndex.ContainsKey(node) && skelly.ChildrenOf(node).Contains(currentPieces[i + 1]))
                                     {
                                         //slip in the saved record which we have gotten from costume data as child immediately recursive under the guy we are about to replace 'node' and its record, iterate on up and run again
-                                        currentPieces.Insert(i + 1, costumes.GetPieceBaseDataFor(skelly, node, this.lastOutfitByIndex[node]).pieceType);
+                                        var savedPiece = costumes.GetPieceBaseDataFor(skelly, node, this.lastOutfitByIndex[node]);
+                                        currentPieces.Insert(i + 1, savedPiece.pieceType);
+                                        insertedIndices[savedPiece.pieceType] = this.lastOutfitByIndex[node];
                                         foundLastParentPiece = true;
                                         break;
                                     }
@@ -288,20 +291,29 @@ namespace PixelCharacter
                                 //else slip in whatever
                                 if (!foundLastParentPiece)
                                 {
+                                    bool insertedFiller = false;
                                     foreach (var grandKid in skelly.ChildrenOf(currentPieces[i]))
                                     {
                                         //see if any grandkids match and if so replace their kid with the node in the current overload
                                         if (skelly.ChildrenOf(grandKid).Contains(currentPieces[i + 1]))
                                         {
-                                            currentPieces.Insert(i + 1, costumes.ConvertToPieceBaseData(skelly, costumes.GetRandomPiece(new Random(), grandKid)).pieceType);
+                                            var filler = costumes.ConvertToPieceBaseData(skelly, costumes.GetRandomPiece(new Random(), grandKid));
+                                            currentPieces.Insert(i + 1, filler.pieceType);
+                                            insertedIndices[filler.pieceType] = filler.index;
+                                            insertedFiller = true;
                                             break;
                                         }
                                         else if (skelly.ChildrenOf(currentPieces[i]).Contains(grandKid))
                                         {
-                                            currentPieces.Insert(i + 1, costumes.ConvertToPieceBaseData(skelly, costumes.GetRandomPiece(new Random(), grandKid)).pieceType);
+                                            var filler = costumes.ConvertToPieceBaseData(skelly, costumes.GetRandomPiece(new Random(), grandKid));
+                                            currentPieces.Insert(i + 1, filler.pieceType);
+                                            insertedIndices[filler.pieceType] = filler.index;
+                                            insertedFiller = true;
                                             break;
                                         }
                                     }
+                                    if (!insertedFiller)
+                                        currentPieces.RemoveAt(i + 1);
                                 }
                             }
                         }
@@ -314,6 +326,10 @@ namespace PixelCharacter
                 if (this.currentOutfit.ContainsKey(outfit))
                 {
                     outfitDictionary.Add(outfit, currentOutfit[outfit]);
+                }
+                else if (insertedIndices.ContainsKey(outfit))
+                {
+                    outfitDictionary[outfit] = insertedIndices[outfit];
                 }
             }
             _currentOutfit = outfitDictionary;
