@@ -83,7 +83,8 @@ namespace PixelCharacter
                         {
                             try
                             {
-                                this.components.Add(Component.ComponentSelector.GetComponent(singleChar));
+                                var newComponent = Component.ComponentSelector.GetComponent(singleChar);
+                                if (newComponent != null) this.components.Add(newComponent);
                                 hasCharacterComponent.Add(singleChar);
                             }
                             catch
