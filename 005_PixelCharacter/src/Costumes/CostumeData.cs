@@ -49,6 +49,8 @@ namespace PixelCharacter.Costumes
 
                 combinedList.AddRange(unlockedPieces);
                 combinedList.AddRange(notUnlocked);
+                for (int k = 0; k < combinedList.Count; k++)
+                    combinedList[k].index = k;
 
                 newPieces.Add(pieces.ElementAt(i).Key, combinedList);
             }
@@ -79,7 +81,7 @@ namespace PixelCharacter.Costumes
         {
             if (pieces.ContainsKey(_pieceType))
             {
-                for (int i = startElement; i < numberOfPieces; i++)
+                for (int i = startElement; i < startElement + numberOfPieces && i < pieces[_pieceType].Count; i++)
                 {
                     pieces[_pieceType][i].isUnlocked = true;
                 }
