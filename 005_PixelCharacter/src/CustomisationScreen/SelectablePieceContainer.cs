@@ -31,13 +31,14 @@ namespace PixelCharacter.CustomisationScreen
         {
             parentLocation = locationOfParent;
             cosDataRef = cosData;
-            if(newPieces.Count > 0)
+            if(newPieces.Count > 0 && ExtractAllUnlockablePieces(newPieces).Count > 0)
             {
                 ChangePieces(newPieces, 0);
                 CheckBounds(newPieces);
             }
             else
             {                
+                pieces = new List<SelectablePiece>();
                 showingNoPiecesText = true;
             }
         }
@@ -101,6 +102,8 @@ namespace PixelCharacter.CustomisationScreen
             {
                 pieces.Add(unloackedPieces[i]);
             }            
+            showingNoPiecesText = pieces.Count == 0;
+            if (showingNoPiecesText) return;
 
             CheckBounds(newPieces);
             RepositionPieces();
