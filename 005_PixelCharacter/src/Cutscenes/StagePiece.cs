@@ -47,7 +47,7 @@ namespace PixelCharacter.Cutscenes
 
         public virtual void DrawStagePiece(List<SpriteBatch> spriteBatchList, List<Texture2D> textureList, List<SpriteFont> spriteFontList, Vector2 offset)
         {
-            base.Draw(spriteBatchList[spriteBatchToUse], textureList[textureSheetToUse]);
+            base.Draw(spriteBatchList[spriteBatchToUse], textureList[textureSheetToUse], offset);
         }
 
     }
