@@ -183,7 +183,7 @@ namespace PixelCharacter
                     {
                         if (!addedChild)
                         {
-                            if (randomWeightage <= totalChecked + kvp.Value)
+                            if (randomWeightage < totalChecked + kvp.Value)
                             {
                                 children.Add(kvp.Key);
                                 addedChild = true;
