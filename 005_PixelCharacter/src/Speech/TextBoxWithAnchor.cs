@@ -131,6 +131,7 @@ namespace PixelCharacter.Speech
 
         public void ResetTextBoxDimensions()
         {
+            currentSBP.bottomRight.X += currentSBP.bottomRight.Width - defaultBottomRightWidth;
             currentSBP.bottomRight.Width = defaultBottomRightWidth;
             currentSBP.bottomLeft.Width = defaultBottomLeftWidth;
             SetSpeechBubbleParametersOnly(currentSBP, 6);
