@@ -31,6 +31,14 @@ namespace GalvoVio
 			{
 				Android.Net.Uri uri = Android.Net.Uri.Parse("fb://profile/000000000000001");
 				intent = new Android.Content.Intent(Intent.ActionView, uri);
+				intent.AddFlags(ActivityFlags.NewTask);
+				try
+				{
+					Android.App.Application.Context.StartActivity(intent);
+				} catch (Exception)
+				{
+					//Nothing to do.
+				}
 				return;
 			}
 
@@ -88,6 +96,7 @@ namespace GalvoVio
 			{
 				Intent intent = new Intent(Intent.ActionView);
 				intent.SetData(Android.Net.Uri.Parse(URL));
+				intent.AddFlags(ActivityFlags.NewTask);
 
 				Android.App.Application.Context.StartActivity(intent);
 			} catch (Exception) 
