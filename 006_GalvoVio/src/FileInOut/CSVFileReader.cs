@@ -195,7 +195,7 @@ namespace GalvoVio.FileInOut
             {
                 for (int i = 0; i < Enumerable.Count(csvFile); i++)
                 {
-                    column.Add(csvFile[i].ElementAt(index));
+                    column.Add(csvFile[i].ElementAtOrDefault(index) ?? "");
                 }
                 return true;
             }
@@ -207,7 +207,7 @@ namespace GalvoVio.FileInOut
         {
             string whatIsIt = "Cell Empty";
 
-            if (GetRowCount() > Row && GetColumnCount() > Column)
+            if (GetRowCount() > Row && GetColumnCount() > Column && GetNumberOfPopulatedCellsInRow(Row) > Column)
             {
                 whatIsIt = csvFile[Row].ElementAt(Column);
             }
@@ -234,7 +234,7 @@ namespace GalvoVio.FileInOut
                 {
                     if (i >= startRow)
                     {
-                        column.Add(csvFile[i].ElementAt(index));
+                        column.Add(csvFile[i].ElementAtOrDefault(index) ?? "");
                     }
                 }
                 return true;
