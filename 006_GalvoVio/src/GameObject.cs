@@ -425,23 +425,23 @@ namespace GalvoVio
                 if (DoNotDrawIfNotOnScreen)
                 {
 
-                    if (vLocation.X + DrawRect.Width * fScale < 0)
+                    if (Location.X + DrawRect.Width * fScale < 0)
                     {
                         DrawObject = false;
                         
                     }
-                    else if (vLocation.X - DrawRect.Width * fScale > Game1.ScreenResolution.X)
+                    else if (Location.X - DrawRect.Width * fScale > Game1.ScreenResolution.X)
                     {
 
                         DrawObject = false;
                     }
 
 
-                    if (vLocation.Y + DrawRect.Width * fScale < 0)
+                    if (Location.Y + DrawRect.Height * fScale < 0)
                     {
                         DrawObject = false;
                     }
-                    else if (vLocation.Y - DrawRect.Width * fScale > Game1.ScreenResolution.Y)
+                    else if (Location.Y - DrawRect.Height * fScale > Game1.ScreenResolution.Y)
                     {
                         DrawObject = false;
                     }
@@ -509,23 +509,23 @@ namespace GalvoVio
                 if (DoNotDrawIfNotOnScreen)
                 {
 
-                    if (vLocation.X + DrawRect.Width * fScale < 0)
+                    if (Location.X + DrawRect.Width * fScale < 0)
                     {
                         DrawObject = false;
 
                     }
-                    else if (vLocation.X - DrawRect.Width * fScale > Game1.ScreenResolution.X)
+                    else if (Location.X - DrawRect.Width * fScale > Game1.ScreenResolution.X)
                     {
 
                         DrawObject = false;
                     }
 
 
-                    if (vLocation.Y + DrawRect.Width * fScale < 0)
+                    if (Location.Y + DrawRect.Height * fScale < 0)
                     {
                         DrawObject = false;
                     }
-                    else if (vLocation.Y - DrawRect.Width * fScale > Game1.ScreenResolution.Y)
+                    else if (Location.Y - DrawRect.Height * fScale > Game1.ScreenResolution.Y)
                     {
                         DrawObject = false;
                     }
@@ -669,16 +669,16 @@ namespace GalvoVio
                 while (DrawPosition.Y > 0)
                 {
 
-                    vLocation.Y -= TileHeight;
-                    DrawPosition.Y -= DrawRect.Height * scale;
+                    vLocation.Y -= DrawRect.Height * scale;
+                    DrawPosition.Y -= TileHeight;
                 }
             }
             else if (DrawPosition.Y < -TileHeight)
             {
                 while (DrawPosition.Y < -TileHeight)
                 {
-                    vLocation.Y += TileHeight;
-                    DrawPosition.Y += DrawRect.Height * scale;
+                    vLocation.Y += DrawRect.Height * scale;
+                    DrawPosition.Y += TileHeight;
 
                 }
             }
