@@ -28,13 +28,13 @@ namespace GalvoVio.Input
             GamePadState_PreMap.UpdateButtonState(ref RMouseHeld, ref RMouseReleased, ref RMouseClicked, mouseState.RightButton == ButtonState.Pressed);
 
             Vector2 mousepos = new Vector2(mouseState.X, mouseState.Y);
+            mousepos = mousepos / Game1.ScreenResolution * Galvovio.ReferenceScreenRes;
 
             if (MouseSet)
                 MousePositionPositionDelta = (MousePosition - mousepos);
             else
                 MouseSet = true;
 
-            mousepos = mousepos / Game1.ScreenResolution * Galvovio.ReferenceScreenRes;
             MousePosition = mousepos;
 
             ScrollWheelMovementThisFrame = 0;
@@ -323,6 +323,7 @@ namespace GalvoVio.Input
             {
                 if (Count < 2)
                 {
+                    PinchActive = false;
                     CenterPointOfDrag = new Vector2(-100000, -100000);
                 }
             }
@@ -415,6 +416,7 @@ namespace GalvoVio.Input
 
                     float NewFrameLength = (FirstFingerPositionLastFrame - SecondFingerPositionLastFrame).Length();
                     PinchMovement = NewFrameLength - LastFramesLength;
+                    CenterPointOfDrag = (FirstFingerPositionLastFrame + SecondFingerPositionLastFrame) * 0.5f;
                 }
 
             }
