@@ -25,12 +25,12 @@ namespace GalvoVio.Input
             float PassaParameterNQuiero = Game1.ScreenResolution.X / 10;
             float Clothesline = 1.5f;
 
-            float SecondCheckLength = CurrentTouchLocation.Length() - TouchStartLocation.Length();
+            float SecondCheckLength = (CurrentTouchLocation - TouchStartLocation).Length();
             if (RegisterSwipesOnReleaseOnly)
             {
                 if (TouchLocationLastFrame.X >= 0 && CurrentTouchLocation.X <= 0)
                 {
-                    SecondCheckLength = TouchLocationLastFrame.Length() - TouchStartLocation.Length();
+                    SecondCheckLength = (TouchLocationLastFrame - TouchSTartLocationLastFrameForReleaseSwipe).Length();
                 }
             }
 
