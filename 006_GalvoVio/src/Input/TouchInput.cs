@@ -57,6 +57,8 @@ namespace GalvoVio.Input
         {
             CancelNextTapRelease = false;
             TouchLocationArrayLength = 4;
+            TouchStartLocation = new Vector2(-1000f, -1000);
+            TouchLocation = new Vector2(-1000, -1000);
 
             RegisterSwipesOnReleaseOnly = false;
         }
@@ -120,6 +122,8 @@ namespace GalvoVio.Input
         void SetUpInputLocation(float DeltaTime)
         {
             TouchCounter = 0;
+            TouchSTartLocationLastFrameForReleaseSwipe = TouchStartLocation;
+            bool gestureTapThisFrame = false;
             TouchCollection touchCollection = MouseTouch.GetState();
             releasecounter = 0;
 
@@ -134,6 +138,7 @@ namespace GalvoVio.Input
                 if (tl.State == TouchLocationState.Pressed)
                 {
                     GestureTapLocation = tl.Position;
+                    gestureTapThisFrame = true;
                     if (Touchlocationcntr < 4)
                     {
                         MultiTouchTouchLocations[Touchlocationcntr] = tl.Position;
@@ -194,7 +199,7 @@ namespace GalvoVio.Input
                 ModifyInputFor3DS();
             }
 
-            if (GestureTapLocation.X >= 0)
+            if (gestureTapThisFrame && GestureTapLocation.X >= 0)
             {
                 GestureTapLocation = GestureTapLocation / Game1.ScreenResolution * Galvovio.ReferenceScreenRes;
             }
@@ -213,7 +218,6 @@ namespace GalvoVio.Input
                 }
 
             }
-            TouchSTartLocationLastFrameForReleaseSwipe = TouchStartLocation;
         }
 
         private void ModifyInputFor3DS()
