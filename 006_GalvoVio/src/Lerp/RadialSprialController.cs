@@ -30,7 +30,7 @@ namespace GalvoVio.Lerp
             float AngleBetweenEach = (MathHelper.Pi * 2) / (float)NumberOfThings;
             float AngleToSet = 0;
 
-            RotationSpeed = (MathHelper.TwoPi * _FullCircleRotationTime);
+            RotationSpeed = (MathHelper.TwoPi / _FullCircleRotationTime);
             TargetSpeed = RotationSpeed;
 
             Radius = _Radius;
@@ -71,7 +71,7 @@ namespace GalvoVio.Lerp
                 return;
             }
 
-            float NewSpeedSet = (MathHelper.TwoPi * NewTimePerRotation);
+            float NewSpeedSet = (MathHelper.TwoPi / NewTimePerRotation);
 
             if (TargetSpeed == RotationSpeed)
             {
