@@ -16,6 +16,7 @@ namespace GalvoVio.Lerp
         {
             StartValue = ValueToHardSet;
             TargetValue = ValueToHardSet;
+            Value = ValueToHardSet;
         }
 
 
