@@ -90,8 +90,8 @@ namespace GalvoVio.Localization
                         RegisterWords(table, maxStringIDs, ref stringConversionTable);
                         if (currentLangValue != 0)
                         {
-                            columnIndex = csvFile.GetColumnIndexFromName(languageEnumToString[currentLangValue]);
-                            if (csvFile.GetColumn(columnIndex, 1, out table))
+                            columnIndex = csvFile.GetColumnIndexFromName(languageEnumToString[0]);
+                            if (columnIndex != -1 && csvFile.GetColumn(columnIndex, 1, out table))
                             {
                                 RegisterWords(table, maxStringIDs, ref stringConversionBackupTable);
                             }
@@ -260,7 +260,7 @@ namespace GalvoVio.Localization
             }
             for (int i = 0; i < Enumerable.Count(table); i++)
             {
-                table[i] = words[i];
+                table[i] = i < words.Count ? words[i] : string.Empty;
             }
         }
         
