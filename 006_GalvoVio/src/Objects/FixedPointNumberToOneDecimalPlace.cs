@@ -87,7 +87,7 @@ namespace GalvoVio.Objects
 
         public FixedPointNumberToOneDecimalPlace DivideReturnFixedPoint(FixedPointNumberToOneDecimalPlace ValueToDivideBy)
         {
-            ValueToDivideBy.FixedPointValue = FixedPointValue / ValueToDivideBy.FixedPointValue;
+            ValueToDivideBy.FixedPointValue = (FixedPointValue * MultiplierForPrecision) / ValueToDivideBy.FixedPointValue;
             return ValueToDivideBy ;
 
         }
@@ -104,7 +104,7 @@ namespace GalvoVio.Objects
 
 
 
-            return (int)(ValueToMultiplyBy.FixedPointValue / 10);
+            return (int)(ValueToMultiplyBy.FixedPointValue / (MultiplierForPrecision * MultiplierForPrecision));
 
         }
 
@@ -116,7 +116,7 @@ namespace GalvoVio.Objects
         }
         public FixedPointNumberToOneDecimalPlace MultiplyReturnFixedPoint(FixedPointNumberToOneDecimalPlace ValueToMultiplyBy)
         {
-            ValueToMultiplyBy.FixedPointValue *= FixedPointValue;
+            ValueToMultiplyBy.FixedPointValue = (ValueToMultiplyBy.FixedPointValue * FixedPointValue) / MultiplierForPrecision;
             return (ValueToMultiplyBy);
 
         }
