@@ -98,7 +98,7 @@ namespace GalvoVio.Objects
                 }
                 if (jumpstate == JumpingState.Jumping)
                 {
-                    CurrentLocation.X += (ForwardSSpeed * DeltaTime);
+                    CurrentLocation.X += (ForwardSSpeed * DeltaTime * IsJumpingRight);
 
                     float TravelledDistance = CurrentLocation.X - StartLocation.X;
 
