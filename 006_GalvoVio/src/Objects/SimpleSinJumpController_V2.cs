@@ -14,6 +14,8 @@ namespace GalvoVio.Objects
         public Vector2 JumpOffset;
 
         Vector2 NewTarget;
+        Vector2 StartPoint;
+        float TargetInterpolation;
 
         public void SetUpSimpleJumpWithNormalizedSpeed_AndMultipliedJumpArc(Vector2 TargetLocation, Vector2 StartPoint_UsedForMathNotFactoredIn,
             float Height, float _Speed, bool MultiplyHeightBySpeedForCoolerCurves = true)
@@ -21,6 +23,8 @@ namespace GalvoVio.Objects
             JumpHeight = Height;
             TimerForSin = 0;
             JumpOffset = Vector2.Zero;
+            StartPoint = StartPoint_UsedForMathNotFactoredIn;
+            TargetInterpolation = 0;
 
             FinalLocation = TargetLocation - StartPoint_UsedForMathNotFactoredIn;
             Speed = _Speed / Math.Abs(FinalLocation.Length());
@@ -33,12 +37,18 @@ namespace GalvoVio.Objects
 
         public void SetNewTargetLocation(Vector2 NewTargetLocation, float InterpolationMultiplierPerFrame)
         {
-            FinalLocation = NewTargetLocation;
+            NewTarget = NewTargetLocation - StartPoint;
+            TargetInterpolation = InterpolationMultiplierPerFrame;
         }
 
         public bool UpdateSimpleSinJumpController(float DeltaTime)
         {
             bool JumpCompleteFlag = false;
+
+            if (TargetInterpolation > 0)
+            {
+                FinalLocation = Vector2.Lerp(FinalLocation, NewTarget, TargetInterpolation);
+            }
 
             if (TimerForSin < (float)Math.PI)
             {
