@@ -71,6 +71,7 @@ namespace GalvoVio.Particles
 
                 if ((!bouncer.IsActive) && !HasStartedFade && FadeTime >= 0) {
                     SetAlpha(true, FadeTime, fAlpha, 0);
+                    HasStartedFade = true;
                 }
 
 
