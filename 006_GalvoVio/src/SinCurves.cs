@@ -22,7 +22,7 @@ namespace GalvoVio
 
 
                 case SinCurveType.Special_ZeroOneZero:
-                    return GetEaseOutCurveValue(DistanceThroughZeroToOne);
+                    return TranslateeroToOne_To0_1_0Smooth(DistanceThroughZeroToOne);
                     
                 case SinCurveType.Linear_NoCurve:
                     return DistanceThroughZeroToOne;
