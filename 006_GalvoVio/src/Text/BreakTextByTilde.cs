@@ -19,6 +19,7 @@ namespace GalvoVio.Text
                     // insert our word
                     string word = builder.ToString();
                     Return.Add(word); 
+                    builder.Clear();
                 }
                 else
                 {
