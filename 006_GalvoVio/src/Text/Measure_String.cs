@@ -15,7 +15,7 @@ namespace GalvoVio.Text
             string StringBeingMeasured = "";
 
             float Modifier = OrientationMath.GetResolutionSnappedScaleToMatchRotation(BaseScale);
-            while (TestWidth < 400 + 60)
+            while (TestWidth < TargetMaxWidth + 60)
             {
                 StringBeingMeasured += "x";
                 TestWidth = spritefont.MeasureString(StringBeingMeasured).X * Modifier;
