@@ -34,7 +34,7 @@ namespace GalvoVio.Text
 
         public float SetUpParagraph(SpriteFont GameFont, string ParagraphString,float LengthOfStringAsFloat, float TextScale, float LineHeightModifier = 1.0f)
         {
-            float height = SetUpParagraph(Vector2.Zero, TextScale, GameFont, 3.0f, ParagraphString, "x", false, false, 2.0f, 1.0f, false, LengthOfStringAsFloat);
+            float height = SetUpParagraph(Vector2.Zero, 3.0f, GameFont, TextScale, ParagraphString, "x", false, false, 2.0f, LineHeightModifier, false, LengthOfStringAsFloat);
             linemaker.scale = TextScale;
             return height;
         }
