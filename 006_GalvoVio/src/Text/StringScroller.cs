@@ -116,6 +116,12 @@ namespace GalvoVio.Text
 						{
 							FAlpha = Timer - HoldTimeAtEndOfScroll ;
 							FAlpha = 1 - FAlpha / FadeOutTime;
+							if (FAlpha <= 0)
+							{
+								FAlpha = 0;
+								Timer = 0;
+								State = 0;
+							}
 						}
 						else
 						{
