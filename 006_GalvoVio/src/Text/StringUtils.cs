@@ -31,7 +31,6 @@ namespace GalvoVio.Text
                                     bReplacing = true;
                                     buffer += ReplaceURLWithThis;
                                     bufferURL = "";
-                                    bufferURL += texttostrip[i].ToString();
                                 }
                             }
                         }
@@ -46,11 +45,29 @@ namespace GalvoVio.Text
                     {
                         buffer += texttostrip[i].ToString();
                     }
+                    else
+                    {
+                        bufferURL += texttostrip[i].ToString();
+                    }
+                }
+                else if (bReplacing == true && texttostrip[i] == ' ')
+                {
+                    URLS.Add(bufferURL);
+                    bReplacing = false;
                 }
                 else if (bReplacing == false)
                 {
                     buffer += texttostrip[i].ToString();
                 }
+                else
+                {
+                    bufferURL += texttostrip[i].ToString();
+                }
+            }
+
+            if (bReplacing == true)
+            {
+                URLS.Add(bufferURL);
             }
 
             return buffer;
@@ -213,7 +230,8 @@ namespace GalvoVio.Text
                     if (bReplacing == true)
                     {
                         buffer += ReplaceWithThis;
-                        i += StringToRemove.Length;
+                        i += StringToRemove.Length - 1;
+                        continue;
                     }
                     bReplacing = false;
                 }
