@@ -35,6 +35,7 @@ namespace GalvoVio.Text
         public void SetUpTextBox(string StringToDraw, SpriteFont GameFont, Vector2 Position, string stringLength, float tscale,  float ForceWidthToThisValue = -1, bool FlashingCursorAtEnd = false, float FrameScale = 2.0f, float LineHeightModifier = 1.0f)
         {
             timer = 0;
+            Deactivating = false;
 
             VerticalScale = 0;
             ActiveForUpdate = true;
