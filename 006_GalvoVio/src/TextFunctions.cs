@@ -62,7 +62,7 @@ namespace GalvoVio
             if (TrimDetected)
             {
                 if (IfTrimRemoveOneExtraCharacterSoYouCanAddADashOrSomethingOutsideOfThisFunction)
-                    sb.Remove(sb.Length-2,2);
+                    sb.Remove(Math.Max(0, sb.Length - 2), Math.Min(2, sb.Length));
                 else
                     sb.Remove(sb.Length-1, 1);
                 WasTrimmed = true;
@@ -220,7 +220,7 @@ namespace GalvoVio
             if (Value != 0)
             {
                 int WG = (int)(Value * TEN_MULTIPLIER);
-                String temp = WG.ToString();
+                String temp = (WG < 0 ? "-" : "") + Math.Abs(WG).ToString().PadLeft(NumberOfDecimalPoints + 1, '0');
                 int j = 0;
                 for (int i = 0; i < temp.Length; i++)
                 {
