@@ -57,6 +57,9 @@ namespace GalvoVio {
 
         public bool CheckUIBarForTaps(Vector2[] TouchArray, Vector2 Offset) {
 			bool IsPressedThisFrame = false;
+            if (DrawFromLeft) {
+                Offset.X += FrameOuterScale.X * 0.5f;
+            }
             if (TouchArray[0].X > 0.0f) {
                 if (MathStuff.CheckPointCollision(true, vLocation + Offset, 1.0f, FrameOuterScale.X, FrameOuterScale.Y, TouchArray[0])) {
                     IsPressedThisFrame = true;
