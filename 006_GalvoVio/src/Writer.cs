@@ -382,8 +382,9 @@ namespace GalvoVio
 				l_buffer.Append(Delimiters.g_saveLoadObjectDelim);
 			}
 
-			//assume at least one key exists in queue,regardless of counts behind keys
-			l_buffer.Length--; //remove last string object delim to prevent an empty record being created on reading contents.
+			//when at least one key exists in queue,regardless of counts behind keys
+			if (l_buffer.Length > 0)
+				l_buffer.Length--; //remove last string object delim to prevent an empty record being created on reading contents.
 
 			return l_buffer.ToString();
 		}
@@ -692,6 +693,7 @@ namespace GalvoVio
 			ReplaceNullWithEmpty(ref _key);
 			ReplaceNullWithEmpty(ref _x);
 			BlockRestrictedCharacters(_key);
+			BlockRestrictedCharacters(_x);
 
 			if (!m_data.ContainsKey(_key))
 			{
@@ -889,6 +891,7 @@ namespace GalvoVio
 		{
 			ReplaceNullWithEmpty(ref _key);
 			BlockRestrictedCharacters(_key);
+			BlockRestrictedCharacters(string.Empty + _x);
 
 			if (!m_data.ContainsKey(_key))
 			{
