@@ -221,7 +221,7 @@ namespace BrasaVel.Achievements
         {
             bool DidShow = false;
 
-            if (AchievementIentifiers != null)
+            if (AchievementIentifiers != null && socialtype == SocialType.GooglePlayServices)
             {
                 DidShow = SocialManager.playservicesmanager.ShowAchievements();
             }
