@@ -18,7 +18,7 @@ namespace BrasaVel.Facebook
     public class FacebookAndroidManager : Java.Lang.Object, Xamarin.Facebook.GraphRequest.IGraphJSONObjectCallback
     {
         #region REQUIREDTOBEHERE
-        static readonly string[] ReadPermissions = { "public_profile, user_friends, email" };
+        static readonly string[] ReadPermissions = { "public_profile", "user_friends", "email" };
         static readonly string[] PublishPermissions = { "publish_actions" };
         RequestMode requestMode = RequestMode.NONE;
         public SocialSignInStateAndeErrors FacebookAndroidSignInState = SocialSignInStateAndeErrors.None;//us for login and state
