@@ -112,6 +112,13 @@ namespace BrasaVel.Friends
                             found = true;
                         }
                     }
+                    if (!found)
+                    {
+                        friends[FriendIndex_SocialIndex_WhereFound[0].X].AddSocialPair(
+                            socialPairs_UID_Name_Type[iuserfriend].GetThisSocialtype(),
+                            socialPairs_UID_Name_Type[iuserfriend].GetDisplayName(),
+                            socialPairs_UID_Name_Type[iuserfriend].UID,"");
+                    }
                 }
                 return;
             }
