@@ -37,8 +37,6 @@ namespace BrasaVel.Friends
 
 				break;
 			}
-
-			socials.Add (new SocialPair ());
 		}
 	}
 }
