@@ -34,6 +34,7 @@ namespace Android.Content
 
 	public partial class Intent
 	{
+		public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
 		public Type Component { get; private set; }
 		public Intent(Context packageContext, Type type) { Component = type; }
 		public int GetIntExtra(string name, int defaultValue) { return Extras.ContainsKey(name) ? Extras.GetInt(name) : defaultValue; }

@@ -34,6 +34,10 @@ namespace BrasaVel.Notifications
 
 		public override void OnReceive(Context context, Intent intent)
 		{
+			if (intent.Action == Intent.ActionBootCompleted)
+			{
+				return;
+			}
 			NotificationManager manager = (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
 			Intent notificationIntent = context.PackageManager.GetLaunchIntentForPackage (context.PackageName);
 			notificationIntent.AddFlags (ActivityFlags.ClearTop);
