@@ -86,7 +86,7 @@ namespace BrasaVel
 
         public void SetSocialsToUpdate(SocialType socialtypetoupdate) { 
 
-             socialsToUpdate.Add(GetBestSocialTypeForThisPlatform());
+             socialsToUpdate.Add(socialtypetoupdate);
         }
 
         public void ResynchAllAchievements(SocialType socialtype) {
