@@ -104,6 +104,7 @@ namespace Spring.Comms
 			}
 
 			ErrorDataPacket outError = ObjectErrorMap[inObject];
+			string outJSON = EntryHandler.Singleton.SerializeJSON(outError);
 			
 			if(clearObj)
 				ObjectErrorMap.Remove(inObject);
@@ -113,7 +114,7 @@ namespace Spring.Comms
 				ObjectErrorMap[inObject].MsgBodyStacks.Clear();
 			}
 
-			return EntryHandler.Singleton.SerializeJSON(outError);
+			return outJSON;
 		}
 	}
 }
