@@ -233,7 +233,7 @@ namespace Spring.Comms
 			DataPacket outHandler = (DataPacket)Activator.CreateInstance(ObjType);
 			outHandler.DeserializeJSON(inJSON);
 			
-			return default(T);
+			return (T)(object)outHandler;
 		}
 	}
 
