@@ -207,7 +207,7 @@ namespace Spring.Comms
 				//internal catch to change the communication key
 				HandlePostInternalCatches(reqType, decodedString);
 
-				if (funcToCall != null)
+				if (funcToCall != null && getObj != null)
 				{
 					if(!inPump)
 						funcToCall ((object)getObj);
@@ -219,7 +219,7 @@ namespace Spring.Comms
 					inHandler.HandleResponse(getObj);
 				}
 
-				if(getObj == null)
+				if(getObj == null && funcToCall != null)
 				{
 					if(!inPump)
 						funcToCall((object)getObj);
@@ -248,8 +248,16 @@ namespace Spring.Comms
 				ErrorDataPacket edp = null;
                 if(encodedResponse != "")
                 {
-					string decString = StringCipher.Decrypt(encodedResponse, SpringCommManager.GeneralRijin, ref SpringCommManager.GeneralRijinHashKey);
-                    decString = decString.Replace("\0", string.Empty);
+					string decString = "";
+					try
+					{
+						decString = StringCipher.Decrypt(encodedResponse, SpringCommManager.GeneralRijin, ref SpringCommManager.GeneralRijinHashKey);
+						decString = decString.Replace("\0", string.Empty);
+					}
+					catch
+					{
+						decString = "";
+					}
 					
                     try
                     {
@@ -384,7 +392,7 @@ namespace Spring.Comms
 				// Cleanup the streams and the response.
 				hwResponse.Close();
 				sr.Close();
-				if(funcToCall != null)
+				if(funcToCall != null && getObj != null)
 				{
 					if(!inPump)
 						funcToCall ((object)getObj);
@@ -396,7 +404,7 @@ namespace Spring.Comms
 					inHandler.HandleResponse(getObj);
 				}
 				
-				if(getObj == null)
+				if(getObj == null && funcToCall != null)
 				{
 					if(!inPump)
 						funcToCall((object)getObj);
@@ -433,8 +441,16 @@ namespace Spring.Comms
 				ErrorDataPacket edp = null;
 				if(encodedResponse != "")
 				{
-					string decString = StringCipher.Decrypt(encodedResponse, SpringCommManager.GeneralUserHashKey);
-					decString = decString.Remove(0, 4);
+					string decString = "";
+					try
+					{
+						decString = StringCipher.Decrypt(encodedResponse, SpringCommManager.GeneralUserHashKey);
+						decString = decString.Remove(0, 4);
+					}
+					catch
+					{
+						decString = "";
+					}
 					try
 					{
 						edp = JsonConvert.DeserializeObject<ErrorDataPacket>(decString);
