@@ -75,7 +75,10 @@ namespace Spring.Comms.TCP
 
         public void Reconnect ()
         {
-            ConnectToServer(IPToUse,PortToUse);
+            if (ConnectToServer(IPToUse,PortToUse))
+            {
+                InitRecieveAndSend();
+            }
         }
 
         public bool Send (byte[] buffer, int offset, int size, int timeout, int packetNumber)
@@ -492,7 +495,7 @@ namespace Spring.Comms.TCP
                 bool isBodyTerminated = false;
                 bool isOverlap = false;
                 
-                if (TerminateIndex > 0)
+                if (TerminateIndex >= 0)
                 {
                     isBodyTerminated = true;
                     bytesToRead = bytesToRead - TCPHelper.TERMINATELENGTH;
