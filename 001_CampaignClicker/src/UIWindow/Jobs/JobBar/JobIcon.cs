@@ -55,7 +55,7 @@ namespace CampaignClicker.UIWindow.Jobs.JobBar
 			this.BaseScale = 2F;
 			this.scale = GalvoVio.Rendering.OrientationMath.GetScaleToMatchRotation(this.BaseScale, false);
 			this.CollisionScale = new Microsoft.Xna.Framework.Vector2(120F, 80F);
-			GalvoVio.Rendering.OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(this.CollisionScale, true, false, true);
+			this.CollisionScale = GalvoVio.Rendering.OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(this.CollisionScale, true, false, true);
 		}
 	}
 }
