@@ -512,17 +512,19 @@ namespace CampaignClicker.PlayerDir
             
             for (int i = 1; i < 10; i++)
             {
-                CostForNexTentBuildings += player.idlemathmanager.curvecontainer.GetCost(NumberPurch + i,
+                UInt64 Cost = player.idlemathmanager.curvecontainer.GetCost(NumberPurch + i,
                 UIWindow.Buildings.BuildingData.BuildingData.buildingentries[(int)buildingtype].BaseCurveValue,
                 UIWindow.Buildings.BuildingData.BuildingData.buildingentries[(int)buildingtype].BaseCost);
+                CostForNexTentBuildings = Cost > UInt64.MaxValue - CostForNexTentBuildings ? UInt64.MaxValue : CostForNexTentBuildings + Cost;
             }
 
             CostForNextFiftyBuildings = CostForNexTentBuildings;
             for (int i = 10; i < 50; i++)
             {
-                CostForNextFiftyBuildings += player.idlemathmanager.curvecontainer.GetCost(NumberPurch + i,
+                UInt64 Cost = player.idlemathmanager.curvecontainer.GetCost(NumberPurch + i,
                 UIWindow.Buildings.BuildingData.BuildingData.buildingentries[(int)buildingtype].BaseCurveValue,
                 UIWindow.Buildings.BuildingData.BuildingData.buildingentries[(int)buildingtype].BaseCost);
+                CostForNextFiftyBuildings = Cost > UInt64.MaxValue - CostForNextFiftyBuildings ? UInt64.MaxValue : CostForNextFiftyBuildings + Cost;
             }
         }
 

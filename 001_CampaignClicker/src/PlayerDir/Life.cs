@@ -134,7 +134,7 @@ namespace CampaignClicker.PlayerDir
                 }
                 else if (num > 1)
                 {
-                    count += player.idlemathmanager.curvecontainer.GetCost(i, 120, 30);
+                    count += System.Math.Min(player.idlemathmanager.curvecontainer.GetCost(i, 120, 30), int.MaxValue);
                 }
 
                 if (count > int.MaxValue)
