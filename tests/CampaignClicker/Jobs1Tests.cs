@@ -118,6 +118,7 @@ namespace Tests.CampaignClickerTests
 			Assert.Equal(ten, Cost(p, Flyer, 10));
 			Assert.Equal(fifty, Cost(p, Flyer, 50));
 			Assert.Equal(75UL, Cost(p, Billboard, 1));
+			Assert.Equal(ulong.MaxValue, p.idlemathmanager.curvecontainer.GetCost(20, 200, 1UL << 50)); // past 64 bits the price stays at the top
 			Gameflags.BuyThisManyBuildings = 1;
 
 			Assert.False(p.idlemathmanager.CanThisBeAfforded(15));
@@ -179,6 +180,7 @@ namespace Tests.CampaignClickerTests
 			p.idlemathmanager.AddNewClick(100000, false);
 			for (int i = 0; i < 3; i++) Assert.True(BuyUpgradeFromPopUp(p, BuildingType.Cursor, i));
 			Assert.Equal(4, CursorValue(p));                                   // each cursor upgrade adds one vote a tap
+			p.upgradestatus.CursorUpgradesPurchased.upgradesInThisContainer[0].UpgradeIndexFromStaticArray = 999; // as saved when the list was longer
 			p.SaveThisPlayer();
 
 			var again = Start(false);

@@ -6,6 +6,7 @@ using CampaignClicker.GameWindow.UI.Specials;
 using CampaignClicker.GameWindow.UI.TextPopUp.DayComplete;
 using CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData;
 using CampaignClicker.MainCandidateSelect;
+using CampaignClicker.Objectives;
 using CampaignClicker.PC_Adverts;
 using CampaignClicker.PresidentialDebate;
 using CampaignClicker.PresidentialDebate.Candidates;
@@ -196,6 +197,22 @@ namespace Tests.CampaignClickerTests
 				closed = help.UpdateHowToPlayManager(0.1f, player);
 			}
 			Assert.True(closed);
+		}
+
+		[Fact]
+		public void EachMilestoneMapHoldsTheObjectivesOfItsOwnType()
+		{
+			Start(0);
+			int total = 0;
+			for (int type = 0; type < ObjectiveData.ObjectivesByType_ObjectiveTargetType.Length; type++)
+			{
+				int first = ObjectiveData.ObjectivesByType_STARTING_INDEX_ObjectiveTargetType[type];
+				int count = ObjectiveData.ObjectivesByType_ObjectiveTargetType[type];
+				Assert.Equal(total, first);
+				Assert.All(ObjectiveData.objectiveentries.GetRange(first, count), e => Assert.Equal(type, (int)e.Type));
+				total += count;
+			}
+			Assert.Equal(ObjectiveData.objectiveentries.Count, total);
 		}
 
 		[Fact]

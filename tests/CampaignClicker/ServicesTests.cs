@@ -63,12 +63,15 @@ namespace Tests.CampaignClickerTests
 		public void AnAdvertWatchedGrantsTheDoubleOutputHours()
 		{
 			var player = StartGame();
+			player.specials_active.activespecials.Clear(); // every special has run out
 			System.DateTime DoubleOutputEnds() => player.specials_active.activespecials.Where(s => s.specialtype == SpecialType.BuildingsX2)
 				.Select(s => s.TimeWillEnd).DefaultIfEmpty(Game1.datetimemanager.GetDateTimeNow(out bool _)).Max();
 			System.DateTime before = DoubleOutputEnds();
 			SpringAdvert.AdvertManager.Init(MainActivity.Instance, player.signindata.CAC_UID);
 			SpringAdvert.AdvertManager.Update();
-			new PopUpData().SetUpForSpecial2XBuilding(player);
+			var offer = new PopUpData();
+			offer.SetUpForSpecial2XBuilding(player);
+			Assert.Contains("TO ADD 2 HOURS", offer.TextBody_Words);
 			player.advertisingcontroller.WatchAdvertNowFromSpecial(); // its "watch advert" button
 			var advertplayer = new AdvertisingPlayer();
 
