@@ -41,7 +41,6 @@ namespace Tests.PixelCharacterTests
 			batch = new SpriteBatch(game.GraphicsDevice);
 			var sheet = new Texture2D(game.GraphicsDevice, 1, 1);
 			People.Load();
-			People.Costumes.GetPiecesFor("hat").ForEach(p => p.isUnlocked = true);
 			var r = new Rectangle(0, 0, 4, 4);
 			CustomisationDrawRectData.customisationScreenFrameDefault = CustomisationDrawRectData.customisationScreenButtonDefault = new NinePieceFrameParams(r, r, r, r, r, r, r, r, r);
 			CustomisationDrawRectData.confirmCancelButtonsMiddleScale = new Vector2(20, 8);
@@ -49,6 +48,8 @@ namespace Tests.PixelCharacterTests
 			CharacterProfile start = CharacterGenerator.GetFullRandomCharacterProfile(new Random(3), People.Costumes, People.Skeleton, "root");
 			CharacterProfile confirmed = null;
 			CustomisationScreenMasterManager.SetOnOutfitConfirmCallback(p => confirmed = p);
+			new CustomisationScreenMasterManager(People.Font(sheet), start, People.Costumes, People.Skeleton, new Random(1)); // no hat unlocked yet: an empty row
+			People.Costumes.GetPiecesFor("hat").ForEach(p => p.isUnlocked = true);
 			editor = new CustomisationScreenMasterManager(People.Font(sheet), start, People.Costumes, People.Skeleton, new Random(1));
 			editor.vLocation = new Vector2(512, 452);
 			editor.SetTextures(sheet, sheet, sheet, sheet, People.Font(sheet));
