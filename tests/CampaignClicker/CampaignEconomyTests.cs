@@ -22,9 +22,9 @@ using Tests.GalvoVioTests;
 
 namespace Tests.CampaignClickerTests
 {
-	// issue 7, jobs 1-5: buildings, upgrades, idle and offline income, the stage, the opponent's campaign
+	// buildings, upgrades, idle and offline income, the stage, the opponent's campaign
 	[Collection("Engine")]
-	public class Jobs1Tests
+	public class CampaignEconomyTests
 	{
 		const BuildingType Flyer = BuildingType.FlyerPrinting_CC, Billboard = BuildingType.BillboardAdvertising_CC;
 
@@ -78,7 +78,7 @@ namespace Tests.CampaignClickerTests
 			(LiveTimeManager)typeof(CampaignClicker.Player).GetField("livetimemanager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
 
 		[Fact]
-		public void Job1_BuyingBuildingsSpendsVotesAndRaisesIncome()
+		public void BuyingBuildingsSpendsVotesAndRaisesIncome()
 		{
 			var p = Start();
 			p.idlemathmanager.AddNewClick(15, false);
@@ -144,7 +144,7 @@ namespace Tests.CampaignClickerTests
 		}
 
 		[Fact]
-		public void Job2_TwoBuildingsOpenUpgradesAndABoughtUpgradeRaisesTapsAndMultiplier()
+		public void TwoBuildingsOpenUpgradesAndABoughtUpgradeRaisesTapsAndMultiplier()
 		{
 			var p = Start();
 			Gameflags.SetTabButton(TABTYPE.Upgrades, false);
@@ -191,7 +191,7 @@ namespace Tests.CampaignClickerTests
 		static Microsoft.Xna.Framework.Game window;
 
 		[Fact]
-		public void Job3_IdleIncomeEverySecondAndWelcomeBackAfterARestart()
+		public void IdleIncomeEverySecondAndWelcomeBackAfterARestart()
 		{
 			var p = Start();
 			p.idlemathmanager.AddNewClick(2000, false);
@@ -233,7 +233,7 @@ namespace Tests.CampaignClickerTests
 		}
 
 		[Fact]
-		public void Job4_TheStageGrowsWithBuildingsAndTheCandidateSpeaksQuotes()
+		public void TheStageGrowsWithBuildingsAndTheCandidateSpeaksQuotes()
 		{
 			var p = Start();
 			Func<int> revealed = () =>
@@ -315,7 +315,7 @@ namespace Tests.CampaignClickerTests
 		}
 
 		[Fact]
-		public void Job5_TheSwapButtonShowsTheOpponentsCampaignAndBack()
+		public void TheSwapButtonShowsTheOpponentsCampaignAndBack()
 		{
 			var p = Start();
 			Gameflags.SwapFactionButtonIsActive = true;

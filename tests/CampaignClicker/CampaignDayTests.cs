@@ -17,9 +17,9 @@ using Tests.GalvoVioTests;
 
 namespace Tests.CampaignClickerTests
 {
-	// Issue 7, jobs 6-10: debates, the day's end, landslides and the new global vote, help and milestone pages, specials.
+	// Debates, the day's end, landslides and the new global vote, help and milestone pages, specials.
 	[Collection("Engine")]
-	public class Jobs2Tests
+	public class CampaignDayTests
 	{
 		CampaignClicker.Player[] players;
 		CampaignClicker.Player player;

@@ -21,9 +21,9 @@ using Tests.GalvoVioTests;
 
 namespace Tests.CampaignClickerTests
 {
-	// issue 7, jobs 11-15: boost tokens, the candidate roster, options, first-play cut-scenes, the exit prompt
+	// boost tokens, the candidate roster, options, first-play cut-scenes, the exit prompt
 	[Collection("Engine")]
-	public class Jobs3Tests
+	public class CampaignMenuTests
 	{
 		// as GameTests: the player, the game's data and its save, without a window; fonts of one glyph for the text that is measured
 		static CampaignClicker.Player StartGame(bool fresh = true)
@@ -103,6 +103,7 @@ namespace Tests.CampaignClickerTests
 
 			player.advertisingcontroller.RewardForAd(player); // the pop-up's "get reward" button
 			Assert.True(HasSpecial(player, SpecialType.BuildingsX2));
+			TextPopUpManager.SetPopUpIsActive(false); // the button also closes the pop-up, which would block a later test's taps
 		}
 
 		// tokens: ten at the start, one a boost, none left says so (and a new campaign gives them back), the count is saved
