@@ -63,7 +63,7 @@ namespace CampaignClicker.Server
             }
         }
 
-        void EGGONEMOVETHIS_REquestingScoreStatus(DEL_ServerRespondedToScoreRequest deli)
+        void RequestScoreStatus(DEL_ServerRespondedToScoreRequest deli)
         {
         }
 
@@ -148,7 +148,7 @@ namespace CampaignClicker.Server
             return true;
         }
 
-        void EGGONE_MOVETHIS_TRYINGTOSUBMITASCORE(ScoreSubmitRequest request, DEL_ServerRespondedToSubmitPointsToLeaderboard _outDelegate)
+        void TryToSubmitAScore(ScoreSubmitRequest request, DEL_ServerRespondedToSubmitPointsToLeaderboard _outDelegate)
         {
             ScoreSubmitResponse _ScoreSubmitResponse = new ScoreSubmitResponse();
 

@@ -29,7 +29,7 @@ namespace GalvoVio.Particles
 
         }
 
-        public bool SpawnExplodingShit(Vector2 SpawnLocation, Vector2 GravityDirection, Random Rnd, float ScaleMin, float ScaleMax, float MinSpeed, float MaxSpeed, float mass, int DownDirectionMax = -100, int UpDirectionMax = 100, int LeftDirectionMin = -100, int LeftDirectionMax = 100)
+        public bool SpawnExplodingThing(Vector2 SpawnLocation, Vector2 GravityDirection, Random Rnd, float ScaleMin, float ScaleMax, float MinSpeed, float MaxSpeed, float mass, int DownDirectionMax = -100, int UpDirectionMax = 100, int LeftDirectionMin = -100, int LeftDirectionMax = 100)
         {
             bool didspawn = false;
             if (!bActive) {
@@ -54,7 +54,7 @@ namespace GalvoVio.Particles
             return didspawn;
         }
 
-        public void updateExplodingShit(float DeltaTime)
+        public void UpdateExplodingThing(float DeltaTime)
         {
 
             if (bActive) {

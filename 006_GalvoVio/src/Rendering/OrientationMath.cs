@@ -141,7 +141,7 @@ namespace GalvoVio.Rendering
        /// This has no guarantees...
        /// </summary>
        /// <returns></returns>
-       public static Vector2 GetThisVScaleVectorForOrientation_GETRIDOFTHIS_IT_IS_SHIT(Vector2 vScale, bool ScaleUpToFit = true, bool PortraitWillScaleOnX = true)
+       public static Vector2 GetThisVScaleVectorForOrientation(Vector2 vScale, bool ScaleUpToFit = true, bool PortraitWillScaleOnX = true)
        {
            if (Orientation.IsLandscape)
            {
@@ -162,9 +162,9 @@ namespace GalvoVio.Rendering
 
                    if (ScaleUpToFit)
                    {
-                       float WIDTHARSE = Game1.ScreenResolution.X / Galvovio.ReferenceScreenRes.Y;
+                       float screenWidthToReferenceHeight = Game1.ScreenResolution.X / Galvovio.ReferenceScreenRes.Y;
                        
-                       vScale *= (Galvovio.BaseUpwardsDifferentialBetweenRotations * WIDTHARSE) * Galvovio.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant;
+                       vScale *= (Galvovio.BaseUpwardsDifferentialBetweenRotations * screenWidthToReferenceHeight) * Galvovio.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant;
                        vScale.Y *= Galvovio.ScreenRationReductionMultiplier.Y;
                    }
                    else

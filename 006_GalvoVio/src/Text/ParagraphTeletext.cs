@@ -301,7 +301,7 @@ namespace GalvoVio.Text
 
         }
 
-        public void DrawParagraphTeletext(SpriteFont GameFont, SpriteBatch pointspritebatch, Texture2D HUDSheet,float VerticalScaleForFrame, Vector2 Offset, bool disableText, bool CenterJustify = false)
+        public void DrawParagraphTeletext(SpriteFont GameFont, SpriteBatch pointspritebatch, Texture2D HUDSheet,float VerticalScaleForFrame, Vector2 Offset, bool drawText, bool CenterJustify = false)
         {
             if (DrawWithFrame)
             {
@@ -310,7 +310,7 @@ namespace GalvoVio.Text
             }
 
            
-            if (disableText == true)
+            if (drawText == true)
             {
                 DrawParagraphTeletext(GameFont, pointspritebatch, Offset, CenterJustify);
             }

@@ -20,7 +20,7 @@ namespace CampaignClicker.UIWindow.Ascension
     class AscensionTabManager
     {
         AscensionButtons.AscensionButtonManager buttonManager;
-        AssTextManager textmanager;
+        AscensionTextManager textmanager;
         SpiningBarManager spinningbars;
         Vector2 SpinPos;
 
@@ -31,9 +31,9 @@ namespace CampaignClicker.UIWindow.Ascension
 
         public void RefreshOnOpen(Player player)
         {
-            textmanager = new AssTextManager(player);
+            textmanager = new AscensionTextManager(player);
             buttonManager = new AscensionButtons.AscensionButtonManager(player);
-            textmanager = new AssTextManager(player);
+            textmanager = new AscensionTextManager(player);
             SetPositionsOnRotate();
 
         }
@@ -46,7 +46,7 @@ namespace CampaignClicker.UIWindow.Ascension
             }
             buttonManager.UpdateAscensionButtonManager(player, DeltaTime, MobileUIHeightManager.MainScreenOffset);
             spinningbars.UpateSpiningBarManager(DeltaTime);
-            textmanager.UpdateAssTextManager(DeltaTime);
+            textmanager.UpdateAscensionTextManager(DeltaTime);
         }
 
         public void DrawAscensionTabManager()
@@ -55,7 +55,7 @@ namespace CampaignClicker.UIWindow.Ascension
             {
                 spinningbars.DrawSpiningBarManager(MobileUIHeightManager.MainScreenOffset+SpinPos, AssetContainer.pointspritebatch, 1);
             }
-            textmanager.DrawAssTextManager(MobileUIHeightManager.MainScreenOffset, AssetContainer.spriteBatch);
+            textmanager.DrawAscensionTextManager(MobileUIHeightManager.MainScreenOffset, AssetContainer.spriteBatch);
             buttonManager.DrawAscensionButtonManager(MobileUIHeightManager.MainScreenOffset);
         }
 
@@ -68,7 +68,7 @@ namespace CampaignClicker.UIWindow.Ascension
         }
     }
 
-    class AssTextManager
+    class AscensionTextManager
     {
         ParagraphTeletext text;
         Vector2 Position;
@@ -78,7 +78,7 @@ namespace CampaignClicker.UIWindow.Ascension
         PremiumCoin coin;
         ParagraphTeletext text2;
         bool AtMaxForLine2;
-        public AssTextManager(Player player)
+        public AscensionTextManager(Player player)
         {
             coin = new PremiumCoin(false, 0.5f, true, false);
             TextForParagraph = "";
@@ -123,7 +123,7 @@ namespace CampaignClicker.UIWindow.Ascension
 
         }
 
-        public void UpdateAssTextManager(float DeltaTime)
+        public void UpdateAscensionTextManager(float DeltaTime)
         {
             if (AtMaxForLine2)
             {
@@ -132,7 +132,7 @@ namespace CampaignClicker.UIWindow.Ascension
             }
         }
 
-        public void DrawAssTextManager(Vector2 Offset, SpriteBatch pointspritebatch)
+        public void DrawAscensionTextManager(Vector2 Offset, SpriteBatch pointspritebatch)
         {
             text.DrawParagraphTeletext(AssetContainer.GillSana_Font, pointspritebatch, Offset + Position, true);
             coin.DrawPremiumCoin(Offset);

@@ -22,14 +22,14 @@ namespace CampaignClicker.UIWindow.Options
         SpiningBarManager spinningbars;
         Vector2 SpinPos;
 
-        DebugShit optionsshit;
+        DebugPanel debugPanel;
         GameCenterButton gamecentrebutton;
         GameCenterButton emailusbutton;
         public OptionsManager(Player player) {
             modeselectmanager = new ModeSelectManager(player);
             spinningbars = new SpiningBarManager(true, Vector2.Zero, new Vector3(0.7f, 0.8f, 0.65f), 0.4f);
             SpinPos = new Vector2(100, 768+400);
-            optionsshit = new DebugShit(player);
+            debugPanel = new DebugPanel(player);
             gamecentrebutton = new GameCenterButton(player);
             emailusbutton = new GameCenterButton(player, true, true);
         }
@@ -37,7 +37,7 @@ namespace CampaignClicker.UIWindow.Options
 
         public void RefreshOnOpen(Player player) {
             SetPositionsOnRotate();
-            optionsshit = new DebugShit(player);
+            debugPanel = new DebugPanel(player);
             if (FirstRun) {
                 FirstRun = false;
                 return;
@@ -54,7 +54,7 @@ namespace CampaignClicker.UIWindow.Options
             }
             spinningbars.UpateSpiningBarManager(DeltaTime);
             modeselectmanager.UpdateModeSelectManager(DeltaTime, player, MobileUIHeightManager.MainScreenOffset, graphics, _GraphicsDevice);
-            optionsshit.UpdateDebugShit(DeltaTime);
+            debugPanel.UpdateDebugPanel(DeltaTime);
             gamecentrebutton.UpdateGameCenterButton(MobileUIHeightManager.MainScreenOffset, player, DeltaTime);
             emailusbutton.UpdateGameCenterButton(MobileUIHeightManager.MainScreenOffset, player, DeltaTime);
 
@@ -66,7 +66,7 @@ namespace CampaignClicker.UIWindow.Options
             modeselectmanager.DrawModeSelectManager(MobileUIHeightManager.MainScreenOffset);
             gamecentrebutton.DrawGameCenterButton(MobileUIHeightManager.MainScreenOffset);
             emailusbutton.DrawGameCenterButton(MobileUIHeightManager.MainScreenOffset);
-            optionsshit.DrawDebugShit();
+            debugPanel.DrawDebugPanel();
         }
 
         public void SetPositionsOnRotate() {

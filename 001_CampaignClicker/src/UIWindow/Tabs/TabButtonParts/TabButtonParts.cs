@@ -553,21 +553,21 @@ namespace CampaignClicker.UIWindow.Tabs.TabButtonParts
 }
 namespace CampaignClicker.UIWindow.Options
 {
-    class DebugShit
+    class DebugPanel
     {
         float timer;
         int TextIndex;
         string[] TheseStrings;
-        public DebugShit(Player player)
+        public DebugPanel(Player player)
         {
         }
 
-        public void UpdateDebugShit(float DeltaTime)
+        public void UpdateDebugPanel(float DeltaTime)
         {
 
         }
 
-        public void DrawDebugShit()
+        public void DrawDebugPanel()
         {
 
         }

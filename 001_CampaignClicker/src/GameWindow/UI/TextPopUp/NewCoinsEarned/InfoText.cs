@@ -3,12 +3,12 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewCoinsEarned
     internal class InfoText
     {
         GalvoVio.Text.ParagraphTeletext Info;
-        float SpecialAlphaMultiplierForHack_ScrewThisShit;
+        float FadeInAlpha;
         public bool HasBeedActivated;
         string Text;
         public InfoText(Player player)
         {
-            SpecialAlphaMultiplierForHack_ScrewThisShit = 0;
+            FadeInAlpha = 0;
             HasBeedActivated = false;
             Text = "";
 
@@ -44,9 +44,9 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewCoinsEarned
             }
             if (HasBeedActivated == true)
             {
-                SpecialAlphaMultiplierForHack_ScrewThisShit += DeltaTime * 2;
-                if (SpecialAlphaMultiplierForHack_ScrewThisShit > 1)
-                    SpecialAlphaMultiplierForHack_ScrewThisShit = 1;
+                FadeInAlpha += DeltaTime * 2;
+                if (FadeInAlpha > 1)
+                    FadeInAlpha = 1;
             }
             Info.linemaker.UpdateColours(DeltaTime);
             Info.UpdateParagraphTeleText(DeltaTime);
@@ -57,7 +57,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewCoinsEarned
             if (HasBeedActivated == true)
             {
                 float alph = Info.linemaker.fAlpha;
-                Info.linemaker.fAlpha *= AlphaMult * SpecialAlphaMultiplierForHack_ScrewThisShit;
+                Info.linemaker.fAlpha *= AlphaMult * FadeInAlpha;
                 Info.linemaker.SetAllColours(0, 0, 0);
 
                 Info.DrawParagraphTeletext(AssetContainer.GillSana_Font, AssetContainer.spriteBatchTopLayer, new Microsoft.Xna.Framework.Vector2(510, 502), true);

@@ -6,7 +6,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewThingUnlocked
         Gobject gobject;
         FocusOfSpin focusofspin;
         Microsoft.Xna.Framework.Vector2 CentreLocation;
-        HeadingForReveal headingshit;
+        HeadingForReveal heading;
 
         public NewThingUnlockedManager(CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData.PopUpData popupdate, Player player)
         {
@@ -17,7 +17,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewThingUnlocked
             spinningbarmanager.SetPositionsOnRotate();
 
             focusofspin = new FocusOfSpin(player, popupdate.candidate);
-            headingshit = new HeadingForReveal(popupdate,player);
+            heading = new HeadingForReveal(popupdate,player);
             exiting = false;
         }
         float Timer;
@@ -27,7 +27,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewThingUnlocked
         {
             bool OutBool = false;
 
-            headingshit.UpdateHeadingForReveal(DeltaTime);
+            heading.UpdateHeadingForReveal(DeltaTime);
             gobject.UpdateGobject(DeltaTime);
             spinningbarmanager.UpateSpiningBarManager(DeltaTime);
             spinningbarmanager.SetAlpha(gobject.fAlpha * 0.5f);
@@ -43,7 +43,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewThingUnlocked
                         player.inputmap.BackTapped = false;
                         exiting = true;
                         gobject.Exit();
-                        headingshit.Exit();
+                        heading.Exit();
                     }
             }
 
@@ -59,14 +59,14 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.NewThingUnlocked
         {
             gobject.DrawGobject();
             spinningbarmanager.DrawSpiningBarManager(Microsoft.Xna.Framework.Vector2.Zero, AssetContainer.pointspritebatchTopLayer, gobject.fAlpha);
-            headingshit.DrawHeadingForReveal();
+            heading.DrawHeadingForReveal();
             focusofspin.DrawFocusOfSpin(CentreLocation, gobject.fAlpha);
         }
         public void SetPositionsOnRotate()
         {
             spinningbarmanager.SetPositionsOnRotate();
             focusofspin.SetPositionsOnRotate();
-            headingshit.SetPositionsOnRotate();
+            heading.SetPositionsOnRotate();
         }
     }
 }

@@ -727,7 +727,7 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData
                 }
             }
 
-            Int32 CrashFixCunt = AlreadyActive ? player.specials_active.activespecials[ActiveIndex].ValueForBuldings * -2 / 60 : 2;
+            Int32 HoursToAdd = AlreadyActive ? player.specials_active.activespecials[ActiveIndex].ValueForBuldings * -2 / 60 : 2;
 
             String SPInsert = "";
             if (AlreadyActive == true)
@@ -738,12 +738,12 @@ namespace CampaignClicker.GameWindow.UI.TextPopUp.Pop_UpData
 
             if (FlagSettings.IsSteamVersion == true)
             {
-                TextBody_Words = "MAKE USE OF THE POWER OF BOOST TOKENS TO FUEL YOUR CAMPAIGN TO ADD " + SPInsert + CrashFixCunt +
+                TextBody_Words = "MAKE USE OF THE POWER OF BOOST TOKENS TO FUEL YOUR CAMPAIGN TO ADD " + SPInsert + HoursToAdd +
                         " HOURS TO YOUR DOUBLE OUTPUT MULTIPLIER!~~DURING THIS TIME ALL YOUR UPGRADES WILL GENERATE VOTES AT DOUBLE THEIR STANDARD RATE!";
             }
             else
             {
-                TextBody_Words = "USE THE POWER OF ADVERTSING MEDIA TO FUEL YOUR CAMPAIGN TO ADD " + SPInsert + CrashFixCunt +
+                TextBody_Words = "USE THE POWER OF ADVERTSING MEDIA TO FUEL YOUR CAMPAIGN TO ADD " + SPInsert + HoursToAdd +
                         " HOURS TO YOUR DOUBLE OUTPUT MULTIPLIER!~~DURING THIS TIME ALL YOUR UPGRADES WILL GENERATE VOTES AT DOUBLE THEIR STANDARD RATE!";
             }
 
