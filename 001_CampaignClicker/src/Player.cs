@@ -630,8 +630,8 @@ namespace CampaignClicker
 
                         CoinsGeneratedAfterRunOut += CoinsGenerate_BeforeInActive;
 
-                        DateTime dmm = finaldate;
-                        if (dmm > new DateTime(0).AddMinutes(2) && CoinsGeneratedAfterRunOut > 0)
+                        DateTime timeAway = finaldate;
+                        if (timeAway > new DateTime(0).AddMinutes(2) && CoinsGeneratedAfterRunOut > 0)
                         {
                             livestats.popuptoshowafterbeingaway = new PopUpData();
                             livestats.popuptoshowafterbeingaway.SetUpForTimeAway(finaldate, CoinsGeneratedAfterRunOut, this);
@@ -647,18 +647,18 @@ namespace CampaignClicker
                     }
                     else
                     {
-                            ulong lergie = buildingstatuses.GetCoinsgeneratedThisSecond_CallOnlyOncePerSecond();
+                            ulong coinsThisSecond = buildingstatuses.GetCoinsgeneratedThisSecond_CallOnlyOncePerSecond();
                         
 
 
 
-                            idlemathmanager.AddGeneratedValue(lergie, livestats.BlockGeneration);
+                            idlemathmanager.AddGeneratedValue(coinsThisSecond, livestats.BlockGeneration);
 
                             for (int i = 0; i < specials_active.activespecials.Count; i++)
                             {
                                 if (specials_active.activespecials[i].specialtype == GameWindow.UI.Specials.SpecialType.BuildingsX2)
                                 {
-                                    idlemathmanager.AddGeneratedValue(lergie, livestats.BlockGeneration);
+                                    idlemathmanager.AddGeneratedValue(coinsThisSecond, livestats.BlockGeneration);
                                 }
                             }
                         }
@@ -1058,8 +1058,8 @@ namespace CampaignClicker
                 if (GalvoVio.Reader.DoesFileExist(FileNameForSave))
                 {
                     GalvoVio.Reader r = new GalvoVio.Reader(FileNameForSave,FlagSettings.SaveIsEncrypted);
-                    int v_akw = 0;
-                    r.ReadInt("p",ref v_akw);
+                    int saveVersion = 0;
+                    r.ReadInt("p",ref saveVersion);
 
                     playerstats.LoadPlayerStats(r);
                    
@@ -1096,68 +1096,68 @@ namespace CampaignClicker
 
 
 
-                    if (v_akw < 4)
+                    if (saveVersion < 4)
                     {
-                        tweetcontainer.LoadTweets(r, v_akw);
+                        tweetcontainer.LoadTweets(r, saveVersion);
                     }
 
                     #region  Vall
-                    if (v_akw > 0)
+                    if (saveVersion > 0)
                     {
                         stats.LoadStatsV1(r);
 
                     }
-                    if(v_akw > 1)
+                    if(saveVersion > 1)
                     {
                         candidateinfo.LoadCandidateInfo(r);
                         life.LoadLifeTwo(r);
                     }
-                    if (v_akw > 2)
+                    if (saveVersion > 2)
                     {
                         stats.LoadTwo(r);
                         candidateinfo.LoadVThree(r);
                     }
-                    if (v_akw > 3)
+                    if (saveVersion > 3)
                     {
                         settings.LoadVFour(r);
                     }
-                    if(v_akw > 4)
+                    if(saveVersion > 4)
                     {
                         candidateinfo.LoadVFive(r);
                     }
-                    if(v_akw > 5)
+                    if(saveVersion > 5)
                     {
-                        scorehistory.LoadScoreHistory(r, v_akw);
+                        scorehistory.LoadScoreHistory(r, saveVersion);
                     }
-                    if (v_akw > 6)
+                    if (saveVersion > 6)
                     {
                         stats.LoadSeven(r);
                     }
-                    if(v_akw > 7)
+                    if(saveVersion > 7)
                     {
                         vtimer.LoadV8(r);
                     }
-                    if(v_akw > 8)
+                    if(saveVersion > 8)
                     {
                         stats.LoadNine(r);
                     }
-                    if(v_akw > 12)
+                    if(saveVersion > 12)
                     {
                         socialmanager.LoadSocialManager(r);
                     }
-                    if (v_akw > 13)
+                    if (saveVersion > 13)
                     {
                         stats.LoadV14(r);
                     }
-                    if (v_akw > 14)
+                    if (saveVersion > 14)
                     {
                         stats.LoadV15(r);
                     }
-                    if (v_akw > 15)
+                    if (saveVersion > 15)
                     {
                         stats.LoadV16(r);
                     }
-                    if (v_akw > 16)
+                    if (saveVersion > 16)
                     {
                         int lp = 0;
                         r.ReadInt("p", ref lp);
@@ -1167,16 +1167,16 @@ namespace CampaignClicker
                         PIDHistory = new List<string>();
                         for (int i = 0; i < lp; i++)
                         {
-                            string dfd = "";
-                            r.ReadString("p", ref dfd);
-                            PIDHistory.Add(dfd);
+                            string pid = "";
+                            r.ReadString("p", ref pid);
+                            PIDHistory.Add(pid);
                         }
                     }
-                    if (v_akw > 17)
+                    if (saveVersion > 17)
                     {
                         stats.Load18(r);
                     }
-                    if (v_akw > 18)
+                    if (saveVersion > 18)
                     {
                         playerstats.LoadV19(r);
                     }
@@ -1219,10 +1219,10 @@ namespace CampaignClicker
 
                 if (GalvoVio.Reader.DoesFileExist(FileNameForTwitterSave))
                 {
-                    var wds = new GalvoVio.Reader(FileNameForTwitterSave, FlagSettings.SaveIsEncrypted);
-                    int vgbb = 0;
-                    wds.ReadInt("p",ref vgbb);
-                    tweetcontainer.LoadTweets(wds,vgbb);
+                    var tweetReader = new GalvoVio.Reader(FileNameForTwitterSave, FlagSettings.SaveIsEncrypted);
+                    int tweetSaveVersion = 0;
+                    tweetReader.ReadInt("p",ref tweetSaveVersion);
+                    tweetcontainer.LoadTweets(tweetReader,tweetSaveVersion);
                 }
 
 
@@ -1257,119 +1257,119 @@ namespace CampaignClicker
         {
             if (FlagSettings.SaveGame == true)
             {
-                var Mhis = new GalvoVio.Writer(FileNameForSave,FlagSettings.SaveIsEncrypted);
+                var writer = new GalvoVio.Writer(FileNameForSave,FlagSettings.SaveIsEncrypted);
 
 
 
 
-                Mhis.WriteInt("p", Game1.VersionNumber);
+                writer.WriteInt("p", Game1.VersionNumber);
           
-                playerstats.SavePlayerStats(Mhis);
+                playerstats.SavePlayerStats(writer);
  
            
-                jobstatus.SaveJobState(Mhis);
-                cursor.SaveCursorVa(Mhis);
+                jobstatus.SaveJobState(writer);
+                cursor.SaveCursorVa(writer);
 
 
 
-                idlemathmanager.SaveIdleMathManager(Mhis);
+                idlemathmanager.SaveIdleMathManager(writer);
 
-                livetimemanager.SaveLiveTimeManager(Mhis);
+                livetimemanager.SaveLiveTimeManager(writer);
 
-                factionpoints.SavePlayerFactionPoints(Mhis, partyselected);
+                factionpoints.SavePlayerFactionPoints(writer, partyselected);
 
 
 
-                buildingstatuses.SaveBuildingManager(Mhis);
+                buildingstatuses.SaveBuildingManager(writer);
 
 
                
-                upgradestatus.SaveUpgrades(Mhis);
+                upgradestatus.SaveUpgrades(writer);
 
-                achievements.SaveAchievements(Mhis);
+                achievements.SaveAchievements(writer);
 
            
 
-                specials_active.Saveactivespecials(Mhis);
+                specials_active.Saveactivespecials(writer);
 
-                tutorialstate.SaveTutorialsComplete(Mhis);
+                tutorialstate.SaveTutorialsComplete(writer);
 
-                life.SaveLife(Mhis);
+                life.SaveLife(writer);
 
-                stats.SaveStats(Mhis);
+                stats.SaveStats(writer);
 
-                vtimer.SaveVTimer(Mhis);
+                vtimer.SaveVTimer(writer);
 
-                settings.SaveSettings(Mhis);
-
-
+                settings.SaveSettings(writer);
 
 
 
-                signindata.SaveSigningData(Mhis);
+
+
+                signindata.SaveSigningData(writer);
 
                 #region Saveversions
-                stats.SaveStatsV1(Mhis);
+                stats.SaveStatsV1(writer);
 
                 
 
-                candidateinfo.SaveCandidateInfo(Mhis);
+                candidateinfo.SaveCandidateInfo(writer);
 
-                life.SaveLifeTwo(Mhis);
+                life.SaveLifeTwo(writer);
 
-                stats.SaveTwo(Mhis);
+                stats.SaveTwo(writer);
 
-                candidateinfo.SaveVthree(Mhis);
+                candidateinfo.SaveVthree(writer);
 
-                settings.SaveVFour(Mhis);
+                settings.SaveVFour(writer);
  
-                candidateinfo.SaveVFive(Mhis);        
+                candidateinfo.SaveVFive(writer);        
 
-                scorehistory.SaveScoreHistory(Mhis);
+                scorehistory.SaveScoreHistory(writer);
 
-                stats.SaveSeven(Mhis);
+                stats.SaveSeven(writer);
 
-                vtimer.SaveV8(Mhis);
+                vtimer.SaveV8(writer);
 
-                stats.SaveNine(Mhis);
+                stats.SaveNine(writer);
 
-                socialmanager.SaveSocialManager(Mhis);
-
-
-                stats.SaveV14(Mhis);
-
-                stats.SaveV15(Mhis);
-
-                stats.SaveV16(Mhis);
+                socialmanager.SaveSocialManager(writer);
 
 
-                Mhis.WriteInt("p", PIDHistory.Count);
+                stats.SaveV14(writer);
+
+                stats.SaveV15(writer);
+
+                stats.SaveV16(writer);
+
+
+                writer.WriteInt("p", PIDHistory.Count);
 
                 for (int i = 0; i < PIDHistory.Count; i++)
                 {
                   
-                    Mhis.WriteString("p", PIDHistory[i]);
+                    writer.WriteString("p", PIDHistory[i]);
                 }
 
 
 
 
-                stats.Save18(Mhis);
+                stats.Save18(writer);
 
 
-                playerstats.SaveV19(Mhis);
+                playerstats.SaveV19(writer);
 
                 #endregion
 
-                Mhis.Close(1048576);
+                writer.Close(1048576);
 
 
 
-                Mhis = new GalvoVio.Writer("Cmpfle", FlagSettings.SaveIsEncrypted);
+                writer = new GalvoVio.Writer("Cmpfle", FlagSettings.SaveIsEncrypted);
 
-                vtimer.SaavevID(Mhis);
+                vtimer.SaavevID(writer);
 
-                Mhis.Close(1048576);
+                writer.Close(1048576);
 
 
 
@@ -1379,13 +1379,13 @@ namespace CampaignClicker
                 if (TweetListContainer.HasTweetsToSave == true)
                 {
                     TweetListContainer.HasTweetsToSave = false;
-                    Mhis = new GalvoVio.Writer(FileNameForTwitterSave, FlagSettings.SaveIsEncrypted);
+                    writer = new GalvoVio.Writer(FileNameForTwitterSave, FlagSettings.SaveIsEncrypted);
 
               
-                    Mhis.WriteInt("p", Game1.VersionNumber);
-                    tweetcontainer.SaveTweets(Mhis);
+                    writer.WriteInt("p", Game1.VersionNumber);
+                    tweetcontainer.SaveTweets(writer);
 
-                    Mhis.Close(1048576);
+                    writer.Close(1048576);
                 }
 
             }

@@ -51,10 +51,10 @@ namespace CampaignClicker.GenericUI
                     if (BlockAutoPopUp == false)
                     {
                         player.EmptyTouchInput();
-                        PopUpData pud = new PopUpData();
-                        pud.SetForCounterInfo();
+                        PopUpData popup = new PopUpData();
+                        popup.SetForCounterInfo();
 
-                        TextPopUpManager.ActivatePopUp(pud);
+                        TextPopUpManager.ActivatePopUp(popup);
                     }
                 }
 

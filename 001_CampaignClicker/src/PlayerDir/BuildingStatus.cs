@@ -334,15 +334,15 @@ namespace CampaignClicker.PlayerDir
                 if (currentbuildingstatuses_NotARRAY[i].buildingtype == buildingtype)
                 {
                     float Extra = 0f;
-                    UInt64 ustg = currentbuildingstatuses_NotARRAY[i].GetCoinsPerSecond(ref Extra);
+                    UInt64 buildingCoins = currentbuildingstatuses_NotARRAY[i].GetCoinsPerSecond(ref Extra);
                     if (MultiplierTokensFactoredIn > 0) {
-                        ustg *= (UInt64) (1 + MultiplierTokensFactoredIn);
+                        buildingCoins *= (UInt64) (1 + MultiplierTokensFactoredIn);
                         Extra *= (1 + MultiplierTokensFactoredIn);
                         UInt64 floorextra = (UInt64) Extra;
                         Extra -= floorextra;
-                        ustg += floorextra;
+                        buildingCoins += floorextra;
                     }
-                    returnstring = "" + ustg;
+                    returnstring = "" + buildingCoins;
                     if (Extra > 0f)
                     {
                         string EString = Extra.ToString("F1") ?? "";

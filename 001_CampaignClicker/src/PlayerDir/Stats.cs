@@ -354,14 +354,14 @@ namespace CampaignClicker.PlayerDir
                 {
                     int currentr = 10;
                     int itterator = 1;
-                    int iumten = 1;
+                    int stepLength = 1;
                     for (int i = 0; i < countc; i++)
                     {
                         itterator--;
                         if (itterator == 0)
                         {
-                            iumten *= 5;
-                            itterator = iumten;
+                            stepLength *= 5;
+                            itterator = stepLength;
 
                             Count += currentr;
                             currentr = 5;

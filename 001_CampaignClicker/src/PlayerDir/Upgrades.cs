@@ -475,7 +475,7 @@ namespace CampaignClicker.PlayerDir
         {
             for (int i = 0; i < BuildingData.buildingdata_byJob[(int)job].BuildinttypeInThisColection.Count; i++)
             {
-                float PercentageBAO_Sum = 0;
+                float PercentageBoostSum = 0;
                 BuildingType Probable_buildingtype = BuildingData.buildingdata_byJob[(int)job].BuildinttypeInThisColection[i];
                 
                 int BuildingCountIndex = (int)Probable_buildingtype;
@@ -483,10 +483,10 @@ namespace CampaignClicker.PlayerDir
                 
                 for (int j = 0; j < UpgradesPurchasedByBuilding[(int)BuildingCountIndex].upgradesInThisContainer.Count; j++)
                 {
-                    PercentageBAO_Sum += UpgradeData.upgrades_arrayByBuilding[(int)Probable_buildingtype].upgrades[UpgradesPurchasedByBuilding[(int)BuildingCountIndex].upgradesInThisContainer[j].UpgradeIndexFromStaticArray].PercentageBoost;
+                    PercentageBoostSum += UpgradeData.upgrades_arrayByBuilding[(int)Probable_buildingtype].upgrades[UpgradesPurchasedByBuilding[(int)BuildingCountIndex].upgradesInThisContainer[j].UpgradeIndexFromStaticArray].PercentageBoost;
                 }
 
-                player.buildingstatuses.SetMultiplier(Probable_buildingtype, PercentageBAO_Sum / 100f, player); 
+                player.buildingstatuses.SetMultiplier(Probable_buildingtype, PercentageBoostSum / 100f, player); 
                 //need to use a function call to ensure that the expected building multipliers are correct.
                 //resolves a bug where the display was unreliable due to new interface needing it.
             }
@@ -660,13 +660,13 @@ namespace CampaignClicker.PlayerDir
 
         public void LoadUpgrades(GalvoVio.Reader reader)
         {
-            int ount = 0;
-            reader.ReadInt("U", ref ount);
+            int count = 0;
+            reader.ReadInt("U", ref count);
                         
 
 
 
-            for (int i = 0; i < ount; i++)
+            for (int i = 0; i < count; i++)
             {
                 int count2 = 0;
                 UpgradesPurchasedByBuilding[i].upgradesInThisContainer = new List<UpgradeEntry>();
@@ -680,9 +680,9 @@ namespace CampaignClicker.PlayerDir
                 }
             }
 
-            reader.ReadInt("U", ref ount);
+            reader.ReadInt("U", ref count);
             CursorUpgradesPurchased.upgradesInThisContainer = new List<UpgradeEntry>();
-            for (int i = 0; i < ount; i++)
+            for (int i = 0; i < count; i++)
             {
                 UpgradeEntry upgradeentry = new UpgradeEntry();
                 upgradeentry.LoadUpgrade(reader);

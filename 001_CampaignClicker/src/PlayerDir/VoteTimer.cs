@@ -48,12 +48,12 @@ namespace CampaignClicker.PlayerDir
 
         public float GetPercentThroughDay()
         {
-            DateTime Zn = Game1.datetimemanager.GetDateTimeNow(out HasReadServer);
-            if (TimeOfEndOfNextDay > Zn)
+            DateTime now = Game1.datetimemanager.GetDateTimeNow(out HasReadServer);
+            if (TimeOfEndOfNextDay > now)
             {
-                TimeSpan ce = TimeOfEndOfNextDay - Zn;
+                TimeSpan timeLeft = TimeOfEndOfNextDay - now;
 
-                return  ((float)(24 - Math.Min(24, (int)ce.TotalHours)))/24;
+                return  ((float)(24 - Math.Min(24, (int)timeLeft.TotalHours)))/24;
             }
             return 1;            
         }
@@ -221,9 +221,9 @@ namespace CampaignClicker.PlayerDir
         public void UpdateTimeUntilEndOfDay()
         {
             bool ea;
-            DateTime Zn = Game1.datetimemanager.GetDateTimeNow(out ea);
-            TimeLeftNow = TimeUtils.GetDifferenceInTimeAsString(TimeOfEndOfNextDay, Zn,@"hh\:mm\:ss");
-            if (Zn > TimeOfEndOfNextDay)
+            DateTime now = Game1.datetimemanager.GetDateTimeNow(out ea);
+            TimeLeftNow = TimeUtils.GetDifferenceInTimeAsString(TimeOfEndOfNextDay, now,@"hh\:mm\:ss");
+            if (now > TimeOfEndOfNextDay)
             {
                 TimeLeftNow = "TIME UP";
 
@@ -236,12 +236,12 @@ namespace CampaignClicker.PlayerDir
             CheckIDone = false;
             bool isover;
             bool neededcheck;
-            DateTime Zn = Game1.datetimemanager.GetDateTimeNow(out neededcheck);
+            DateTime now = Game1.datetimemanager.GetDateTimeNow(out neededcheck);
             if (neededcheck)
             {
                 CheckIDone = true;
             }
-            if (Zn > TimeOfEndOfNextDay)
+            if (now > TimeOfEndOfNextDay)
             {
                 isover = true;
             }

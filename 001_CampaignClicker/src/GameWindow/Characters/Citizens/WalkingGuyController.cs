@@ -146,14 +146,14 @@ namespace CampaignClicker.GameWindow.Characters.Citizens
                                 PortraitMultiplier = Galvovio.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant;
                             }
                             IsSepaking = true;
-                            PixelCharacter.Speech.SpeechDirection spdirec = PixelCharacter.Speech.SpeechDirection.RIGHT;
+                            PixelCharacter.Speech.SpeechDirection speechDirection = PixelCharacter.Speech.SpeechDirection.RIGHT;
                             if (character.vLocation.X < 0f || Orientation.IsLandscape)
                             {
-                                spdirec = PixelCharacter.Speech.SpeechDirection.LEFT;
+                                speechDirection = PixelCharacter.Speech.SpeechDirection.LEFT;
                             }
                             string GeneratedString = Measure_String.SetStringLength_ForOrientationSnappedPixelScale(450f, 3f, AssetContainer.MainFont);
 
-                            character.SayThis(AssetContainer.MainFont, spdirec, 3f * Gameflags.SayThisMultiplierForSteam * PortraitMultiplier, SayThisString, GeneratedString,
+                            character.SayThis(AssetContainer.MainFont, speechDirection, 3f * Gameflags.SayThisMultiplierForSteam * PortraitMultiplier, SayThisString, GeneratedString,
                                 LineHeightMod.GetLineHeightModifier());
                         }
                     }

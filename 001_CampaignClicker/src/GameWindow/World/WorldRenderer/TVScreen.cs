@@ -16,9 +16,9 @@ namespace CampaignClicker.GameWindow.World.WorldRenderer
             BaseRect = new Rectangle(328, 630, 46, 29);
         }
 
-        internal static bool CheckForTV(Rectangle thisract)
+        internal static bool CheckForTV(Rectangle rect)
         {
-            if (thisract == new Rectangle(388, 83, 51, 34))
+            if (rect == new Rectangle(388, 83, 51, 34))
             {
                 return true;
             }
