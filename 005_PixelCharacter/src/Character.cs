@@ -28,7 +28,7 @@ namespace PixelCharacter
         public float frameRateMultiplier;
         public float frameRate;
 
-        public bool DoNotUpdateTextBox = false;
+        public bool DoNotDrawTextBox = false;
 
         int characterPieceCount;
 
@@ -737,7 +737,7 @@ namespace PixelCharacter
                 }
             }
 
-            if (!DoNotUpdateTextBox)
+            if (!DoNotDrawTextBox)
             {
                 if(!skipDrawPersonalTextBoxInNormalDraw)
                     DrawPersonalTextBox(pointspritebatch, Offset_NoEffectOnWorldOffset);

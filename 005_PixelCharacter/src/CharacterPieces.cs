@@ -368,25 +368,25 @@ namespace PixelCharacter
         /// <returns></returns>
         public string AsCommaDelimitedString()
         {
-            string material = "";
+            string commaDelimited = "";
             int remaining = this._currentOutfit.Count;
 
             foreach (KeyValuePair<string, int> entry in this.currentOutfit)
             {
-                material += entry.Key + ",";
+                commaDelimited += entry.Key + ",";
                 if (remaining > 1)
                 {
-                    material +=  entry.Value + ",";
+                    commaDelimited +=  entry.Value + ",";
                 }
                 else
                 {
-                    material += entry.Value;
+                    commaDelimited += entry.Value;
                 }
                 remaining--;
 
             }
 
-            return material;
+            return commaDelimited;
         }
 
     }

@@ -782,8 +782,8 @@ namespace GalvoVio
                 while (Startpos.X < Galvovio.ReferenceScreenRes.X)
                 {
                     float NewScale = RenderMath.Rescale(scale);
-                    Vector2 SHIM = RenderMath.Reposition(Startpos);
-                    spritebatch.Draw(SpriteToDraw, SHIM, DrawRect, GetColour() * fAlpha, Rotation, DrawOrigin, NewScale * _scaleMultiplier, SpriteEffects.None, 0);
+                    Vector2 screenPosition = RenderMath.Reposition(Startpos);
+                    spritebatch.Draw(SpriteToDraw, screenPosition, DrawRect, GetColour() * fAlpha, Rotation, DrawOrigin, NewScale * _scaleMultiplier, SpriteEffects.None, 0);
 
 
                     Startpos.X += DrawRect.Width * scale;

@@ -136,14 +136,14 @@ namespace GalvoVio
 
             if (DrawWithDropShadow)
             {
-                float musposechangeX = 3;
-                float musposechangeY = 3;
+                float shadowOffsetX = 3;
+                float shadowOffsetY = 3;
 
-                spritebatch.DrawString(ThisFont, stringToDraw, new Vector2(Location.X + musposechangeX, Location.Y + musposechangeY) - offset * scale, Color.Black * Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
+                spritebatch.DrawString(ThisFont, stringToDraw, new Vector2(Location.X + shadowOffsetX, Location.Y + shadowOffsetY) - offset * scale, Color.Black * Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
                 if (DrawFullShadow)
                 {
-                    spritebatch.DrawString(ThisFont, stringToDraw, new Vector2(Location.X, Location.Y + musposechangeY) - offset * scale, Color.Black * Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
-                    spritebatch.DrawString(ThisFont, stringToDraw, new Vector2(Location.X + musposechangeX, Location.Y) - offset * scale, Color.Black * Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
+                    spritebatch.DrawString(ThisFont, stringToDraw, new Vector2(Location.X, Location.Y + shadowOffsetY) - offset * scale, Color.Black * Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
+                    spritebatch.DrawString(ThisFont, stringToDraw, new Vector2(Location.X + shadowOffsetX, Location.Y) - offset * scale, Color.Black * Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
                 }
 
             }
@@ -182,9 +182,9 @@ namespace GalvoVio
                 {
 
 
-                    float musposechange = 3;
+                    float shadowOffset = 3;
 
-                    spritebatch.DrawString(ThisFont, stings[i], location + new Vector2(-musposechange, musposechange) - offset * scale, Color.Black *Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
+                    spritebatch.DrawString(ThisFont, stings[i], location + new Vector2(-shadowOffset, shadowOffset) - offset * scale, Color.Black *Alpha, 0, new Vector2(0, 0), scale, SpriteEffects.None, 0);
 
                 }
 
@@ -200,36 +200,36 @@ namespace GalvoVio
         public static String GetFloatToDecimalPoints(float Value, int NumberOfDecimalPoints)
         {
             String RETURN_STR = "0.0";
-            StringBuilder ReturnTextBandAid = new StringBuilder("                         ");
-            float TEN_MULTIPLIER = 10f;
+            StringBuilder paddedDigits = new StringBuilder("                         ");
+            float decimalMultiplier = 10f;
             if (NumberOfDecimalPoints == 2)
             {
-                TEN_MULTIPLIER = 100f;
+                decimalMultiplier = 100f;
                 RETURN_STR = "0.00";
             }
             if (NumberOfDecimalPoints == 3)
             {
-                TEN_MULTIPLIER = 1000f;
+                decimalMultiplier = 1000f;
                 RETURN_STR = "0.000";
             }
             if (NumberOfDecimalPoints == 4)
             {
-                TEN_MULTIPLIER = 10000f;
+                decimalMultiplier = 10000f;
                 RETURN_STR = "0.0000";
             }
             if (Value != 0)
             {
-                int WG = (int)(Value * TEN_MULTIPLIER);
-                String temp = (WG < 0 ? "-" : "") + Math.Abs(WG).ToString().PadLeft(NumberOfDecimalPoints + 1, '0');
+                int scaledValue = (int)(Value * decimalMultiplier);
+                String temp = (scaledValue < 0 ? "-" : "") + Math.Abs(scaledValue).ToString().PadLeft(NumberOfDecimalPoints + 1, '0');
                 int j = 0;
                 for (int i = 0; i < temp.Length; i++)
                 {
-                    ReturnTextBandAid[i + j] = temp[i];
+                    paddedDigits[i + j] = temp[i];
 
                     if (i == temp.Length - (NumberOfDecimalPoints + 1))
                     {
                         j = 1;
-                        ReturnTextBandAid[i + j] = '.';
+                        paddedDigits[i + j] = '.';
 
                     }
 
@@ -239,11 +239,11 @@ namespace GalvoVio
 
                 StringBuilder ReturnText = new StringBuilder("");
 
-                for (int i = 0; i < ReturnTextBandAid.Length; i++)
+                for (int i = 0; i < paddedDigits.Length; i++)
                 {
-                    if (ReturnTextBandAid[i] != ' ')
+                    if (paddedDigits[i] != ' ')
                     {
-                        ReturnText.Append(ReturnTextBandAid[i]);
+                        ReturnText.Append(paddedDigits[i]);
                     }
                 }
 
@@ -302,11 +302,11 @@ namespace GalvoVio
 
             if (DrawWithDropShadow)
             {
-                Vector2 DropShUff = new Vector2(2, 2);
-                spritebatch.DrawString(BigFont, FirststringToDraw, DropShUff + RenderMath.Reposition(new Vector2(StartLocation.X, Location.Y - FirstVector.Y * AlphaIntensity)), Color.Black * FirstAlpha, 0, new Vector2(0, 0), Firstscale, SpriteEffects.None, 0);
-                spritebatch.DrawString(BigFont, SecondstringToDraw, DropShUff + RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X, Location.Y - SecondVector.Y * AlphaIntensity)), Color.Black * SecondAlpha, 0, new Vector2(0, 0), Secondscale, SpriteEffects.None, 0);
-                spritebatch.DrawString(BigFont, ThirdstringToDraw, DropShUff + RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X + SecondVector.X, Location.Y - ThirdVector.Y * AlphaIntensity)), Color.Black * ThirdAlpha, 0, new Vector2(0, 0), Thirdscale, SpriteEffects.None, 0);
-                spritebatch.DrawString(BigFont, FourthstringToDraw, DropShUff + RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X + SecondVector.X + ThirdVector.X, Location.Y - FourthVector.Y * AlphaIntensity)), Color.Black * FourthAlpha, 0, new Vector2(0, 0), Fourthscale, SpriteEffects.None, 0);
+                Vector2 dropShadowOffset = new Vector2(2, 2);
+                spritebatch.DrawString(BigFont, FirststringToDraw, dropShadowOffset + RenderMath.Reposition(new Vector2(StartLocation.X, Location.Y - FirstVector.Y * AlphaIntensity)), Color.Black * FirstAlpha, 0, new Vector2(0, 0), Firstscale, SpriteEffects.None, 0);
+                spritebatch.DrawString(BigFont, SecondstringToDraw, dropShadowOffset + RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X, Location.Y - SecondVector.Y * AlphaIntensity)), Color.Black * SecondAlpha, 0, new Vector2(0, 0), Secondscale, SpriteEffects.None, 0);
+                spritebatch.DrawString(BigFont, ThirdstringToDraw, dropShadowOffset + RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X + SecondVector.X, Location.Y - ThirdVector.Y * AlphaIntensity)), Color.Black * ThirdAlpha, 0, new Vector2(0, 0), Thirdscale, SpriteEffects.None, 0);
+                spritebatch.DrawString(BigFont, FourthstringToDraw, dropShadowOffset + RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X + SecondVector.X + ThirdVector.X, Location.Y - FourthVector.Y * AlphaIntensity)), Color.Black * FourthAlpha, 0, new Vector2(0, 0), Fourthscale, SpriteEffects.None, 0);
             }
             spritebatch.DrawString(BigFont, FirststringToDraw, RenderMath.Reposition(new Vector2(StartLocation.X, Location.Y - FirstVector.Y * AlphaIntensity)), Firstclr * FirstAlpha, 0, new Vector2(0, 0), Firstscale, SpriteEffects.None, 0);
             spritebatch.DrawString(BigFont, SecondstringToDraw, RenderMath.Reposition(new Vector2(StartLocation.X + FirstVector.X, Location.Y - SecondVector.Y * AlphaIntensity)), Secondclr * SecondAlpha, 0, new Vector2(0, 0), Secondscale, SpriteEffects.None, 0);

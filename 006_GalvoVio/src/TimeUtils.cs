@@ -33,7 +33,7 @@ namespace GalvoVio
             try
             {
                 TimeSpan RemainingTime = End_Time.Subtract(TimeNow);
-                bool hackyremoval = false;
+                bool trimLeadingZero = false;
                 if (AutoTrim)
                 {
                     if (RemainingTime.Days > 10)
@@ -53,11 +53,11 @@ namespace GalvoVio
                     else
                     {
                         _format = @"ss";
-                        hackyremoval = true;
+                        trimLeadingZero = true;
                     }
                 }
                 string returnstr = RemainingTime.ToString(_format, CultureInfo.InvariantCulture);
-                if (hackyremoval && returnstr[0] == '0' && returnstr.Length == 2)
+                if (trimLeadingZero && returnstr[0] == '0' && returnstr.Length == 2)
                     returnstr = returnstr[returnstr.Length - 1] + "";
                 return returnstr;
             }

@@ -74,7 +74,7 @@ namespace PixelCharacter.CustomisationScreen
       }
     }
 
-    static internal bool StolenPointVsAABB(Vector2 _p, Vector2 _topLeft, Vector2 _bottomRight)
+    static internal bool PointVsAABB(Vector2 _p, Vector2 _topLeft, Vector2 _bottomRight)
     {
       if(_p.Y < _topLeft.Y)
       {
@@ -108,7 +108,7 @@ namespace PixelCharacter.CustomisationScreen
           Vector2 topLeft = new Vector2(currentlyEditedCharacter.vLocation.X - characterWidth, currentlyEditedCharacter.vLocation.Y - 1.5f * currentlyEditedCharacter.GetHeightOfCharacter());
           Vector2 bottomRight = new Vector2(currentlyEditedCharacter.vLocation.X + characterWidth, currentlyEditedCharacter.vLocation.Y);
 
-          if(StolenPointVsAABB(touchInput.MultiTouchTapArray[0], topLeft, bottomRight) == true)
+          if(PointVsAABB(touchInput.MultiTouchTapArray[0], topLeft, bottomRight) == true)
           {
             if(currentlyEditedCharacter.FacingRightMultiplier == 1)
             {

@@ -146,7 +146,7 @@ namespace PixelCharacter.CustomisationScreen
             {
                 if (touchInput.MultiTouchTapArray[i].X >= 0)
                 {
-                    _didPlayerPressButtonThisFrame = EditedCharacterUI.StolenPointVsAABB(touchInput.MultiTouchTapArray[i], buttonFrame.topLeftCornerPiece.vLocation + _offset, buttonFrame.bottomRightCornerPiece.vLocation + _offset);
+                    _didPlayerPressButtonThisFrame = EditedCharacterUI.PointVsAABB(touchInput.MultiTouchTapArray[i], buttonFrame.topLeftCornerPiece.vLocation + _offset, buttonFrame.bottomRightCornerPiece.vLocation + _offset);
 
                     if (_didPlayerPressButtonThisFrame)
                     {
@@ -162,7 +162,7 @@ namespace PixelCharacter.CustomisationScreen
             {
                 if (touchInput.MultiTouchTouchLocations[i].X >= 0)
                 {
-                    if (EditedCharacterUI.StolenPointVsAABB(touchInput.MultiTouchTouchLocations[i], buttonFrame.topLeftCornerPiece.vLocation + _offset, buttonFrame.bottomRightCornerPiece.vLocation + _offset))
+                    if (EditedCharacterUI.PointVsAABB(touchInput.MultiTouchTouchLocations[i], buttonFrame.topLeftCornerPiece.vLocation + _offset, buttonFrame.bottomRightCornerPiece.vLocation + _offset))
                     {
                         depressOffset = 5;
                         break;

@@ -16,14 +16,13 @@ namespace GalvoVio.Input
             SwipeDown = false;
             SwipeLeft = false;
 
-            float LengthForGalvoVio = Game1.ScreenResolution.X / 32;
+            float minSwipeLength = Game1.ScreenResolution.X / 32;
             if (RegisterSwipesOnReleaseOnly)
             {
-                LengthForGalvoVio = 10; //10
+                minSwipeLength = 10; //10
             }
 
-            float PassaParameterNQuiero = Game1.ScreenResolution.X / 10;
-            float Clothesline = 1.5f;
+            float maxSwipeTime = 1.5f;
 
             float SecondCheckLength = (CurrentTouchLocation - TouchStartLocation).Length();
             if (RegisterSwipesOnReleaseOnly)
@@ -36,9 +35,9 @@ namespace GalvoVio.Input
 
             SecondCheckLength = Math.Abs(SecondCheckLength);
 
-            if (SecondCheckLength > LengthForGalvoVio)
+            if (SecondCheckLength > minSwipeLength)
             {
-                if (TouchTimeStamp < Clothesline)
+                if (TouchTimeStamp < maxSwipeTime)
                 {
                     bool Passes = true;
                     if (RegisterSwipesOnReleaseOnly)

@@ -108,12 +108,12 @@ namespace GalvoVio.Objects
                     TimerForSin += 0.5f;
 
                     float SinOffset = SinOscillator.OscillateWithSin(ref TimerForSin, 1, 0);
-                    float StartOf_GraveYardAtRest_AndMovingUpInit = StartLocation.Y;
+                    float baseY = StartLocation.Y;
                     //difference between TARGET POINT AND STARTING GRAVE
                     float Difference_BetweenTargetpoint_AndStartRegion = (FinalLocation.Y) - StartLocation.Y;
-                    StartOf_GraveYardAtRest_AndMovingUpInit += (Difference_BetweenTargetpoint_AndStartRegion) * ((TimerForSin - 0.5f) * 2);
+                    baseY += (Difference_BetweenTargetpoint_AndStartRegion) * ((TimerForSin - 0.5f) * 2);
 
-                    CurrentLocation.Y = StartOf_GraveYardAtRest_AndMovingUpInit + SinOffset * (-JumpHeight);
+                    CurrentLocation.Y = baseY + SinOffset * (-JumpHeight);
 
                     if (TimerForSin >= 1f)
                     {
