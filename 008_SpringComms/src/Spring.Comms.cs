@@ -146,34 +146,33 @@ namespace Spring.Comms
 				{
 					Spring.Comms.Request.SessionFinalizeRequest reqMain = (Spring.Comms.Request.SessionFinalizeRequest)((object)inReq);
 					SpringCommManager.CommunicationHashKey = reqMain.CSPK;
-					SpringCommManager.UserRijin = StringCipher.GetRijndaelManaged(SpringCommManager.CommunicationHashKey, ref SpringCommManager.UserRijinHashKey);
+					SpringCommManager.UserRijndael = StringCipher.GetRijndaelManaged(SpringCommManager.CommunicationHashKey, ref SpringCommManager.UserRijndaelHashKey);
 
-					SpringCommManager.PushProcessManager.HashRignKey = SpringCommManager.UserRijinHashKey;
-					SpringCommManager.PushProcessManager.HashRijn = SpringCommManager.UserRijin;
+					SpringCommManager.PushProcessManager.HashRijndaelKey = SpringCommManager.UserRijndaelHashKey;
+					SpringCommManager.PushProcessManager.HashRijndael = SpringCommManager.UserRijndael;
 					reqMain.Encrypt(SpringCommManager.USessMod, SpringCommManager.USessPubKey);
 
 					SpringCommManager.UserCommunicationHashKey = SpringCommManager.GeneralUserHashKey;
-					useRijndael = SpringCommManager.GeneralRijin;
-					useUserHash = SpringCommManager.GeneralRijinHashKey;
+					useRijndael = SpringCommManager.GeneralRijndael;
+					useUserHash = SpringCommManager.GeneralRijndaelHashKey;
 				}
 				else if(reqType == "Session")
 				{
 					Spring.Comms.Request.Session reqMain = (Spring.Comms.Request.Session)((object)inReq);
 					SpringCommManager.UserCommunicationHashKey = SpringCommManager.GeneralUserHashKey;
 					SpringCommManager.UserCommunicationKey = reqMain.SCOMMKEY;
-					useRijndael = SpringCommManager.GeneralRijin;
-					useUserHash = SpringCommManager.GeneralRijinHashKey;
+					useRijndael = SpringCommManager.GeneralRijndael;
+					useUserHash = SpringCommManager.GeneralRijndaelHashKey;
 				}
 				else
 				{
-					useRijndael = SpringCommManager.UserRijin;
-					useUserHash = SpringCommManager.UserRijinHashKey;
+					useRijndael = SpringCommManager.UserRijndael;
+					useUserHash = SpringCommManager.UserRijndaelHashKey;
 				}
 
 				
 				EntryHandler.Singleton.SerializeJSON(inReq);
-				string tstString = StringCipher.Encrypt(inReq.EncodedData, useRijndael, ref useUserHash);
-				encodedBytes = tstString;
+				encodedBytes = StringCipher.Encrypt(inReq.EncodedData, useRijndael, ref useUserHash);
 
 				string Connection = Server + RequestType;
 
@@ -251,7 +250,7 @@ namespace Spring.Comms
 					string decString = "";
 					try
 					{
-						decString = StringCipher.Decrypt(encodedResponse, SpringCommManager.GeneralRijin, ref SpringCommManager.GeneralRijinHashKey);
+						decString = StringCipher.Decrypt(encodedResponse, SpringCommManager.GeneralRijndael, ref SpringCommManager.GeneralRijndaelHashKey);
 						decString = decString.Replace("\0", string.Empty);
 					}
 					catch
@@ -305,16 +304,16 @@ namespace Spring.Comms
 			try
 			{
 				
-				string isBack = inReq.GetType().Name.ToString();
+				string reqType = inReq.GetType().Name.ToString();
 				
 				inReq.SerializeJSON();
 				
-				string tstString = StringCipher.Encrypt(inReq.EncodedData, SpringCommManager.UserCommunicationHashKey);
+				string encrypted = StringCipher.Encrypt(inReq.EncodedData, SpringCommManager.UserCommunicationHashKey);
 
 
-				tstString = tstString.Replace("/", ".");
-				tstString = tstString.Replace("+", "@");
-                encodedBytes = tstString;
+				encrypted = encrypted.Replace("/", ".");
+				encrypted = encrypted.Replace("+", "@");
+                encodedBytes = encrypted;
 
 				string Connection = RequestObjectHandler.Server + RequestType;
 				
@@ -336,7 +335,7 @@ namespace Spring.Comms
 				
 				postData.Append("V=" + RequestObjectHandler.Version + "&");
 				postData.Append("PK=" + SpringCommManager.UserCommunicationKey + "&");
-				postData.Append("EReq=" + isBack + "&");
+				postData.Append("EReq=" + reqType + "&");
 				postData.Append("EData=" + encodedBytes);
 				
 				
@@ -373,7 +372,7 @@ namespace Spring.Comms
 				encodedResponse = GetResponse.Res;
 				
 
-				HandlePreInternalCatches(isBack);
+				HandlePreInternalCatches(reqType);
 
 				decodedString = StringCipher.Decrypt(encodedResponse, SpringCommManager.UserCommunicationHashKey);
 				T getObj = JsonConvert.DeserializeObject<T>( decodedString
@@ -386,7 +385,7 @@ namespace Spring.Comms
 				}
 				);
 
-				HandlePostInternalCatches(isBack, decodedString);
+				HandlePostInternalCatches(reqType, decodedString);
 				
 				
 				// Cleanup the streams and the response.

@@ -56,11 +56,11 @@ namespace Spring.Comms
 			return PumpMgr;
 		}
 
-		internal RijndaelManaged GeneralRijin;
-		internal byte[] GeneralRijinHashKey;
+		internal RijndaelManaged GeneralRijndael;
+		internal byte[] GeneralRijndaelHashKey;
 
-		internal RijndaelManaged UserRijin;
-		internal byte[] UserRijinHashKey;
+		internal RijndaelManaged UserRijndael;
+		internal byte[] UserRijndaelHashKey;
 
 		public string GetUserSelvanexID()
 		{
@@ -83,7 +83,7 @@ namespace Spring.Comms
 			
 			PushProcessManager = new PushProcessorManager();
 			TCPSocketInterManager.AddInterface(this);
-			GeneralRijin = StringCipher.GetRijndaelManaged(GeneralUserHashKey, ref GeneralRijinHashKey);
+			GeneralRijndael = StringCipher.GetRijndaelManaged(GeneralUserHashKey, ref GeneralRijndaelHashKey);
 
 			
 		}
@@ -168,36 +168,36 @@ namespace Spring.Comms
 			SessionResponseHandler _handler = new SessionResponseHandler (this);
 			
 			
-			Session _sesh = new Session ();
+			Session sessionRequest = new Session ();
 			
 			
 			
 			_handler.SCOMMKEY = mSessionID;
 			
-			_sesh.SCOMMKEY = mSessionID;
+			sessionRequest.SCOMMKEY = mSessionID;
 			
 	
 			
-			CRM.SendRequest<SessionResponse> (_sesh, _handler);
+			CRM.SendRequest<SessionResponse> (sessionRequest, _handler);
 			
 		}
 		public void StartSession (string inSessionID="")
 		{
 			SessionResponseHandler _handler = new SessionResponseHandler (this);
 
-			Session _sesh = new Session () { SCOMMKEY = mSessionID };
+			Session sessionRequest = new Session () { SCOMMKEY = mSessionID };
 
 			if (inSessionID=="")
-				mSessionID = _sesh.GenerateSessionUID ();
+				mSessionID = sessionRequest.GenerateSessionUID ();
 			else 
 				mSessionID = inSessionID;
 
 
 			_handler.SCOMMKEY = mSessionID;
 			
-			_sesh.SCOMMKEY = mSessionID;
+			sessionRequest.SCOMMKEY = mSessionID;
 			
-			CRM.SendRequest<SessionResponse> (_sesh, _handler);
+			CRM.SendRequest<SessionResponse> (sessionRequest, _handler);
 			
 		}
 		

@@ -30,10 +30,10 @@ namespace BrasaVel
         Sharemanager sharemanager;
 
         public  SocialSignInStateAndeErrors signinstate;
-        Boolean SigningInToSteam_TempVariable = false;
-        Boolean SigningInToGameCenter_TempVariable = false;
-        Boolean SigningInToGooglePlayCenter_TempVariable = false;
-        public Boolean SigningInTofacebook_TempVariable = false;
+        Boolean SigningInToSteam = false;
+        Boolean SigningInToGameCenter = false;
+        Boolean SigningInToGooglePlay = false;
+        public Boolean SigningInToFacebook = false;
 
         Boolean HasAchievementsToSubmit = false;
         List<SocialType> socialsToUpdate;
@@ -161,16 +161,16 @@ namespace BrasaVel
                 case SocialType.IOS_GameCentre:
                     iOS_gamecentermanager.SignIn();
                     signinstate = SocialSignInStateAndeErrors.SigningIn;
-                    SigningInToGameCenter_TempVariable = true;
+                    SigningInToGameCenter = true;
 				break;
 
 				case SocialType.GooglePlayServices:
-                    SigningInToGooglePlayCenter_TempVariable = true;
+                    SigningInToGooglePlay = true;
                                         playservicesmanager.SignIn();
 				break;
 
 				case SocialType.Facebook:
-                    SigningInTofacebook_TempVariable = true;
+                    SigningInToFacebook = true;
                     facebookmanager.SignIn();
 				break;
 
@@ -189,18 +189,18 @@ namespace BrasaVel
 				case SocialType.IOS_GameCentre:
                     iOS_gamecentermanager.SignIn();
                     signinstate = SocialSignInStateAndeErrors.SigningIn;
-                    SigningInToGameCenter_TempVariable = true;
+                    SigningInToGameCenter = true;
 				
 				break;
 
 				case SocialType.GooglePlayServices:
-                    SigningInToGooglePlayCenter_TempVariable = true;
+                    SigningInToGooglePlay = true;
 				playservicesmanager.SignIn();
 				
 				break;
 
 				case SocialType.Facebook:
-                     SigningInTofacebook_TempVariable = true;
+                     SigningInToFacebook = true;
                     facebookmanager.SignIn();
 				break;
 
@@ -253,13 +253,13 @@ namespace BrasaVel
         {
             sharemanager.UpdateShareManager(screenshotmanager);
          
-            if (SigningInTofacebook_TempVariable)
+            if (SigningInToFacebook)
             {
                 if (facebookmanager.GetSignInState() == SocialSignInStateAndeErrors.SignInSuccess && facebookmanager.GetUserInfo() != null && facebookmanager.GetUserFriends() != null)
                 {
                     var friends = facebookmanager.GetUserFriends();
 
-                    SigningInTofacebook_TempVariable = false;
+                    SigningInToFacebook = false;
                     signinstate = SocialSignInStateAndeErrors.SignInSuccess;
 
                     User.AddSocialType(SocialType.Facebook,  facebookmanager.GetUserInfo().name, facebookmanager.GetUserInfo().id, facebookmanager.GetUserInfo().accessToken);
@@ -268,40 +268,40 @@ namespace BrasaVel
                 }
                 else if (facebookmanager.GetSignInState() == SocialSignInStateAndeErrors.SigninInFailed)
                 {
-                    SigningInTofacebook_TempVariable = false;
+                    SigningInToFacebook = false;
                     signinstate = SocialSignInStateAndeErrors.SigninInFailed;
 
                 }
             }
 
-                    if (SigningInToGameCenter_TempVariable) {
+                    if (SigningInToGameCenter) {
                         
                         if (iOS_gamecentermanager.GameCenterSignInState == SocialSignInStateAndeErrors.SignInSuccess) {
-                            SigningInToGameCenter_TempVariable = false;
+                            SigningInToGameCenter = false;
                             signinstate = SocialSignInStateAndeErrors.SignInSuccess;
                             User.AddSocialType( SocialType.IOS_GameCentre, iOS_gamecentermanager.GetPlayerName(), iOS_gamecentermanager.GetPlayerID(), "");
                         }
                         else if (iOS_gamecentermanager.GameCenterSignInState == SocialSignInStateAndeErrors.SigninInFailed) {
-                            SigningInToGameCenter_TempVariable = false;
+                            SigningInToGameCenter = false;
                             signinstate = SocialSignInStateAndeErrors.SigninInFailed;
                         }
                     }
 
-                    if (SigningInToGooglePlayCenter_TempVariable && PlayServicesManager.lastKnownSignInStatus != SignInStatusKind.SIGNING_IN)
+                    if (SigningInToGooglePlay && PlayServicesManager.lastKnownSignInStatus != SignInStatusKind.SIGNING_IN)
             {
             
                                  if (PlayServicesManager.lastKnownSignInStatus == SignInStatusKind.SIGN_IN_SUCCEEDED)
                                  {
                                      if (playservicesmanager.IsSignedIn())
                                      {
-                                         SigningInToGooglePlayCenter_TempVariable = false;
+                                         SigningInToGooglePlay = false;
                                          signinstate = SocialSignInStateAndeErrors.SignInSuccess;
                                          User.AddSocialType(SocialType.GooglePlayServices, playservicesmanager.GetPlayerName(), playservicesmanager.GetPlayerUID(), "");
                                      }
                                  }
                                  else
                                  {
-                                     SigningInToGooglePlayCenter_TempVariable = false;
+                                     SigningInToGooglePlay = false;
                                      signinstate = SocialSignInStateAndeErrors.SigninInFailed;
                                  }
                     }

@@ -10,8 +10,8 @@ namespace Spring.Comms.TCP
     {
         static volatile string TCPHASHKEY = "TCP_HASH_KEY_PLACEHOLDER";
 
-        private System.Security.Cryptography.RijndaelManaged TCPRijn;
-        private byte[] TCPRijnKey;
+        private System.Security.Cryptography.RijndaelManaged TCPRijndael;
+        private byte[] TCPRijndaelKey;
 
         List<TCPMSG> MsgQueue = new List<TCPMSG>();
         public List<int> MsgWaiting = new List<int>();
@@ -54,12 +54,12 @@ namespace Spring.Comms.TCP
 
         private bool SentAlready = false;
 
-        private volatile bool ENDIT;
+        private volatile bool StopThreads;
 
         public TCPMainLoop(SpringCommManager inSpringCommManager)
         {
             this.SpringCommManager = inSpringCommManager;
-            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, ref TCPRijnKey);
+            TCPRijndael = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, ref TCPRijndaelKey);
         } 
 
         public bool InitMainLoop (string inIP, int inPort)
@@ -199,8 +199,8 @@ namespace Spring.Comms.TCP
 
                  inSocket = null;
 
-                this.SpringCommManager.PushProcessManager.HashRignKey = null;
-                this.SpringCommManager.PushProcessManager.HashRijn = null;
+                this.SpringCommManager.PushProcessManager.HashRijndaelKey = null;
+                this.SpringCommManager.PushProcessManager.HashRijndael = null;
                 
                 lock (MsgReturned)
                 {
@@ -447,7 +447,7 @@ namespace Spring.Comms.TCP
                         string RecievedMessage = System.Text.Encoding.ASCII.GetString(DataBuffer, 0, DataBufferIndex);
 
 
-                        string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijn, ref TCPRijnKey);
+                        string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijndael, ref TCPRijndaelKey);
                         if (PacketID == -1)
                         {
                             this.SpringCommManager.PushProcessManager.PushRequestString(Decoded);
@@ -531,7 +531,7 @@ namespace Spring.Comms.TCP
 
                     string RecievedMessage = System.Text.Encoding.ASCII.GetString(DataBuffer, 0, DataBufferIndex);
 
-                    string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijn, ref TCPRijnKey);
+                    string Decoded = Spring.Comms.Utils.StringCipher.Decrypt(RecievedMessage, TCPRijndael, ref TCPRijndaelKey);
 
                     if (PacketID == -1)
                     {
@@ -662,7 +662,7 @@ namespace Spring.Comms.TCP
             byte[] bufftest = new byte[4];
             var NetworkStream = client.GetStream();
             
-            ENDIT = true;
+            StopThreads = true;
             if (SendingThread != null) {
                 SendingThread.Join();
                 while (SendingThread.IsAlive) {}
@@ -673,13 +673,13 @@ namespace Spring.Comms.TCP
                 while (PollThread.IsAlive) {}
             }
 
-            ENDIT = false;
+            StopThreads = false;
 
             PollThread = new System.Threading.Thread(() => 
             {
                 while (Connected)
                 {
-                    if (ENDIT)
+                    if (StopThreads)
                     {
                         Logger.Log("TCPCALL", "SENDING THREAD NOT EXISTS");
                         Disconnect(sock);
@@ -710,7 +710,7 @@ namespace Spring.Comms.TCP
             {
                 while (Connected) 
                 {
-                    if (ENDIT)
+                    if (StopThreads)
                     {
                         Logger.Log("TCPCALL", "SENDING THREAD NOT EXISTS");
                         Disconnect(sock);

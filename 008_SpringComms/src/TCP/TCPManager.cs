@@ -5,9 +5,9 @@ namespace Spring.Comms.TCP
         private TCPMainLoop mMainLoop;
 
         static volatile string TCPHASHKEY = "TCP_HASH_KEY_PLACEHOLDER";
-        private System.Security.Cryptography.RijndaelManaged TCPRijn;
+        private System.Security.Cryptography.RijndaelManaged TCPRijndael;
         private SpringCommManager SpringCommManager;
-        private byte[] TCPRijnKey;
+        private byte[] TCPRijndaelKey;
         
 
         private int CurrentIndex = 0;
@@ -16,7 +16,7 @@ namespace Spring.Comms.TCP
         {
             this.SpringCommManager = inSpringCommManager;
             
-            TCPRijn = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, ref TCPRijnKey);
+            TCPRijndael = Spring.Comms.Utils.StringCipher.GetRijndaelManaged(TCPHASHKEY, ref TCPRijndaelKey);
             mMainLoop = new TCPMainLoop(this.SpringCommManager);
         }
 
@@ -41,8 +41,8 @@ namespace Spring.Comms.TCP
         {
             
             TCPRequest ToRet = new TCPRequest(mMainLoop, GetPacketIndex());
-            ToRet.TCPRijn = TCPRijn;
-            ToRet.TCPRijnKey = TCPRijnKey;
+            ToRet.TCPRijndael = TCPRijndael;
+            ToRet.TCPRijndaelKey = TCPRijndaelKey;
             return ToRet;
         }
     }

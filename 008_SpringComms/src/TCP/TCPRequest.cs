@@ -13,8 +13,8 @@ namespace Spring.Comms.TCP
 
         private int mPacketIndex;
         
-        public System.Security.Cryptography.RijndaelManaged TCPRijn;
-        public byte[] TCPRijnKey;     
+        public System.Security.Cryptography.RijndaelManaged TCPRijndael;
+        public byte[] TCPRijndaelKey;     
         
 
         public int MAXWaitTimeAmount = 20; // 10 SECONDS;   
@@ -42,7 +42,7 @@ namespace Spring.Comms.TCP
             
             string TCPJson = "{\"V\":\""+ TCPRequest.Version+"\",\"PK\":\""+inUserCommunicationKey+"\",\"EReq\":\""+ inRequestHeader+"\",\"EData\":\""+ inRequestString+"\"}";
             
-            string EncryptedJsonString = Spring.Comms.Utils.StringCipher.Encrypt(TCPJson, TCPRijn, ref TCPRijnKey);
+            string EncryptedJsonString = Spring.Comms.Utils.StringCipher.Encrypt(TCPJson, TCPRijndael, ref TCPRijndaelKey);
             
             byte[] TCPBuffer = System.Convert.FromBase64String(EncryptedJsonString);
 
@@ -81,11 +81,11 @@ namespace Spring.Comms.TCP
                     IsWaiting = false;
                     mTCPLoop.SpringCommManager.mNumberOfRunningRequest -= 1;
                     CurrentWaitTimeAmount = 0;
-                    var ErrorJson = new Spring.Comms.ErrorDataPacket();
-                    ErrorJson.MsgHeadStacks.Add(Spring.Comms.Errors.CommsError.TIMEOUT);
-                    ErrorJson.MsgBodyStacks.Add("Request Timed out");
-                    ErrorJson.ErrorPayload = 10;
-                    throw new Spring.Comms.Errors.ErrorDataPacketException(){EDP = ErrorJson};
+                    var errorPacket = new Spring.Comms.ErrorDataPacket();
+                    errorPacket.MsgHeadStacks.Add(Spring.Comms.Errors.CommsError.TIMEOUT);
+                    errorPacket.MsgBodyStacks.Add("Request Timed out");
+                    errorPacket.ErrorPayload = 10;
+                    throw new Spring.Comms.Errors.ErrorDataPacketException(){EDP = errorPacket};
 
                 }
 
@@ -106,12 +106,12 @@ namespace Spring.Comms.TCP
                     mTCPLoop.MsgReturned.Remove(mPacketIndex);
                     IsWaiting = false;
                     mTCPLoop.SpringCommManager.mNumberOfRunningRequest -= 1;
-                    var ErrorJson = new Spring.Comms.ErrorDataPacket();
-                    ErrorJson.MsgHeadStacks.Add(Spring.Comms.Errors.CommsError.NO_CONNECTION);
-                    ErrorJson.MsgBodyStacks.Add("Request Timed out");
+                    var errorPacket = new Spring.Comms.ErrorDataPacket();
+                    errorPacket.MsgHeadStacks.Add(Spring.Comms.Errors.CommsError.NO_CONNECTION);
+                    errorPacket.MsgBodyStacks.Add("Request Timed out");
 
-                    ErrorJson.ErrorPayload = 10;
-                    throw new Spring.Comms.Errors.ErrorDataPacketException(){EDP = ErrorJson};
+                    errorPacket.ErrorPayload = 10;
+                    throw new Spring.Comms.Errors.ErrorDataPacketException(){EDP = errorPacket};
 
                     }
                 }

@@ -12,7 +12,7 @@ namespace Spring.Comms.Utils
 		// returns the encrypted binary array of the cspk
 		/// @param asymMod the public key's modulus from the server
 		/// @param asymExpo the public key's exponent from the server
-		/// @param CSPK the csp key generated on the client (to key for rijidy)
+		/// @param CSPK the csp key generated on the client (to key for Rijndael)
 		/// @return the binary data of the encrypted csp key
 		public static byte[] EncryptHashKeyWithAssym(string asymMod, string asymExpo, string CSPK)
 		{

@@ -121,12 +121,12 @@ namespace BrasaVel.Achievements
             List<GameCenter.AchievementSubmissionData> ArrayToReturn = new List<GameCenter.AchievementSubmissionData>();
             for (int i = 0; i < achievements.Count; i++)
             {
-                BrasaVel.GameCenter.AchievementSubmissionData Lav = new GameCenter.AchievementSubmissionData();
-                Lav.identifier = GetAchievementUIDFromIndex(Indexes[i], socialtype);
-                Lav.value = achievements[i].ProgressAsPercent * 100;
-                if (Lav.identifier != "")
+                BrasaVel.GameCenter.AchievementSubmissionData submission = new GameCenter.AchievementSubmissionData();
+                submission.identifier = GetAchievementUIDFromIndex(Indexes[i], socialtype);
+                submission.value = achievements[i].ProgressAsPercent * 100;
+                if (submission.identifier != "")
                 {
-                    ArrayToReturn.Add(Lav);
+                    ArrayToReturn.Add(submission);
                 }
             }
             return ArrayToReturn;

@@ -159,10 +159,10 @@ namespace BrasaVel.Facebook
                             Friendlist = new List<FacebookUser>();
                             foreach (FacebookUsers F in facebooklist)
                             {
-                                FacebookUser FU = new FacebookUser();
-                                FU.name = F.name;
-                                FU.id = F.id;
-                                Friendlist.Add(FU);
+                                FacebookUser facebookFriend = new FacebookUser();
+                                facebookFriend.name = F.name;
+                                facebookFriend.id = F.id;
+                                Friendlist.Add(facebookFriend);
                             }
                             requestMode = RequestMode.NONE;
                             RequestReturned = true;

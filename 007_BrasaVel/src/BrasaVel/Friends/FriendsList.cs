@@ -105,9 +105,9 @@ namespace BrasaVel.Friends
                 for (int iuserfriend = 0; iuserfriend < socialPairs_UID_Name_Type.Count; iuserfriend++)
                 {
                     bool found = false;
-                    for (int iteamstring = 0; iteamstring < FriendIndex_SocialIndex_WhereFound.Count; iteamstring++)
+                    for (int iFound = 0; iFound < FriendIndex_SocialIndex_WhereFound.Count; iFound++)
                     {
-                        if (FriendIndex_SocialIndex_WhereFound[iteamstring].Y == iuserfriend)
+                        if (FriendIndex_SocialIndex_WhereFound[iFound].Y == iuserfriend)
                         {
                             found = true;
                         }
@@ -153,8 +153,8 @@ namespace BrasaVel.Friends
 			friends = new List<FriendEntry> ();
 
 			for (int i = 0; i <friendcountpending; i++ ) {
-				FriendEntry borislove = new FriendEntry(reader,VersionNumberFromLoad);
-				friends.Add (borislove);
+				FriendEntry loadedFriend = new FriendEntry(reader,VersionNumberFromLoad);
+				friends.Add (loadedFriend);
 			}
 		}
 		

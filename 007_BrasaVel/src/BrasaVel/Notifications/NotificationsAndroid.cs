@@ -68,8 +68,8 @@ namespace BrasaVel.Notifications
 		{
 			notificationsEnabled = true;
 			DateTime toCompareTo = dateTime;
-			long long1 = toCompareTo.Ticks;
-			TimeSpan ts = new TimeSpan(long1 - DateTime.UtcNow.Ticks);
+			long fireTicks = toCompareTo.Ticks;
+			TimeSpan ts = new TimeSpan(fireTicks - DateTime.UtcNow.Ticks);
 			PendingIntent pendingIntent = AlarmPendingIntent(heading, body, uniqueIDForMessageType, soundEffect);
 			AlarmManager alarmManager = (AlarmManager)Application.Context.GetSystemService(Context.AlarmService);
 			if (repeatType == NotificationsManager.RepeatType.None)

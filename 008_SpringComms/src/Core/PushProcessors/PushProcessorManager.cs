@@ -15,8 +15,8 @@ namespace Spring.Comms.Core.PushProcessors
     {
         public object QueueLock = new object();
         public bool ProcessingLock = false;
-        internal System.Security.Cryptography.RijndaelManaged HashRijn;
-        internal byte[] HashRignKey;
+        internal System.Security.Cryptography.RijndaelManaged HashRijndael;
+        internal byte[] HashRijndaelKey;
         private Queue<PushProcessorAndObjectPair> RecievedPush = new Queue<PushProcessorAndObjectPair>();
         private Queue<PushProcessorAndObjectPair> ProcessingPush = new Queue<PushProcessorAndObjectPair>();
         private Dictionary<string, BasePushProcessor> InstanceCreators = new Dictionary<string, BasePushProcessor>();
@@ -24,17 +24,17 @@ namespace Spring.Comms.Core.PushProcessors
         public void RegisterPushProcessor<T>(BasePushProcessor inBasePushProcessor)
         {
             Type ObjType = typeof(T);
-            string StackName = ObjType.Name.ToString();
-            if (this.InstanceCreators.ContainsKey(StackName))
+            string typeName = ObjType.Name.ToString();
+            if (this.InstanceCreators.ContainsKey(typeName))
             {
                 return;
             }
-            this.InstanceCreators[StackName] = inBasePushProcessor;
+            this.InstanceCreators[typeName] = inBasePushProcessor;
         }
 
         public void PushRequestString(string inPushString)
         {
-            if (this.HashRijn == null)
+            if (this.HashRijndael == null)
             {
                 return;
             }
@@ -50,12 +50,12 @@ namespace Spring.Comms.Core.PushProcessors
                     push.Hdr = push.Hdr.Replace(".", "/");
                     push.Hdr = push.Hdr.Replace("@", "+");
 
-                    string mCipher = push.Res;
-                    string Hashkey = push.Hdr;
-                    mCipher = StringCipher.Decrypt(mCipher, this.HashRijn, ref this.HashRignKey);
-                    mCipher = mCipher.Replace("\0", "");
-                    BasePushProcessor BaseData = this.InstanceCreators[Hashkey];
-                    object Data = JsonConvert.DeserializeObject(mCipher, BaseData.DataSerialzeType, new JsonSerializerSettings
+                    string payload = push.Res;
+                    string header = push.Hdr;
+                    payload = StringCipher.Decrypt(payload, this.HashRijndael, ref this.HashRijndaelKey);
+                    payload = payload.Replace("\0", "");
+                    BasePushProcessor BaseData = this.InstanceCreators[header];
+                    object Data = JsonConvert.DeserializeObject(payload, BaseData.DataSerialzeType, new JsonSerializerSettings
                     {
                         Error = (sender, args) =>
                         {

@@ -25,12 +25,12 @@ namespace BrasaVel.User.Cheevs
         }
         public void LoadAchievementHolder(GalvoVio.Reader reader)
         {
-            int constint = 0;
-            reader.ReadInt("a", ref constint);
-            socialtype = (SocialType)constint;
-            reader.ReadInt("a", ref constint);
+            int readValue = 0;
+            reader.ReadInt("a", ref readValue);
+            socialtype = (SocialType)readValue;
+            reader.ReadInt("a", ref readValue);
             achievements = new List<AchievementStatus>();
-            for(int i = 0; i < constint; i++ )
+            for(int i = 0; i < readValue; i++ )
             {
                 AchievementStatus achievement = new AchievementStatus();
                 achievement.LoadAchievementStatus(reader);
