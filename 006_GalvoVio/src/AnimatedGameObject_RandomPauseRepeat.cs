@@ -57,9 +57,9 @@ namespace GalvoVio
                 LoopsUntilReset = MinLoops;
             }           
                         
-            TimeUnoitilRestart = (float)Rnd.Next((int)((float)PauseTimeMinimum * 100f), (int)((float)PauseTimeMaximum * 100f));
+            TimeUnoitilRestart = (float)Rnd.Next((int)(PauseTimeMinimum * 100f), (int)(PauseTimeMaximum * 100f));
             
-            TimeUnoitilRestart = (float)TimeUnoitilRestart * (float)0.01f;
+            TimeUnoitilRestart = TimeUnoitilRestart * 0.01f;
             
 
             IsUsingSystem = true;

@@ -171,7 +171,7 @@ namespace GalvoVio
 
         public void SetDrawOriginToCentre()
         {
-            DrawOrigin = new Vector2((float)((float)DrawRect.Width * 0.5f), (float)((float)DrawRect.Height * 0.5f));
+            DrawOrigin = new Vector2(DrawRect.Width * 0.5f, DrawRect.Height * 0.5f);
             
         }
 
@@ -201,21 +201,21 @@ namespace GalvoVio
 
                 case DrawOriginPosition.CenterRight:
 
-                    DrawOrigin = new Vector2(DrawRect.Width, (float)((float)DrawRect.Height * 0.5f));
+                    DrawOrigin = new Vector2(DrawRect.Width, DrawRect.Height * 0.5f);
                     break;
                 case DrawOriginPosition.CentreLeft:
 
-                    DrawOrigin = new Vector2(0, (float)((float)DrawRect.Height * 0.5f));
+                    DrawOrigin = new Vector2(0, DrawRect.Height * 0.5f);
                     break;
 
                 case DrawOriginPosition.CentreBottom:
 
-                    DrawOrigin = new Vector2((float)((float)DrawRect.Width * 0.5f), DrawRect.Height);
+                    DrawOrigin = new Vector2(DrawRect.Width * 0.5f, DrawRect.Height);
                     break;
 
                 case DrawOriginPosition.CentreTop:
 
-                    DrawOrigin = new Vector2((float)((float)DrawRect.Width * 0.5f), 0);
+                    DrawOrigin = new Vector2(DrawRect.Width * 0.5f, 0);
                     break;
 
                 case DrawOriginPosition.Centre:

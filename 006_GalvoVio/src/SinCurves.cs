@@ -51,8 +51,7 @@ namespace GalvoVio
                 DistanceThroughZeroToOne = 1.0f - DistanceThroughZeroToOne * 2.0f;
             }
 
-            float returnvalue = GetEaseinAndOutCurveValue( DistanceThroughZeroToOne );
-            return returnvalue;
+            return GetEaseinAndOutCurveValue( DistanceThroughZeroToOne );
         }
 
         public static float GetEaseinAndOutCurveValue(float DistanceThroughZeroToOne) {

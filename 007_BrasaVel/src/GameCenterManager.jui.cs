@@ -14,14 +14,12 @@ public class GameCenterManager
 
 	public string GetPlayerID()
 	{
-		var PlayerID = "";
-		return PlayerID;
+		return "";
 	}
 
 	public string GetPlayerName()
 	{
-		var PlayerName = "";
-		return PlayerName;
+		return "";
 	}
 
 	public Boolean GetIsAuthenticated()

@@ -180,7 +180,7 @@ namespace Spring.Comms
 			}
 			
 			// Obtain concrete type name
-			string typeName = ObjType.Name.ToString();
+			string typeName = ObjType.Name;
 			
 			// Update hashtable with concrete type and concrete type name
 			InstanceCreators[typeName] = ObjType;
@@ -212,7 +212,7 @@ namespace Spring.Comms
 			}
 			
 			// Obtain concrete type name
-			string typeName = ObjType.Name.ToString();
+			string typeName = ObjType.Name;
 			
 			// Update hashtable with concrete type and concrete type name
 			InstanceCreators[typeName] = ObjType;

@@ -139,12 +139,12 @@ namespace Spring.Comms
 			{			
 				byte[] useUserHash;
 
-				string reqType = inReq.GetType().Name.ToString();
+				string reqType = inReq.GetType().Name;
 
 				//this means we are currently in session, otherwise use the general key
 				if(reqType == "SessionFinalizeRequest")
 				{
-					Spring.Comms.Request.SessionFinalizeRequest reqMain = (Spring.Comms.Request.SessionFinalizeRequest)((object)inReq);
+					Spring.Comms.Request.SessionFinalizeRequest reqMain = (Spring.Comms.Request.SessionFinalizeRequest)inReq;
 					SpringCommManager.CommunicationHashKey = reqMain.CSPK;
 					SpringCommManager.UserRijndael = StringCipher.GetRijndaelManaged(SpringCommManager.CommunicationHashKey, ref SpringCommManager.UserRijndaelHashKey);
 
@@ -158,7 +158,7 @@ namespace Spring.Comms
 				}
 				else if(reqType == "Session")
 				{
-					Spring.Comms.Request.Session reqMain = (Spring.Comms.Request.Session)((object)inReq);
+					Spring.Comms.Request.Session reqMain = (Spring.Comms.Request.Session)inReq;
 					SpringCommManager.UserCommunicationHashKey = SpringCommManager.GeneralUserHashKey;
 					SpringCommManager.UserCommunicationKey = reqMain.SCOMMKEY;
 					useRijndael = SpringCommManager.GeneralRijndael;
@@ -209,9 +209,9 @@ namespace Spring.Comms
 				if (funcToCall != null && getObj != null)
 				{
 					if(!inPump)
-						funcToCall ((object)getObj);
+						funcToCall (getObj);
 					else
-						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, ((object)getObj));
+						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, getObj);
 				}
 				else if(inHandler != null)
 				{
@@ -221,9 +221,9 @@ namespace Spring.Comms
 				if(getObj == null && funcToCall != null)
 				{
 					if(!inPump)
-						funcToCall((object)getObj);
+						funcToCall(getObj);
 					else
-						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, ((object)getObj));
+						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, getObj);
 				}
             }
 			catch(ErrorDataPacketException ex)
@@ -304,7 +304,7 @@ namespace Spring.Comms
 			try
 			{
 				
-				string reqType = inReq.GetType().Name.ToString();
+				string reqType = inReq.GetType().Name;
 				
 				inReq.SerializeJSON();
 				
@@ -394,9 +394,9 @@ namespace Spring.Comms
 				if(funcToCall != null && getObj != null)
 				{
 					if(!inPump)
-						funcToCall ((object)getObj);
+						funcToCall (getObj);
 					else
-						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, ((object)getObj));
+						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, getObj);
 				}
 				else if(inHandler != null)
 				{
@@ -406,9 +406,9 @@ namespace Spring.Comms
 				if(getObj == null && funcToCall != null)
 				{
 					if(!inPump)
-						funcToCall((object)getObj);
+						funcToCall(getObj);
 					else
-						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, ((object)getObj));
+						SpringCommManager.PumpMGR().AddEventToCall(funcToCall, getObj);
 				}
 
 

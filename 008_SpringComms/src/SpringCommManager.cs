@@ -132,9 +132,7 @@ namespace Spring.Comms
 				return false;
 			}
 			
-			bool conResult = CRM.StartConnection(inIP, inPort);
-			
-			return conResult;
+			return CRM.StartConnection(inIP, inPort);
 			
 		}
 		

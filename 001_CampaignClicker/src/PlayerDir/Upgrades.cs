@@ -481,9 +481,9 @@ namespace CampaignClicker.PlayerDir
                 int BuildingCountIndex = (int)Probable_buildingtype;
 
                 
-                for (int j = 0; j < UpgradesPurchasedByBuilding[(int)BuildingCountIndex].upgradesInThisContainer.Count; j++)
+                for (int j = 0; j < UpgradesPurchasedByBuilding[BuildingCountIndex].upgradesInThisContainer.Count; j++)
                 {
-                    PercentageBoostSum += UpgradeData.upgrades_arrayByBuilding[(int)Probable_buildingtype].upgrades[UpgradesPurchasedByBuilding[(int)BuildingCountIndex].upgradesInThisContainer[j].UpgradeIndexFromStaticArray].PercentageBoost;
+                    PercentageBoostSum += UpgradeData.upgrades_arrayByBuilding[(int)Probable_buildingtype].upgrades[UpgradesPurchasedByBuilding[BuildingCountIndex].upgradesInThisContainer[j].UpgradeIndexFromStaticArray].PercentageBoost;
                 }
 
                 player.buildingstatuses.SetMultiplier(Probable_buildingtype, PercentageBoostSum / 100f, player); 

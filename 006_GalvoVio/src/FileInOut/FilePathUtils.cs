@@ -59,9 +59,7 @@ namespace GalvoVio.FileInOut
         {
             string root = Android.App.Application.Context.GetExternalFilesDir(null).Path;
 
-            string returnPath = Path.Combine(root, _originalPath);
-
-            return returnPath;
+            return Path.Combine(root, _originalPath);
 
         }
     }

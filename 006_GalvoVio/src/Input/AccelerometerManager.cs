@@ -51,9 +51,9 @@ namespace GalvoVio.Input
 
         public void AccelerometerReadingChanged(object sender, SensorReadingEventArgs<AccelerometerReading> e)
         {
-            m_lastAccelReading.X = (float)e.SensorReading.Acceleration.X;
-            m_lastAccelReading.Y = (float)e.SensorReading.Acceleration.Y;
-            m_lastAccelReading.Z = (float)e.SensorReading.Acceleration.Z;
+            m_lastAccelReading.X = e.SensorReading.Acceleration.X;
+            m_lastAccelReading.Y = e.SensorReading.Acceleration.Y;
+            m_lastAccelReading.Z = e.SensorReading.Acceleration.Z;
             if (Android.OS.Build.Model.Equals("A0001", StringComparison.OrdinalIgnoreCase))
             {
                 m_lastAccelReading.Y = -m_lastAccelReading.Y;

@@ -21,13 +21,12 @@ namespace Spring.Comms.TCP
 		public static byte[] CharacterTerminate = Encoding.ASCII.GetBytes (CharacterTerminateString);
 		
 		// Length of Terminate message on both sides
-		public static readonly int TERMINATELENGTH = (int)CharacterTerminate.Length;
+		public static readonly int TERMINATELENGTH = CharacterTerminate.Length;
 
 		public static string EncodeTo64(string toEncode)
 		{
 			byte[] toEncodeAsBytes = System.Text.ASCIIEncoding.ASCII.GetBytes(toEncode);
-			string returnValue = System.Convert.ToBase64String(toEncodeAsBytes);
-			return returnValue;
+			return System.Convert.ToBase64String(toEncodeAsBytes);
 		}
 	}
 }

@@ -428,8 +428,8 @@ namespace Spring.Comms.TCP
                         PacketLength = System.BitConverter.ToInt32(RecieveBuffer, 0);
                         PacketID = System.BitConverter.ToInt32(RecieveBuffer, TCPHelper.MSGLENGTH);
                         
-                        FirstChunkIndex = TCPHelper.MSGLENGTH + TCPHelper.PACKETIDLENGTH;
-                        recievedDataSize -= (TCPHelper.MSGLENGTH + TCPHelper.PACKETIDLENGTH);
+                        FirstChunkIndex = FULLHEADERSIZE;
+                        recievedDataSize -= FULLHEADERSIZE;
 
                         StartPacketBody();
 
@@ -615,7 +615,7 @@ namespace Spring.Comms.TCP
                 catch (System.Net.Sockets.SocketException e)
                 {
                     System.Console.WriteLine (e.ErrorCode);
-                    if (e.ErrorCode == 10035 || e.ErrorCode == 10060 || e.ErrorCode == 10064) {
+                    if (e.ErrorCode == (int)SocketError.WouldBlock || e.ErrorCode == (int)SocketError.TimedOut || e.ErrorCode == (int)SocketError.HostDown) {
                         
                         Disconnect(socket);
                     }

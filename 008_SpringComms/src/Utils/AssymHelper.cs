@@ -75,9 +75,7 @@ namespace Spring.Comms.Utils
 			
 
 			
-			CSPK = Convert.ToBase64String(EncryptHashKeyWithAssym(asymMod, asymExpo, CSPK));
-			
-			return CSPK;
+			return Convert.ToBase64String(EncryptHashKeyWithAssym(asymMod, asymExpo, CSPK));
 
 		}
 	}

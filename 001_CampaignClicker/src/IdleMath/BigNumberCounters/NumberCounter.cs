@@ -57,9 +57,7 @@ namespace CampaignClicker.IdleMath.BigNumberCounters
 
 		public string GetValueAsString()
 		{
-			string ToRet = ""+CoreValue;
-
-			return ToRet;
+			return ""+CoreValue;
 		}
 
 

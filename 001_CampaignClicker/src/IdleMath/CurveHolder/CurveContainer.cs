@@ -81,8 +81,7 @@ namespace CampaignClicker.IdleMath.CurveHolder
 					}
 					else
 					{
-						UInt64 Val = checked(BaseCost * curves [Ind].GetValueAsuLong (BuildingsSoFar));
-						return Val;
+						return checked(BaseCost * curves [Ind].GetValueAsuLong (BuildingsSoFar));
 					}
 				}
 				else 

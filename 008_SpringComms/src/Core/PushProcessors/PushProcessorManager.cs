@@ -24,7 +24,7 @@ namespace Spring.Comms.Core.PushProcessors
         public void RegisterPushProcessor<T>(BasePushProcessor inBasePushProcessor)
         {
             Type ObjType = typeof(T);
-            string typeName = ObjType.Name.ToString();
+            string typeName = ObjType.Name;
             if (this.InstanceCreators.ContainsKey(typeName))
             {
                 return;

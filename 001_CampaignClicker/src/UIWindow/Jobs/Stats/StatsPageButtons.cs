@@ -17,8 +17,7 @@ namespace CampaignClicker.UIWindow.Jobs.Stats
 		
 		public bool UpdateStatsPageButtons(CampaignClicker.Player player, Microsoft.Xna.Framework.Vector2 Offset)
 		{
-			bool returnbool = this.Backbutton.IsClickedUseFrameForCollision(player, Offset, false);
-			return returnbool;
+			return this.Backbutton.IsClickedUseFrameForCollision(player, Offset, false);
 		}
 		
 		public void DrawStatsPageButtons(Microsoft.Xna.Framework.Vector2 Offset)

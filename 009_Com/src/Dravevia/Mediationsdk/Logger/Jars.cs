@@ -25,7 +25,7 @@ namespace Com.Dravevia.Mediationsdk.Logger
 	{
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.dravevia.mediationsdk.logger']/class[@name='ConsoleLogger']/field[@name='NAME']"
 		[Register ("NAME")]
-		public const string Name = (string) "console";
+		public const string Name = "console";
 		internal static IntPtr java_class_handle;
 
 		internal static IntPtr class_ref {

@@ -77,8 +77,7 @@ namespace CampaignClicker.GameWindow.Characters.CutSceneCharacters.TwitterBird
         public Boolean UpdateTwitterBirdManager(float DeltaTime, Player player, out bool StartedExit)
         {
             flightcontroller.UpdateDualSinOscillator(DeltaTime);
-            Boolean UpdateResult = cutscenecontroller.UpdateCutSceneController(DeltaTime, player, out StartedExit);
-            return UpdateResult;
+            return cutscenecontroller.UpdateCutSceneController(DeltaTime, player, out StartedExit);
         }
 
         public void DrawTwitterBirdManager ()
