@@ -57,7 +57,7 @@ namespace CampaignClicker.PlayerDir
             }
             if(!alreadyHas)
             {
-                TweetToSave tweettoadd = dialogueentry;
+                TweetToSave tweettoadd = new TweetToSave(dialogueentry.TweetText);
                 tweettoadd.TweetUID = dialogueentry.TweetUID;
                 tweetslistNeutralForThisParty.Tweets.Add(tweettoadd);
                 SetRandomizer();
