@@ -102,6 +102,16 @@ namespace Tests.CampaignClickerTests
 		}
 
 		[Fact]
+		public void ABuildingGivesItsFactionPointsEachOfItsOwnKind()
+		{
+			var p = Start();
+			p.factionpoints.PlayerPurchasedBuilding(BuildingType.Furnace_Tower_Alchemist, 2);   // Industrialization 1 in BuildingData.csv
+			p.factionpoints.PlayerPurchasedBuilding(BuildingType.WatchTower_Warlord, 1);         // Environment 1
+			Assert.Equal(2, p.factionpoints.factionpointpack.GetPoints(CampaignClicker.UIWindow.Buildings.BuildingData.FactionPointType.Industry));
+			Assert.Equal(1, p.factionpoints.factionpointpack.GetPoints(CampaignClicker.UIWindow.Buildings.BuildingData.FactionPointType.Environmentalism));
+		}
+
+		[Fact]
 		public void BuildingPricesRiseOnTheCurveAndManyCostTheSumOfOnes()
 		{
 			var p = Start();

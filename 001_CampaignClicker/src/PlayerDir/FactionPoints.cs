@@ -24,7 +24,7 @@ namespace CampaignClicker.PlayerDir
             Coonvert(Goods, BuildingData.FactionPointType.Good);
             Coonvert(Evils, BuildingData.FactionPointType.Evil);
             Coonvert(Sciences, BuildingData.FactionPointType.Science);
-            Coonvert(Inductrialiseds, BuildingData.FactionPointType.Environmentalism);
+            Coonvert(Inductrialiseds, BuildingData.FactionPointType.Industry);
             Coonvert(Environments, BuildingData.FactionPointType.Environmentalism);
             Coonvert(Magic, BuildingData.FactionPointType.Magic);
             Coonvert(Arts, BuildingData.FactionPointType.Art);
