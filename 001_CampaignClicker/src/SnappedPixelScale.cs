@@ -44,7 +44,7 @@ namespace CampaignClicker
             if (Orientation.IsLandscape == false)
             {
                 float Scaler = OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(Vector2.One, true, false, true).X;
-                 TextScaleTwo = (float)Math.Round(1f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
+                 TextScaleTwo = (float)Math.Round(2f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
 
                  TextScaleThree = (float)Math.Round(3f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);
                  TextScaleFour = (float)Math.Round(4f * WidthRatio * Scaler) * (Galvovio.ReferenceScreenRes.X / GalvoVio.Game1.ScreenResolution.X);

@@ -49,6 +49,26 @@ namespace Tests.CampaignClickerTests
 		}
 
 		[Fact]
+		public void TurnedToPortraitTheTextScalesKeepTheirOrder()
+		{
+			Engine.SetUp();
+			GalvoVio.Orientation.IsLandscape = false;
+			GalvoVio.Game1.ScreenResolution = new Vector2(768, 1024);
+			GalvoVio.RenderMath.SetUpScreenRatio();
+			try
+			{
+				SnappedPixelScale.SetPixelSizes();
+				Assert.Equal(2 * SnappedPixelScale.TextScaleOne, SnappedPixelScale.TextScaleTwo);
+			}
+			finally
+			{
+				GalvoVio.Orientation.IsLandscape = true;
+				Engine.SetUp();
+				SnappedPixelScale.SetPixelSizes();
+			}
+		}
+
+		[Fact]
 		public void TheNextStartLoadsWhatWasSaved()
 		{
 			var player = StartGame();

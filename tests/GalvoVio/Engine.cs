@@ -19,6 +19,7 @@ namespace Tests.GalvoVioTests
 			Environment.SetEnvironmentVariable("CAMPAIGNCLICKER_DATA", Path.Combine(Path.GetTempPath(), "cc-tests-" + Environment.ProcessId));
 			Game1.ScreenResolution = new Vector2(1024, 768);
 			Galvovio.ZoomOrigin = 0.5f * Galvovio.ReferenceScreenRes;
+			Galvovio.X_YMultiplier_ForcreatingSomething768X1024_AndExpectingItToBeTheFullScreenInPortrait = new Vector2(4f / 3f, 3f / 4f);
 			Galvovio.WorldOriginandScale = Galvovio.TargetWorldOriginandScale = new Vector3(0, 0, 1);
 			Galvovio.CameraLerper = new LerpHandler_Vector3();
 			Galvovio.CameraLerper.SetLerp(true, Galvovio.WorldOriginandScale, Galvovio.WorldOriginandScale, 3f, false);
