@@ -91,7 +91,10 @@ namespace PixelCharacter.Cutscenes
             {
                 for (int i = 0; i < backgroundPieces.Count; i++)
                 {
-                    backgroundPieces[i].DrawStagePiece(pointspritebatch, HUDCommon, offset);
+                    if (useWorldOffsetDraw)
+                        backgroundPieces[i].WorldOffsetDrawStagePiece(pointspritebatch, HUDCommon, offset);
+                    else
+                        backgroundPieces[i].DrawStagePiece(pointspritebatch, HUDCommon, offset);
                 }
             }
         }
@@ -102,7 +105,10 @@ namespace PixelCharacter.Cutscenes
             {
                 for (int i = 0; i < foregroundPieces.Count; i++)
                 {
-                    foregroundPieces[i].DrawStagePiece(pointspritebatch, HUDCommon, offset);
+                    if (useWorldOffsetDraw)
+                        foregroundPieces[i].WorldOffsetDrawStagePiece(pointspritebatch, HUDCommon, offset);
+                    else
+                        foregroundPieces[i].DrawStagePiece(pointspritebatch, HUDCommon, offset);
                 }
             }
         }

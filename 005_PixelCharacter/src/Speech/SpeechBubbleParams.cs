@@ -37,5 +37,10 @@ namespace PixelCharacter.Speech
             this.cornerSize = _CornerSize;
             this.frameWidth = _FrameWidth;
         }
+
+        public SpeechBubbleParams Copy()
+        {
+            return (SpeechBubbleParams)MemberwiseClone();
+        }
     }
 }

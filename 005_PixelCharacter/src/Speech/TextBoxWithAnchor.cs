@@ -82,7 +82,7 @@ namespace PixelCharacter.Speech
             //set skel rectangle parameters
 
             if (defaultSBP != null)
-                currentSBP = defaultSBP;
+                currentSBP = defaultSBP.Copy();
 
             SpriteFont tempFont = fontReference;
             if (GameFont != null)
@@ -189,9 +189,9 @@ namespace PixelCharacter.Speech
         public void SetSpeechBubbleParameters(SpeechBubbleParams sbp, SpeechDirection direction, bool isSpeechBubble, float frameScale)
         {
             if (sbp != null)
-                currentSBP = sbp;
+                currentSBP = sbp.Copy();
             else
-                currentSBP = defaultSBP;
+                currentSBP = defaultSBP.Copy();
 
             SetSpeechBubbleParametersOnly(currentSBP, frameScale);
 
