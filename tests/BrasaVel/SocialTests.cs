@@ -91,6 +91,40 @@ namespace Tests.BrasaVel
 		}
 
 		[Fact]
+		public void AScreenGrabNotToSaveIsKeptUnderItsName()
+		{
+			using var game = new Game();
+			((IGraphicsDeviceManager)new GraphicsDeviceManager(game)).CreateDevice();
+			GraphicsDevice gd = game.GraphicsDevice;
+			var social = new SocialManager(true);
+			int started = ((Application)Application.Context).StartedIntents.Count;
+
+			Assert.True(social.screenshotmanager.TakeScreenShot("victory"));
+			for (int frame = 0; frame < 2; frame++)
+			{
+				gd.Clear(Color.CornflowerBlue);
+				social.UpdateAfterBaseDraw(gd);
+			}
+
+			Texture2D shot = social.screenshotmanager.GetScreenShot(out bool found, "victory");
+			Assert.True(found);
+			var pixel = new Color[1];
+			shot.GetData(0, new Rectangle(0, 0, 1, 1), pixel, 0, 1);
+			Assert.Equal(Color.CornflowerBlue, pixel[0]);
+			Assert.Equal(started, ((Application)Application.Context).StartedIntents.Count);
+		}
+
+		[Fact]
+		public void FriendsFromAllSignedInAccountsPassOverTheOnesNotSignedIn()
+		{
+			GalvoVio.Flags.PlatformIsAndroid = true;
+			SocialManager.OnCreate_Android(new Activity());
+			var social = new SocialManager(true);
+
+			Assert.Empty(social.GetFriendsFromAllSignedInAccounts_PlatformCallNotFriendsList());
+		}
+
+		[Fact]
 		public void ALocalNotificationIsScheduledAsABroadcastAlarm()
 		{
 			var alarms = ((AlarmManager)Application.Context.GetSystemService(Context.AlarmService)).Alarms;

@@ -12,9 +12,11 @@ namespace BrasaVel.Friends
 			List<SocialPair> socials = new List<SocialPair> ();
 			if (JustGetThisSocialType == SocialType.None) {
 				GetFriendsFromThisAccount (SocialType.Facebook, ref socials);
-				GetFriendsFromThisAccount (SocialType.IOS_GameCentre, ref socials);
+				if (SocialManager.iOS_gamecentermanager.GameCenterSignInState == SocialSignInStateAndeErrors.SignInSuccess)
+					GetFriendsFromThisAccount (SocialType.IOS_GameCentre, ref socials);
 				GetFriendsFromThisAccount (SocialType.Steam, ref socials);
-				GetFriendsFromThisAccount (SocialType.GooglePlayServices, ref socials);
+				if (SocialManager.playservicesmanager != null && SocialManager.playservicesmanager.IsSignedIn())
+					GetFriendsFromThisAccount (SocialType.GooglePlayServices, ref socials);
 			} else 
 			{
 				GetFriendsFromThisAccount (JustGetThisSocialType, ref socials);

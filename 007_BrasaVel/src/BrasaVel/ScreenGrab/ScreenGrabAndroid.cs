@@ -25,6 +25,12 @@ namespace BrasaVel.ScreenGrab
 			gd.SetRenderTarget(screenshot);
 		}
 
+		public Texture2D GetScreenShotNow(GraphicsDevice gd)
+		{
+			gd.SetRenderTarget (null);
+			return screenshot;
+		}
+
 		public void SaveScreenShot(GraphicsDevice gd)
 		{
 			gd.SetRenderTarget (null);

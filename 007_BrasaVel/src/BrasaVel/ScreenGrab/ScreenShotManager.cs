@@ -40,8 +40,13 @@ namespace BrasaVel.ScreenGrab
 			{
 				if (screenshotstatus == ScreenShotState.ShotTaken) 
 				{
-					screenGrabAndroid.SaveScreenShot (gfxdevice);
-					screenGrabAndroid.ShareScreenShot ();
+					if (NextScreenShotWillSave)
+					{
+						screenGrabAndroid.SaveScreenShot (gfxdevice);
+						screenGrabAndroid.ShareScreenShot ();
+					}
+					else
+						screenshotpack.AddNewScreenShot (screenGrabAndroid.GetScreenShotNow (gfxdevice), NextShotName, false);
 					screenshotstatus = ScreenShotState.None;
 				}
 				else

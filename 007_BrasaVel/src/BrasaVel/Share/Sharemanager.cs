@@ -38,7 +38,7 @@ namespace BrasaVel.Share
 				if(sharestate == ShareState.WaitingToDoSCreenShotGrab)
 				{
 					sharestate = ShareState.WaitingForScreenShotToCompleteBeforeShare;
-					screenshotmanager.TakeScreenShot (ShareName);
+					screenshotmanager.TakeScreenShot (ShareName, true);
 					return;
 				}
 
