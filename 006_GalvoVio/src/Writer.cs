@@ -48,7 +48,9 @@ namespace GalvoVio
 		/// </summary>
 		public Writer(Writer _rhs)
 		{
-			m_data = new SortedDictionary<string, ReadWriteData>(_rhs.m_data);
+			m_data = new SortedDictionary<string, ReadWriteData>();
+			foreach (var kvp in _rhs.m_data)
+				m_data.Add(kvp.Key, kvp.Value.CopyWithPointersReset());
 			m_originalFileName = _rhs.m_originalFileName;
 			m_isEncryptionDecryptionEnabled = _rhs.m_isEncryptionDecryptionEnabled;
 		}

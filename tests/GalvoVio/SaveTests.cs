@@ -44,6 +44,21 @@ namespace Tests.GalvoVioTests
 		}
 
 		[Fact]
+		public void ACopiedWriterWritesApartFromItsOriginal()
+		{
+			var original = new Writer("copied", false);
+			original.WriteInt("p", 1);
+			new Writer(original).WriteInt("p", 2);
+			original.Close();
+
+			var r = new Reader("copied", false);
+			int v = 0;
+			r.ReadInt("p", ref v);
+			Assert.Equal(1, v);
+			Assert.Equal(Reader.ERROR_CODE.QUEUE_EMPTY, r.ReadInt("p", ref v));
+		}
+
+		[Fact]
 		public void AMissingOrDamagedSaveReadsNothing()
 		{
 			File.Delete(FilePathUtils.GetWritableFilePath_Android("nosave"));

@@ -87,8 +87,7 @@ namespace GalvoVio.Objects
 
         public FixedPointNumberToOneDecimalPlace DivideReturnFixedPoint(FixedPointNumberToOneDecimalPlace ValueToDivideBy)
         {
-            ValueToDivideBy.FixedPointValue = (FixedPointValue * MultiplierForPrecision) / ValueToDivideBy.FixedPointValue;
-            return ValueToDivideBy ;
+            return new FixedPointNumberToOneDecimalPlace((FixedPointValue * MultiplierForPrecision) / ValueToDivideBy.FixedPointValue);
 
         }
 
@@ -100,11 +99,7 @@ namespace GalvoVio.Objects
 
         public int Multiply(FixedPointNumberToOneDecimalPlace ValueToMultiplyBy)
         {
-            ValueToMultiplyBy.FixedPointValue *= FixedPointValue;
-
-
-
-            return (int)(ValueToMultiplyBy.FixedPointValue / (MultiplierForPrecision * MultiplierForPrecision));
+            return (int)(ValueToMultiplyBy.FixedPointValue * FixedPointValue / (MultiplierForPrecision * MultiplierForPrecision));
 
         }
 
@@ -116,8 +111,7 @@ namespace GalvoVio.Objects
         }
         public FixedPointNumberToOneDecimalPlace MultiplyReturnFixedPoint(FixedPointNumberToOneDecimalPlace ValueToMultiplyBy)
         {
-            ValueToMultiplyBy.FixedPointValue = (ValueToMultiplyBy.FixedPointValue * FixedPointValue) / MultiplierForPrecision;
-            return (ValueToMultiplyBy);
+            return new FixedPointNumberToOneDecimalPlace((ValueToMultiplyBy.FixedPointValue * FixedPointValue) / MultiplierForPrecision);
 
         }
 
