@@ -49,8 +49,8 @@ namespace CampaignClicker.Server
                     {
                         Thread.Sleep(1000);             
                         connectResult  = AdminCommManager.SpringCommManager.StartConnection(ServerIP, ServerPort);  
-                        Connecting = false;
                     }while(connectResult == false) ;
+                    Connecting = false;
                 });
                 
             TaskConnectToServer.Start();
